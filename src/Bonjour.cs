@@ -1,0 +1,6 @@
+/// <summary>
+/// This class has no members, so instances carry no state or behaviour.
+/// </summary>
+public class Bonjour
+{
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component kept for scene references.
+/// </summary>
+public class EscortRoad : MonoBehaviour 
+{
+	public EscortRoad()
+	{
+	}
+}

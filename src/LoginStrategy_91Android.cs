@@ -1,0 +1,40 @@
+using UnityEngine;
+using Proto;
+using System;
+
+/// <summary>
+/// 91Android渠道登陆
+/// </summary>
+class LoginStrategy_91Android : LoginStrategy
+{
+    public LoginStrategy_91Android(string serverAddr, UInt16 serverPort,
+        string account, string pwd) : base(serverAddr, serverPort, account, pwd)
+    {
+        Account = GamePlatform.Instance.GetParamString("uin");
+        Password = string.Empty;
+    }
+
+    protected override string ExtParams
+    {
+        get { return "type=a91"; }
+    }
+
+    protected override string BuildAccount(string account)
+    {
+        return account;
+    }
+
+    protected override string BuildPassword(string password, string randomKey)
+    {
+        return string.Empty;
+    }
+
+    protected override void BuildToken(MsgPacket.LoginToServer pck)
+    {
+        string uin = GamePlatform.Instance.GetParamString("uin");
+        string session = GamePlatform.Instance.GetParamString("session");
+
+        pck.SetToken(new string[] { uin, session });
+        pck.SetNickName(GamePlatform.Instance.GetParamString("nickname"));
+    }
+}

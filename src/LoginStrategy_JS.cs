@@ -1,0 +1,39 @@
+using UnityEngine;
+using Proto;
+using System;
+
+/// <summary>
+/// 金立渠道登陆
+/// </summary>
+class LoginStrategy_JS : LoginStrategy
+{
+    public LoginStrategy_JS(string serverAddr, UInt16 serverPort,
+        string account, string pwd) : base(serverAddr, serverPort, account, pwd)
+    {
+        Account = GamePlatform.Instance.GetParamString("userid");
+        Password = string.Empty;
+    }
+
+    protected override string ExtParams
+    {
+        get { return "type=js"; }
+    }
+
+    protected override string BuildAccount(string account)
+    {
+        return account;
+    }
+
+    protected override string BuildPassword(string password, string randomKey)
+    {
+        return string.Empty;
+    }
+
+    protected override void BuildToken(MsgPacket.LoginToServer pck)
+    {
+        pck.SetToken(new string[] {
+            GamePlatform.Instance.GetParamString("session"),
+            GamePlatform.Instance.GetParamString("userid")
+        });
+    }
+}

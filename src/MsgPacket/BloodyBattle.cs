@@ -1,0 +1,20 @@
+using System;
+using Proto;
+using UnityEngine;
+namespace MsgPacket
+{
+	#region  BloodyBattel
+	/// <summary>
+	/// Only selects the bloody-battle part; no fields are set here.
+	/// </summary>
+	class BloodyBattle:Base
+	{
+		protected IntPtr subPtr_;
+		public BloodyBattle()
+			: base( 48 )
+		{
+			subPtr_ = C2SActivity.get_bloody_battle( Ptr );
+		}
+	}
+	#endregion
+}

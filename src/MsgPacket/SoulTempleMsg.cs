@@ -1,0 +1,30 @@
+using System;
+
+using Proto;
+using UnityEngine;
+
+namespace MsgPacket
+{
+	#region soultemple
+	class SoulTempleMsg : Base
+	{
+		IntPtr SoulTemplePtr;
+		public SoulTempleMsg()
+			: base( 48 )
+		{
+			SoulTemplePtr = C2SActivity.get_soul_temple( Ptr );
+		}
+		public void RequestPlayerMsg()
+		{
+			// The click request carries no fields.
+			C2SActivity.SoulTemple.get_click_req( SoulTemplePtr );
+		}
+		public void ExtractSoul( int index )
+		{
+			// The soul index goes into the shared Index message.
+			IntPtr subPtr = C2SActivity.SoulTemple.get_obtain_req( SoulTemplePtr );
+			Index.set_index( subPtr, index );
+		}
+	}
+	#endregion
+}

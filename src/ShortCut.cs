@@ -1,0 +1,35 @@
+public struct ShortCut
+{
+	public int refid_;
+	public int Pos_;
+	
+	/// <summary>
+	/// Position comes first, then ref id.
+	/// </summary>
+	public ShortCut(int vPos, int vRefid)
+	{
+		Pos_ = vPos;
+		refid_ = vRefid;
+	}
+	
+	public int refid
+	{
+		get{return refid_;}
+		set{refid_ = value;}
+	}
+	
+	public int Pos
+	{
+		get{return Pos_;}
+		set{Pos_ = value;}
+	}
+	
+	/// <summary>
+	/// Sets both position and ref id back to 0.
+	/// </summary>
+	public void Reset()
+	{
+		Pos_ = 0;
+		refid_ = 0;
+	}
+};
