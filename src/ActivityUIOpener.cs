@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Module.Log;
 
 /// <summary>
 /// Maps activity type ids to the action that starts that activity.

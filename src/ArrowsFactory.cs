@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Module.Log;
 
 public class ArrowType
 {

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.IO;
 using UnityEngine;
-using Phantom;
 using LitJson;
 
 public abstract class AsyncDataLoader {

@@ -1,5 +1,5 @@
 using UnityEngine;
-using XYCoroutineEngine;
+using static XYCoroutineEngine;
 
 /// <summary>
 /// Result screen for battlefield, offline arena and provender matches, reached through a dungeon

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Runtime.InteropServices;
 
-using Model;
 public partial class Proto
 {
     public partial class C2SActivity

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CountryData = Proto.Country.gSprite;
 
 public class CampMemberItem : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 
-using Proto;
-using CountryData = Proto.Country.gSprite;
+using static Proto;
 
 /// <summary>
 /// One post slot in the officials panel: vacant, or filled with a holder.

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Proto;
+using static Proto;
 using System;
-using CountryData = Proto.Country.gSprite;
 
 /// <summary>
 /// Officials panel: nine post slots, the vote times, and the actions allowed by the player's own

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Proto;
-using Global = Proto.Global;
+using static Proto;
 using System;
 
 /// <summary>

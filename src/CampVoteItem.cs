@@ -1,6 +1,5 @@
 using UnityEngine;
-using Proto;
-using Global = Proto.Global;
+using static Proto;
 
 /// <summary>
 /// One candidate row in the voting list, with two vote buttons.

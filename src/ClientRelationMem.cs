@@ -1,5 +1,5 @@
 using System;
-using Proto;
+using static Proto;
 
 /// <summary>
 /// One entry in the relation lists, filled from either a RelationDigest or a RelationMem object.

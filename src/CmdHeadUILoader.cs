@@ -1,4 +1,4 @@
-using XYCoroutineEngine;
+using static XYCoroutineEngine;
 using UnityEngine;
 
 // 头顶UI loader

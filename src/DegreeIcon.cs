@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.Events;
 
 /// <summary>
 /// Degree award icon. It shows the remaining award count and a glow while the count is above zero.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System;
-using Proto;
+using static Proto;
 using UnityEngine;
 
 public class EliteDungeonData

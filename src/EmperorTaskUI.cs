@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using Proto;
+using static Proto;
 using UnityEngine;
 
 /// <summary>

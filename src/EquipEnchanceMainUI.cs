@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Engine.Utility;
-using Engine;
-using Utils;
-using Engine.Client;
  
 public class EquipEnchanceMainUI : MonoBehaviour
 {

@@ -1,5 +1,5 @@
 using System;
-using Proto;
+using static Proto;
 
 /// <summary>
 /// Turns server broadcast sub types into rolling announcements. Some are also copied to chat. Sub

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using UnityEngine;
-using Proto;
+using static Proto;
 
 /// <summary>
 /// 用户登录角色登录相关逻辑定义

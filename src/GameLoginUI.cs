@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Game;
 using UnityEngine;
 using UnityEngine.Internal;
 using Random = UnityEngine.Random;

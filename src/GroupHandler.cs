@@ -1,5 +1,5 @@
 using System;
-using Proto;
+using static Proto;
 
 /// <summary>
 /// Guild summary for the join list, copied field by field from a GroupToJoin proto object.

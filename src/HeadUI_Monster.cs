@@ -1,5 +1,5 @@
 using UnityEngine;
-using XYCoroutineEngine;
+using static XYCoroutineEngine;
 
 /// <summary>
 /// Floating head label for a monster: health bar only for definite enemies, name colored by boss or

@@ -1,5 +1,5 @@
 using UnityEngine;
-using XYCoroutineEngine;
+using static XYCoroutineEngine;
 
 /// <summary>
 /// Head label for an NPC; quest givers also show a marker that follows the player's quest events.

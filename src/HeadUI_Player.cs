@@ -1,5 +1,5 @@
 using UnityEngine;
-using XYCoroutineEngine;
+using static XYCoroutineEngine;
 
 public class HeadUI_Player : HeadUI
 {

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Collections.Generic;
 using UnityEngine;
-using Module.Log;
 
 /// <summary>
 /// Registry of help tips, keyed by tip window handle. The static constructor fills the tip

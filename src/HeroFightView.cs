@@ -1,5 +1,4 @@
-using Logic;
-using Proto;
+using static Proto;
 using UnityEngine;
 
 /// <summary>

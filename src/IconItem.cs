@@ -1,4 +1,3 @@
-using ModelData;
 using UnityEngine;
 
 public class IconItem : MonoBehaviour

@@ -1,11 +1,5 @@
 using System.Collections.Generic;
 
-enum RoleOccupation
-{
-    [EditorEnum("战士")] OCC_warrior = 0,
-    [EditorEnum("法师")] OCC_wizard,
-    [EditorEnum("刺客")] OCC_scout
-}
 
 public static class OccupationKindDisplay {
 

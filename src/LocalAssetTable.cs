@@ -4,10 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using LitJson;
-using LibEx.Core;
-using xys;
-using xys.direcotry;
-using xys.editor;
 
 using UnityEngine;
 

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Proto;
+using static Proto;
 
 /// <summary>
 /// 登录策略，需要针对不同发布环境进行实现

@@ -2,13 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System;
 using System.Collections.Generic;
-using Proto;
-using Engine;
-using Module.Log;
-using Engine.Utility;
-using Module.Log;
-using Engine.Command;
-using UI;
+using static Proto;
 using Object = UnityEngine.Object;
 
 partial class MainPlayer : ClientRole

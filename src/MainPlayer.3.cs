@@ -1,10 +1,6 @@
 #if !SERVER
 
-using AppSdk;
-using Foundation.Tasks;
-using Model;
-using Proto;
-using SPacket;
+using static Proto;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,12 +4,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using ZhCN;
-using GameResource;
-using ProtoBuf;
-using ProtoTable;
-using Module.Log;
-using Protocol;
 using RepeatedListStruct = System.UInt32;
 
 internal partial class MainPlayer : ClientRole

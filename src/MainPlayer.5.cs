@@ -2,12 +2,9 @@ using UnityEngine;
 using System.Collections;
 using System;
 using System.Collections.Generic;
-using Proto;
-using SPacket;
+using static Proto;
 using Quest;
 using MsgPacket;
-using GCGame;
-using Games.Event;
 
 partial class MainPlayer : ClientRole
 {

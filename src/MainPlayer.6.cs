@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
-using Proto;
-using GameRes;
+using static Proto;
 using System.Collections.Generic;
 
 #region MainPlayer
@@ -555,9 +554,9 @@ internal partial class MainPlayer : ClientRole
 
     private void RaiseAllDataReadEvent()
     {
-        if (this.OnEventAllDataRead != null)
+        if (OnEventAllDataRead != null)
         {
-            this.OnEventAllDataRead();
+            OnEventAllDataRead();
         }
     }
 
@@ -1170,7 +1169,7 @@ internal partial class MainPlayer : ClientRole
          int itemRefId = Proto.Vip.VipItemUseResult.get_item_id(ptr);
          // The item name is looked up only while a listener exists; an unknown item id raises
          // nothing.
-         if (this.vipCardUseEvent != null)
+         if (vipCardUseEvent != null)
          {
              ItemReference refItem = Global.item_mgr.GetReference(itemRefId);
              if (refItem == null)
@@ -1178,7 +1177,7 @@ internal partial class MainPlayer : ClientRole
                  return;
              }
              string itemName = refItem.Name;
-             this.vipCardUseEvent(itemName);
+             vipCardUseEvent(itemName);
          }
     }
     public void OnHourTip(IntPtr ptr)

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Proto;
+using static Proto;
 
 internal partial class MainPlayer : ClientRole
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 using System.IO;
 using System.Collections.Generic;
-using Proto;
+using static Proto;
 
 /// <summary>
 /// 集中管理一级数据模型的类
@@ -274,9 +274,6 @@ partial class MainPlayer : ClientRole
 		}
 	}
 
-	public delegate void ForeachTeamMemberFunc(TeamMember member);
-	public delegate void ForeachTeamMemberFunc2(TeamMember role, int index);
-	public delegate bool GetAllItemConditionDelegate(ClientItem item);
 
 	/// <summary>
 	/// Compensation reward read from a proto object. Item refs and item counts are filled from two

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Proto;
-using Module.Log;
+using static Proto;
 using UnityEngine;
 
 partial class MainPlayer : ClientRole

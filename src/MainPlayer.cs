@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using Common;
-using Common.ClientData;
-using Common.Data;
-using Common.ExcelData;
-using Common.Utils;
-using SG;
-using Proto;
+using static Common;
+using static Proto;
 using MsgPacket;
 using UnityEngine;
 

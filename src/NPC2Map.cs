@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Table;
 
 // 查询指定地图是否有指定角色，如果有，则返回坐标
 // 这功能可用于寻路、仇人查找、地图跳转、导航等功能

@@ -1,4 +1,4 @@
-using Proto;
+using static Proto;
 using System.Collections.Generic;
 using System;
 using UnityEngine;

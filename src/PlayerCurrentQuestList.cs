@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Proto;
+using static Proto;
 
 /// <summary>
 /// Holds the player's current quests in 28 fixed slots. An empty slot is null, and Count is the

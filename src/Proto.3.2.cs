@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Runtime.InteropServices;
-using Model;
 public partial class Proto
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System;
 using UnityEngine;
-using Model;
 using System.Linq;
 
 public partial class Proto {

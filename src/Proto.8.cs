@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Common;
-using Config;
-using DataEntries;
+using static Common;
 public partial class Proto
 {
     public partial class C2SActivity

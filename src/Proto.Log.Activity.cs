@@ -11,7 +11,6 @@ public partial class Activity {
 	/// </summary>
 	public static bool get_open(IntPtr obj) { return _get_open(obj) == 1; }
 	
-	public static bool has_join(IntPtr obj) { return _has_join(obj) == 1; }
 	/// <summary>
 	/// Sends 1 for true and 0 for false, the same encoding the has and get wrappers test against.
 	/// </summary>

@@ -2,7 +2,6 @@ using System;
 
 using System.Runtime.InteropServices;
 
-using Model;
 
 public partial class Proto
 {

@@ -1,4 +1,3 @@
-using Model;
 using System;
 using System.Runtime.InteropServices;
 using System.Text;

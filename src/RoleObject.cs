@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using System;
-using Proto;
+using static Proto;
 
 public class RoleObject : BaseObject
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Game;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

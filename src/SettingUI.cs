@@ -1,7 +1,4 @@
 using UnityEngine;
-using Engine;
-using Engine.Utility;
-using Engine.Helper;
 
 /// <summary>
 /// Settings window: music and sound toggles and volumes, three quality levels, hiding other

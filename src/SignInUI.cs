@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using Network;
-using Games.Events;
 
 /// <summary>
 /// Sign-in window: one row per configured day of the week, each set to received, claimable or

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.Events;
 
 /// <summary>
 /// Offline experience window. Each item converts the available offline hours to experience at its

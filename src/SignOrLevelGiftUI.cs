@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Games.Events;
 
 /// <summary>
 /// Level gift list. Items is indexed the same as misc_conf, with null for gifts already claimed or

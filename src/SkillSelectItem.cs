@@ -1,5 +1,4 @@
 using UnityEngine;
-using Mogo.Util;
 
 public class SkillSelectItem : MonoBehaviour
 {

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Mogo.Util;
 using UnityEngine;
 
 public class SkillUI : MonoBehaviour

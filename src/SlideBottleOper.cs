@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Model;
 
 /// <summary>
 /// Bottle mini-game: counts swipes, adds cracks at configured counts, releases reward batches, and

@@ -1,7 +1,5 @@
 using UnityEngine;
-using Mogo.Game;
 using System;
-using Mogo.Util;
 
 public class hotKeyItem : MonoBehaviour
 {

@@ -2,14 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Module.Log;
-using DataRefs;
 
-using WelrovoEngine.Events;
-using Welrovo.GameData;
-using Welrovo.Game;
-using Welrovo.Util;
-using Gm;
 
 using Quest;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Mono.Xml;
 
 /// <summary>
 /// Result window for a territory battle. Awake stores the instance and fills all four award rows at

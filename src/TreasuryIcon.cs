@@ -1,7 +1,4 @@
 using UnityEngine;
-using JaldeLio;
-using Games.Item;
-using Games.LogicObj;
 
 /// <summary>
 /// Treasure map icon. It hides once the bag no longer holds the item refId names, and shows

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Games.Item;
-using Config; 
 /// <summary>
 /// Ties an item to its slot index and bag type.
 /// </summary>

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Model;
 
 /// <summary>
 /// 统一定义需要在UIManager中统一处理UI的属性

@@ -1,6 +1,5 @@
 using UnityEngine;
-using ActivityData = Proto.Activity.gSprite;
-using Proto;
+using static Proto;
 
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using Model;
 
 /// <summary>
 /// Tracks open windows by id and, when a non-overlay window opens, hides and forgets every tracked

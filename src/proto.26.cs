@@ -1,7 +1,5 @@
 using System;
-using Utils;
 using System.Runtime.InteropServices;
-using Model;
 
 public partial class Proto {
 public partial class Login {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using UnityEngine;
 using System.Text;
-using Model;
 
 public partial class Proto {
 public partial class NPCChat {

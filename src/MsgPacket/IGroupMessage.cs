@@ -1,6 +1,6 @@
 using System;
 
-using Proto;
+using static Proto;
 using UnityEngine;
 
 
@@ -26,13 +26,13 @@ namespace MsgPacket
 		{
 			// The wish index goes into the shared Index message.
 			IntPtr subPtr = C2SActivity.GroupFete.get_wish_req( groupFetePtr );
-			Index.set_index( subPtr, index );
+			Proto.Index.set_index( subPtr, index );
 		}
 
 		public void BeginFete( int index )
 		{
 			IntPtr subPtr = C2SActivity.GroupFete.get_begin_fete_req( groupFetePtr );
-			Index.set_index( subPtr, index );
+			Proto.Index.set_index( subPtr, index );
 		}
 	}
 	#endregion

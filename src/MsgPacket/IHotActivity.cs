@@ -1,6 +1,6 @@
 using System;
 
-using Proto;
+using static Proto;
 using UnityEngine;
 namespace MsgPacket
 {
@@ -18,7 +18,7 @@ namespace MsgPacket
 		/// </summary>
 		public void SetCurTreeCount( int cur_tree_count )
 		{
-			Index.set_index( subPtr, cur_tree_count );
+			Proto.Index.set_index( subPtr, cur_tree_count );
 		}
 	}
 	#endregion
@@ -49,7 +49,7 @@ namespace MsgPacket
 		/// </summary>
 		public void ReceiveGift( int level )
 		{
-			Index.set_index( subPtr, level );
+			Proto.Index.set_index( subPtr, level );
 		}
 	}
 	class TRankGiftMsg : Base

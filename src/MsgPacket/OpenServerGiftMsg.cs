@@ -1,6 +1,6 @@
 using System;
 
-using Proto;
+using static Proto;
 using UnityEngine;
 
 namespace MsgPacket

@@ -1,6 +1,6 @@
 using System;
 
-using Proto;
+using static Proto;
 using UnityEngine;
 
 namespace MsgPacket
@@ -23,7 +23,7 @@ namespace MsgPacket
 		{
 			// The soul index goes into the shared Index message.
 			IntPtr subPtr = C2SActivity.SoulTemple.get_obtain_req( SoulTemplePtr );
-			Index.set_index( subPtr, index );
+			Proto.Index.set_index( subPtr, index );
 		}
 	}
 	#endregion
