@@ -1,0 +1,212 @@
+// Stand-in for the game server (a game server is not rebuilt): a TCP listener on 127.0.0.1 that frames packets as
+// NetworkManager reads them (u16 length of the whole packet, u16 guard flag, u16 protocol id, body; little-endian),
+// prints every message the client sends, and sends what the scenario file lists. It holds no game rules and no
+// answers of its own. It also serves the update folder (version.txt, serverlist.txt, announced.txt) over HTTP.
+//
+// Scenario (JSON):
+//   "protocols": { "1": "Login", ... }          class (path under Proto) of each id the client sends, to print it
+//   "on_connect": [ action, ... ]               sent when a client connects
+//   "rules": [ { "pid": 1, "has": "login", "subid": 2, "send": [ action, ... ] } ]   when the client sends a match
+//   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
+// An action is a message { "pid": 201, "class": "DBPlayer", "fields": { ... } } (fields as ProtoText.Fill takes
+// them) or { "disconnect": true }.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Threading;
+using LitJson;
+
+public class GameServerStandIn : IDisposable
+{
+    [DllImport("libproto", CallingConvention = CallingConvention.Cdecl)]
+    static extern ushort BuildDogFlag(uint count, uint mask);
+
+    readonly JsonData scenario_;
+    readonly TextWriter log_;
+    readonly TcpListener listener_;
+    HttpListener http_;
+    volatile bool stopped_;
+    readonly List<TcpClient> clients_ = new List<TcpClient>();
+
+    public int Port { get { return ((IPEndPoint)listener_.LocalEndpoint).Port; } }
+
+    public GameServerStandIn(string scenarioPath, int port, TextWriter log)
+    {
+        scenario_ = JsonMapper.ToObject(File.ReadAllText(scenarioPath));
+        log_ = log;
+        listener_ = new TcpListener(IPAddress.Loopback, port);
+    }
+
+    public void Start()
+    {
+        listener_.Start();
+        new Thread(AcceptLoop) { IsBackground = true }.Start();
+        Log("game server on 127.0.0.1:{0}", Port);
+    }
+
+    /// <summary>Serves the files of a folder at http://127.0.0.1:port/.</summary>
+    public void ServeUpdateFolder(string folder, int port)
+    {
+        http_ = new HttpListener();
+        http_.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+        http_.Start();
+        Log("update folder {0} on http://127.0.0.1:{1}/", folder, port);
+        new Thread(() =>
+        {
+            while (!stopped_)
+            {
+                HttpListenerContext ctx;
+                try { ctx = http_.GetContext(); } catch (Exception) { return; }
+                string file = Path.Combine(folder, ctx.Request.Url.AbsolutePath.TrimStart('/'));
+                Log("HTTP GET {0} {1}", ctx.Request.Url.AbsolutePath, File.Exists(file) ? 200 : 404);
+                if (File.Exists(file))
+                {
+                    byte[] data = File.ReadAllBytes(file);
+                    ctx.Response.ContentLength64 = data.Length;
+                    ctx.Response.OutputStream.Write(data, 0, data.Length);
+                }
+                else ctx.Response.StatusCode = 404;
+                ctx.Response.Close();
+            }
+        }) { IsBackground = true }.Start();
+    }
+
+    void Log(string format, params object[] args)
+    {
+        lock (log_) { log_.WriteLine(format, args); log_.Flush(); }
+    }
+
+    void AcceptLoop()
+    {
+        while (!stopped_)
+        {
+            TcpClient client;
+            try { client = listener_.AcceptTcpClient(); } catch (Exception) { return; }
+            lock (clients_) clients_.Add(client);
+            new Thread(() => Serve(client)) { IsBackground = true }.Start();
+        }
+    }
+
+    void Serve(TcpClient client)
+    {
+        Log("client connected");
+        NetworkStream stream = client.GetStream();
+        object sendLock = new object();
+        Timer ping = null;
+        try
+        {
+            if (scenario_.Keys.Contains("on_connect")) Run(scenario_["on_connect"], stream, sendLock, client);
+            if (scenario_.Keys.Contains("ping"))
+            {
+                int ms = (int)scenario_["ping"]["seconds"] * 1000;
+                ping = new Timer(_ => { try { Run(scenario_["ping"]["send"], stream, sendLock, client); } catch (Exception) { } }, null, ms, ms);
+            }
+            byte[] head = new byte[6];
+            while (!stopped_ && ReadFull(stream, head, 6))
+            {
+                int len = head[0] | (head[1] << 8), flag = head[2] | (head[3] << 8), pid = head[4] | (head[5] << 8);
+                byte[] body = new byte[Math.Max(0, len - 6)];
+                if (!ReadFull(stream, body, body.Length)) break;
+                Received(pid, flag, body, stream, sendLock, client);
+            }
+        }
+        catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is SocketException) { }
+        finally
+        {
+            if (ping != null) ping.Dispose();
+            client.Close();
+            Log("client disconnected");
+        }
+    }
+
+    static bool ReadFull(Stream s, byte[] buf, int n)
+    {
+        for (int got = 0; got < n;)
+        {
+            int r = s.Read(buf, got, n - got);
+            if (r <= 0) return false;
+            got += r;
+        }
+        return true;
+    }
+
+    void Received(int pid, int flag, byte[] body, NetworkStream stream, object sendLock, TcpClient client)
+    {
+        JsonData protocols = scenario_.Keys.Contains("protocols") ? scenario_["protocols"] : null;
+        string path = protocols != null && protocols.Keys.Contains(pid.ToString()) ? (string)protocols[pid.ToString()] : null;
+        if (path == null)
+        {
+            Log("C->S pid {0} ({1} bytes, flag {2}): no class for this id in the scenario", pid, body.Length, flag);
+            return;
+        }
+        Type t = ProtoText.Class(path);
+        IntPtr obj = (IntPtr)t.GetMethod("Create").Invoke(null, null);
+        try
+        {
+            GCHandle h = GCHandle.Alloc(body, GCHandleType.Pinned);
+            int ok;
+            try { ok = (int)t.GetMethod("Parse").Invoke(null, new object[] { obj, h.AddrOfPinnedObject(), body.Length }); }
+            finally { h.Free(); }
+            if (ok == 0)
+            {
+                Log("C->S pid {0} {1}: parse failed ({2} bytes)", pid, path, body.Length);
+                return;
+            }
+            Log("C->S pid {0} {1} {2}", pid, path, ProtoText.Dump(t, obj));
+            if (!scenario_.Keys.Contains("rules")) return;
+            foreach (JsonData rule in scenario_["rules"])
+            {
+                if ((int)rule["pid"] != pid) continue;
+                if (rule.Keys.Contains("has") && !(bool)t.GetMethod("has_" + (string)rule["has"]).Invoke(null, new object[] { obj })) continue;
+                if (rule.Keys.Contains("subid") && Convert.ToInt32(t.GetMethod("get_subid").Invoke(null, new object[] { obj })) != (int)rule["subid"]) continue;
+                Run(rule["send"], stream, sendLock, client);
+            }
+        }
+        finally { t.GetMethod("Free").Invoke(null, new object[] { obj }); }
+    }
+
+    void Run(JsonData actions, NetworkStream stream, object sendLock, TcpClient client)
+    {
+        foreach (JsonData a in actions)
+        {
+            if (a.Keys.Contains("disconnect"))
+            {
+                Log("S->C disconnect");
+                client.Close();
+                return;
+            }
+            Type t = ProtoText.Class((string)a["class"]);
+            int pid = (int)a["pid"];
+            IntPtr obj = (IntPtr)t.GetMethod("Create").Invoke(null, null);
+            try
+            {
+                if (a.Keys.Contains("fields")) ProtoText.Fill(t, obj, a["fields"]);
+                byte[] packet = new byte[0xFFFF];
+                GCHandle h = GCHandle.Alloc(packet, GCHandleType.Pinned);
+                int size;
+                try { size = (int)t.GetMethod("Serialize").Invoke(null, new object[] { obj, h.AddrOfPinnedObject() + 6, packet.Length - 6 }); }
+                finally { h.Free(); }
+                if (size < 0) throw new InvalidOperationException("serialize failed: " + a.ToJson());
+                int len = size + 6;
+                ushort flag = BuildDogFlag(0, 8888);
+                packet[0] = (byte)len; packet[1] = (byte)(len >> 8);
+                packet[2] = (byte)flag; packet[3] = (byte)(flag >> 8);
+                packet[4] = (byte)pid; packet[5] = (byte)(pid >> 8);
+                lock (sendLock) stream.Write(packet, 0, len);
+                Log("S->C pid {0} {1} {2}", pid, a["class"], ProtoText.Dump(t, obj));
+            }
+            finally { t.GetMethod("Free").Invoke(null, new object[] { obj }); }
+        }
+    }
+
+    public void Dispose()
+    {
+        stopped_ = true;
+        listener_.Stop();
+        if (http_ != null) http_.Close();
+        lock (clients_) foreach (TcpClient c in clients_) c.Close();
+    }
+}

@@ -1,0 +1,141 @@
+// Stand-in for the game server (not rebuilt): reads and writes protocol messages field by field through the
+// project's own Proto bindings (src/Proto*.cs over libproto), by reflection on their static has_/get_/set_/add_ methods.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using LitJson;
+
+public static class ProtoText
+{
+    static readonly Dictionary<string, Type> byPath = new Dictionary<string, Type>();
+    static readonly Dictionary<string, List<Type>> byField = new Dictionary<string, List<Type>>();
+
+    static ProtoText()
+    {
+        foreach (Type t in typeof(Proto).Assembly.GetTypes())
+        {
+            if (!t.FullName.StartsWith("Proto+") || t.GetMethod("Create", Type.EmptyTypes) == null) continue;
+            string path = t.FullName.Substring(6).Replace('+', '.');
+            byPath[path] = t;
+            string key = Norm(t.Name);
+            if (!byField.ContainsKey(key)) byField[key] = new List<Type>();
+            byField[key].Add(t);
+        }
+    }
+
+    static string Norm(string s) { return s.Replace("_", "").ToLowerInvariant(); }
+
+    /// <summary>A message class by its path under Proto, e.g. "Login.Result".</summary>
+    public static Type Class(string path)
+    {
+        Type t;
+        if (!byPath.TryGetValue(path, out t)) throw new ArgumentException("no message class Proto." + path);
+        return t;
+    }
+
+    public static string PathOf(Type t) { return t.FullName.Substring(6).Replace('+', '.'); }
+
+    /// <summary>The class of a sub-message field, guessed from its name: a nested class of the parent first.</summary>
+    public static Type SubClass(Type parent, string field)
+    {
+        List<Type> found;
+        if (!byField.TryGetValue(Norm(field), out found)) return null;
+        return found.FirstOrDefault(t => t.DeclaringType == parent) ?? found.FirstOrDefault(t => t.DeclaringType == parent.DeclaringType) ?? (found.Count == 1 ? found[0] : null);
+    }
+
+    static MethodInfo Find(Type t, string name, params Type[] args)
+    {
+        return t.GetMethods(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(m => m.Name == name && m.GetParameters().Select(p => p.ParameterType).SequenceEqual(args));
+    }
+
+    static IEnumerable<string> Fields(Type t)
+    {
+        return t.GetMethods(BindingFlags.Public | BindingFlags.Static).Where(m => m.Name.StartsWith("get_")).Select(m => m.Name.Substring(4)).Distinct();
+    }
+
+    /// <summary>One line of text with every present field of a message.</summary>
+    public static string Dump(Type t, IntPtr obj)
+    {
+        var sb = new StringBuilder("{");
+        foreach (string f in Fields(t))
+        {
+            object v = null;
+            MethodInfo size = Find(t, f + "_size", typeof(IntPtr));
+            if (size != null)
+            {
+                int n = Convert.ToInt32(size.Invoke(null, new object[] { obj }));
+                MethodInfo at = Find(t, "get_" + f, typeof(IntPtr), typeof(int));
+                if (n == 0 || at == null) continue;
+                var items = new List<string>();
+                for (int i = 0; i < n; i++) items.Add(Value(t, f, at.Invoke(null, new object[] { obj, i })));
+                v = "[" + string.Join(", ", items) + "]";
+            }
+            else
+            {
+                MethodInfo has = Find(t, "has_" + f, typeof(IntPtr)), get = Find(t, "get_" + f, typeof(IntPtr));
+                if (has == null || get == null || !(bool)has.Invoke(null, new object[] { obj })) continue;
+                v = Value(t, f, get.Invoke(null, new object[] { obj }));
+            }
+            if (sb.Length > 1) sb.Append(", ");
+            sb.Append(f).Append(": ").Append(v);
+        }
+        return sb.Append("}").ToString();
+    }
+
+    static string Value(Type t, string field, object v)
+    {
+        if (v is IntPtr)
+        {
+            Type sub = SubClass(t, field);
+            return sub == null ? "{?}" : Dump(sub, (IntPtr)v);
+        }
+        if (v is string) return JsonMapper.ToJson(v);
+        return Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>
+    /// Sets the fields of a JSON object on a message: a number, string or bool calls set_f; an object is a
+    /// sub-message (get_f, its class from "@" or the field name); an array adds to a repeated field (add_f).
+    /// </summary>
+    public static void Fill(Type t, IntPtr obj, JsonData fields)
+    {
+        foreach (string f in fields.Keys)
+        {
+            if (f == "@") continue;
+            JsonData v = fields[f];
+            if (v.IsArray)
+            {
+                for (int i = 0; i < v.Count; i++)
+                {
+                    if (v[i].IsObject) FillSub(t, f, (IntPtr)Call(t, "add_" + f, obj, null), v[i]);
+                    else Call(t, "add_" + f, obj, v[i]);
+                }
+            }
+            else if (v.IsObject) FillSub(t, f, (IntPtr)Call(t, "get_" + f, obj, null), v);
+            else Call(t, "set_" + f, obj, v);
+        }
+    }
+
+    static void FillSub(Type t, string f, IntPtr sub, JsonData v)
+    {
+        Type st = v.Keys.Contains("@") ? Class((string)v["@"]) : SubClass(t, f);
+        if (st == null) throw new ArgumentException("give the class of " + PathOf(t) + "." + f + " with \"@\"");
+        Fill(st, sub, v);
+    }
+
+    static object Call(Type t, string name, IntPtr obj, JsonData v)
+    {
+        MethodInfo m = t.GetMethods(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(x => x.Name == name && x.GetParameters().Length == (v == null ? 1 : 2) && x.GetParameters()[0].ParameterType == typeof(IntPtr));
+        if (m == null) throw new ArgumentException("no Proto." + PathOf(t) + "." + name);
+        if (v == null) return m.Invoke(null, new object[] { obj });
+        Type pt = m.GetParameters()[1].ParameterType;
+        object arg;
+        if (pt == typeof(string)) arg = (string)v;
+        else if (pt == typeof(bool)) arg = v.IsBoolean ? (bool)v : Convert.ToInt64(v.ToString()) != 0;
+        else if (pt.IsEnum) arg = Enum.ToObject(pt, Convert.ToInt64(v.ToString()));
+        else arg = Convert.ChangeType(v.IsBoolean ? ((bool)v ? 1 : 0) : (object)v.ToString(), pt, System.Globalization.CultureInfo.InvariantCulture);
+        return m.Invoke(null, new object[] { obj, arg });
+    }
+}
