@@ -378,6 +378,16 @@ namespace UnityEngine
             return true;
         }
 
+        /// <summary>Calls a no-argument message on any object that has it (ScriptableObject).</summary>
+        internal static void CallOn(object target, string name)
+        {
+            for (var t = target.GetType(); t != null && t != typeof(Object); t = t.BaseType)
+            {
+                var m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+                if (m != null) { try { m.Invoke(target, null); } catch (TargetInvocationException e) { Debug.LogException(e.InnerException); } return; }
+            }
+        }
+
         internal static bool Send(GameObject go, string name, object value)
         {
             if (go == null || go.m_destroyed || !go.activeInHierarchy) return false;
