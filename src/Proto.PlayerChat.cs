@@ -1,0 +1,100 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+
+// Bindings of the PlayerChat envelope and its parts.
+public partial class Proto
+{
+    /// <summary>
+    /// Chat envelope: subid selects chat, query_equip_result, server_chat_result or systemchat.
+    /// </summary>
+    public class PlayerChat
+    {
+        /// <summary>
+        /// subid values; each equals the field number of the part it selects (declaration order below).
+        /// </summary>
+        public const int e_Mside_Chating = 2;
+        public const int e_Mside_QueryEquipResult = 3;
+        public const int e_Mside_ServerChatResult = 4;
+        public const int e_Mside_SystemChat = 5;
+        [DllImport("libproto", EntryPoint="create_Proto_PlayerChat", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr Create();
+        [DllImport("libproto", EntryPoint="free_Proto_PlayerChat", CallingConvention=CallingConvention.Cdecl)] public static extern void Free(IntPtr obj);
+        [DllImport("libproto", EntryPoint="clear_Proto_PlayerChat", CallingConvention=CallingConvention.Cdecl)] public static extern void Clear(IntPtr obj);
+        [DllImport("libproto", EntryPoint="copyfrom_Proto_PlayerChat", CallingConvention=CallingConvention.Cdecl)] public static extern void CopyFrom(IntPtr obj, IntPtr from);
+        [DllImport("libproto", EntryPoint="Proto_PlayerChat_parse_from_buf", CallingConvention=CallingConvention.Cdecl)] public static extern int Parse(IntPtr obj, IntPtr buf, int size);
+        [DllImport("libproto", EntryPoint="Proto_PlayerChat_serialize_to_buf", CallingConvention=CallingConvention.Cdecl)] public static extern int Serialize(IntPtr obj, IntPtr buf, int size);
+        [DllImport("libproto", EntryPoint="Proto_PlayerChat_get_subid", CallingConvention=CallingConvention.Cdecl)] public static extern int get_subid(IntPtr obj);
+        [DllImport("libproto", EntryPoint="Proto_PlayerChat_get_chat", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_chat(IntPtr obj);
+        [DllImport("libproto", EntryPoint="Proto_PlayerChat_get_query_equip_result", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_query_equip_result(IntPtr obj);
+        [DllImport("libproto", EntryPoint="Proto_PlayerChat_get_server_chat_result", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_server_chat_result(IntPtr obj);
+        [DllImport("libproto", EntryPoint="Proto_PlayerChat_get_systemchat", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_systemchat(IntPtr obj);
+
+        public class Chating
+        {
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_get_channel", CallingConvention=CallingConvention.Cdecl)] public static extern int get_channel(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_get_sender_sn", CallingConvention=CallingConvention.Cdecl)] public static extern int get_sender_sn(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_get_name", CallingConvention=CallingConvention.Cdecl)] private static extern IntPtr _get_name(IntPtr obj, ref int len);
+            public static string get_name(IntPtr obj)
+            {
+                int len = 0;
+                IntPtr p = _get_name(obj, ref len);
+                byte[] buff = new byte[len];
+                Marshal.Copy(p, buff, 0, len);
+                return Encoding.UTF8.GetString(buff);
+            }
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_get_sender_camp", CallingConvention=CallingConvention.Cdecl)] public static extern int get_sender_camp(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_get_receiver_sn", CallingConvention=CallingConvention.Cdecl)] public static extern int get_receiver_sn(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_get_receiver_name", CallingConvention=CallingConvention.Cdecl)] private static extern IntPtr _get_receiver_name(IntPtr obj, ref int len);
+            public static string get_receiver_name(IntPtr obj)
+            {
+                int len = 0;
+                IntPtr p = _get_receiver_name(obj, ref len);
+                byte[] buff = new byte[len];
+                Marshal.Copy(p, buff, 0, len);
+                return Encoding.UTF8.GetString(buff);
+            }
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_get_content", CallingConvention=CallingConvention.Cdecl)] private static extern IntPtr _get_content(IntPtr obj, ref int len);
+            public static string GetContent(IntPtr obj)
+            {
+                int len = 0;
+                IntPtr p = _get_content(obj, ref len);
+                byte[] buff = new byte[len];
+                Marshal.Copy(p, buff, 0, len);
+                return Encoding.UTF8.GetString(buff);
+            }
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_has_is_gm", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_is_gm(IntPtr obj);
+            public static bool has_is_gm(IntPtr obj) { return _has_is_gm(obj) == 1; }
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_get_is_gm", CallingConvention=CallingConvention.Cdecl)] private static extern int _get_is_gm(IntPtr obj);
+            public static bool get_is_gm(IntPtr obj) { return _get_is_gm(obj) == 1; }
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_has_group_sn", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_group_sn(IntPtr obj);
+            public static bool has_group_sn(IntPtr obj) { return _has_group_sn(obj) == 1; }
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_get_group_sn", CallingConvention=CallingConvention.Cdecl)] public static extern int get_group_sn(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_get_vip_level", CallingConvention=CallingConvention.Cdecl)] public static extern int get_vip_level(IntPtr obj);
+        }
+
+        public class QueryEquipResult
+        {
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_QueryEquipResult_get_equip", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_equip(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_QueryEquipResult_get_tage", CallingConvention=CallingConvention.Cdecl)] public static extern int get_tage(IntPtr obj);
+        }
+
+        public class ServerChatResult
+        {
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_ServerChatResult_get_remain_cd_time", CallingConvention=CallingConvention.Cdecl)] public static extern uint get_remain_cd_time(IntPtr obj);
+        }
+
+        public class SystemChat
+        {
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_SystemChat_get_code", CallingConvention=CallingConvention.Cdecl)] public static extern int get_code(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_PlayerChat_SystemChat_get_content", CallingConvention=CallingConvention.Cdecl)] private static extern IntPtr _get_content(IntPtr obj, ref int len);
+            public static string get_content(IntPtr obj)
+            {
+                int len = 0;
+                IntPtr p = _get_content(obj, ref len);
+                byte[] buff = new byte[len];
+                Marshal.Copy(p, buff, 0, len);
+                return Encoding.UTF8.GetString(buff);
+            }
+        }
+    }
+}
