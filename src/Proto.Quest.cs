@@ -28,7 +28,6 @@ public partial class Proto
         public class Condition
         {
             [DllImport("libproto", EntryPoint="Proto_Quest_Condition_get_type", CallingConvention=CallingConvention.Cdecl)] public static extern int get_type(IntPtr obj);
-            [DllImport("libproto", EntryPoint="Proto_Quest_Condition_size_data", CallingConvention=CallingConvention.Cdecl)] public static extern int data_size(IntPtr obj);
             [DllImport("libproto", EntryPoint="Proto_Quest_Condition_get_data", CallingConvention=CallingConvention.Cdecl)] public static extern int get_data(IntPtr obj, int index);
         }
     }
