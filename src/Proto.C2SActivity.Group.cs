@@ -10,8 +10,20 @@ public partial class Proto
     {
         public class GroupFete
         {
+            [DllImport("libproto", EntryPoint="create_Proto_C2SActivity_GroupFete", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr Create();
+            [DllImport("libproto", EntryPoint="free_Proto_C2SActivity_GroupFete", CallingConvention=CallingConvention.Cdecl)] public static extern void Free(IntPtr obj);
+            [DllImport("libproto", EntryPoint="clear_Proto_C2SActivity_GroupFete", CallingConvention=CallingConvention.Cdecl)] public static extern void Clear(IntPtr obj);
+            [DllImport("libproto", EntryPoint="copyfrom_Proto_C2SActivity_GroupFete", CallingConvention=CallingConvention.Cdecl)] public static extern void CopyFrom(IntPtr obj, IntPtr from);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupFete_parse_from_buf", CallingConvention=CallingConvention.Cdecl)] public static extern int Parse(IntPtr obj, IntPtr buf, int size);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupFete_serialize_to_buf", CallingConvention=CallingConvention.Cdecl)] public static extern int Serialize(IntPtr obj, IntPtr buf, int size);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupFete_has_click_fete_req", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_click_fete_req(IntPtr obj);
+            public static bool has_click_fete_req(IntPtr obj) { return _has_click_fete_req(obj) == 1; }
             [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupFete_get_click_fete_req", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_click_fete_req(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupFete_has_wish_req", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_wish_req(IntPtr obj);
+            public static bool has_wish_req(IntPtr obj) { return _has_wish_req(obj) == 1; }
             [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupFete_get_wish_req", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_wish_req(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupFete_has_begin_fete_req", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_begin_fete_req(IntPtr obj);
+            public static bool has_begin_fete_req(IntPtr obj) { return _has_begin_fete_req(obj) == 1; }
             [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupFete_get_begin_fete_req", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_begin_fete_req(IntPtr obj);
         }
 
@@ -22,21 +34,57 @@ public partial class Proto
                 pray = 1,
                 getaward = 2,
             }
+            [DllImport("libproto", EntryPoint="create_Proto_C2SActivity_GroupPray", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr Create();
+            [DllImport("libproto", EntryPoint="free_Proto_C2SActivity_GroupPray", CallingConvention=CallingConvention.Cdecl)] public static extern void Free(IntPtr obj);
+            [DllImport("libproto", EntryPoint="clear_Proto_C2SActivity_GroupPray", CallingConvention=CallingConvention.Cdecl)] public static extern void Clear(IntPtr obj);
+            [DllImport("libproto", EntryPoint="copyfrom_Proto_C2SActivity_GroupPray", CallingConvention=CallingConvention.Cdecl)] public static extern void CopyFrom(IntPtr obj, IntPtr from);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupPray_parse_from_buf", CallingConvention=CallingConvention.Cdecl)] public static extern int Parse(IntPtr obj, IntPtr buf, int size);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupPray_serialize_to_buf", CallingConvention=CallingConvention.Cdecl)] public static extern int Serialize(IntPtr obj, IntPtr buf, int size);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupPray_has_index", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_index(IntPtr obj);
+            public static bool has_index(IntPtr obj) { return _has_index(obj) == 1; }
             [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupPray_set_index", CallingConvention=CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupPray_get_index", CallingConvention=CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupPray_has_type", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_type(IntPtr obj);
+            public static bool has_type(IntPtr obj) { return _has_type(obj) == 1; }
             [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupPray_set_type", CallingConvention=CallingConvention.Cdecl)] public static extern void set_type(IntPtr obj, Type val);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupPray_get_type", CallingConvention=CallingConvention.Cdecl)] public static extern Type get_type(IntPtr obj);
         }
 
         public partial class GroupTerritory
         {
+            [DllImport("libproto", EntryPoint="create_Proto_C2SActivity_GroupTerritory", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr Create();
+            [DllImport("libproto", EntryPoint="free_Proto_C2SActivity_GroupTerritory", CallingConvention=CallingConvention.Cdecl)] public static extern void Free(IntPtr obj);
+            [DllImport("libproto", EntryPoint="clear_Proto_C2SActivity_GroupTerritory", CallingConvention=CallingConvention.Cdecl)] public static extern void Clear(IntPtr obj);
+            [DllImport("libproto", EntryPoint="copyfrom_Proto_C2SActivity_GroupTerritory", CallingConvention=CallingConvention.Cdecl)] public static extern void CopyFrom(IntPtr obj, IntPtr from);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupTerritory_parse_from_buf", CallingConvention=CallingConvention.Cdecl)] public static extern int Parse(IntPtr obj, IntPtr buf, int size);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupTerritory_serialize_to_buf", CallingConvention=CallingConvention.Cdecl)] public static extern int Serialize(IntPtr obj, IntPtr buf, int size);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupTerritory_has_terrs_info_req", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_terrs_info_req(IntPtr obj);
+            public static bool has_terrs_info_req(IntPtr obj) { return _has_terrs_info_req(obj) == 1; }
             [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupTerritory_get_terrs_info_req", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_terrs_info_req(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupTerritory_has_award_req", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_award_req(IntPtr obj);
+            public static bool has_award_req(IntPtr obj) { return _has_award_req(obj) == 1; }
             [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupTerritory_get_award_req", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_award_req(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupTerritory_has_enter_req", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_enter_req(IntPtr obj);
+            public static bool has_enter_req(IntPtr obj) { return _has_enter_req(obj) == 1; }
             [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupTerritory_get_enter_req", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_enter_req(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupTerritory_has_query_rank_req", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_query_rank_req(IntPtr obj);
+            public static bool has_query_rank_req(IntPtr obj) { return _has_query_rank_req(obj) == 1; }
             [DllImport("libproto", EntryPoint="Proto_C2SActivity_GroupTerritory_get_query_rank_req", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_query_rank_req(IntPtr obj);
         }
 
         public partial class WorldBoss
         {
+            [DllImport("libproto", EntryPoint="create_Proto_C2SActivity_WorldBoss", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr Create();
+            [DllImport("libproto", EntryPoint="free_Proto_C2SActivity_WorldBoss", CallingConvention=CallingConvention.Cdecl)] public static extern void Free(IntPtr obj);
+            [DllImport("libproto", EntryPoint="clear_Proto_C2SActivity_WorldBoss", CallingConvention=CallingConvention.Cdecl)] public static extern void Clear(IntPtr obj);
+            [DllImport("libproto", EntryPoint="copyfrom_Proto_C2SActivity_WorldBoss", CallingConvention=CallingConvention.Cdecl)] public static extern void CopyFrom(IntPtr obj, IntPtr from);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_parse_from_buf", CallingConvention=CallingConvention.Cdecl)] public static extern int Parse(IntPtr obj, IntPtr buf, int size);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_serialize_to_buf", CallingConvention=CallingConvention.Cdecl)] public static extern int Serialize(IntPtr obj, IntPtr buf, int size);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_has_enter", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_enter(IntPtr obj);
+            public static bool has_enter(IntPtr obj) { return _has_enter(obj) == 1; }
             [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_get_enter", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_enter(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_has_query_rank", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_query_rank(IntPtr obj);
+            public static bool has_query_rank(IntPtr obj) { return _has_query_rank(obj) == 1; }
             [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_get_query_rank", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_query_rank(IntPtr obj);
         }
     }

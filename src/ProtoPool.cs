@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 /// <summary>
 /// Maps a protocol id to the message class of its body and hands out native message objects for
@@ -24,54 +25,61 @@ public class ProtoPool
     private readonly int cacheCount_;
     private readonly Dictionary<int, Entry> entries_ = new Dictionary<int, Entry>();
 
+    /// <summary>
+    /// Protocol id to the path of its message class under Proto. The first ids are the ones the
+    /// client's own code registers or sends; the ids from 60 on belong to messages whose handlers
+    /// exist but whose ids the code does not name, so they are chosen here, clear of the others,
+    /// and whoever registers those handlers uses them.
+    /// </summary>
+    static readonly Dictionary<int, string> classes_ = new Dictionary<int, string>
+    {
+        { 1, "Login" }, { 8, "World" }, { 10, "StoreHouse" }, { 12, "Store" }, { 14, "Team" },
+        { 15, "Equip" }, { 16, "NPCChat" }, { 19, "GroupSync" }, { 21, "Misc" }, { 23, "C2SStars" },
+        { 24, "Product" }, { 33, "C2SItem" }, { 34, "Relation" }, { 36, "Mail" }, { 41, "OfflineExp" },
+        { 44, "C2SCountry" }, { 48, "C2SActivity" }, { 51, "Group" }, { 52, "SkyBook" }, { 54, "C2SHorse" },
+        { 201, "DBPlayer" }, { 203, "DBPlayerList" },
+        { 60, "PlayerChat" }, { 61, "TeamDungeon" }, { 62, "DungeonRoomList" }, { 63, "GameMessage" },
+        { 64, "C2SQuest" }, { 65, "C2SSkill" }, { 66, "Vip" }, { 67, "TreasuryMessage" },
+    };
+
     public ProtoPool(int cacheCount)
     {
         cacheCount_ = cacheCount;
-
-        // Ids the client's own code registers or sends.
-        Add(1, Proto.Login.Create, Proto.Login.Parse, Proto.Login.Clear, Proto.Login.Free);
-        Add(8, Proto.World.Create, Proto.World.Parse, Proto.World.Clear, Proto.World.Free);
-        Add(10, Proto.StoreHouse.Create, Proto.StoreHouse.Parse, Proto.StoreHouse.Clear, Proto.StoreHouse.Free);
-        Add(12, Proto.Store.Create, Proto.Store.Parse, Proto.Store.Clear, Proto.Store.Free);
-        Add(14, Proto.Team.Create, Proto.Team.Parse, Proto.Team.Clear, Proto.Team.Free);
-        Add(15, Proto.Equip.Create, Proto.Equip.Parse, Proto.Equip.Clear, Proto.Equip.Free);
-        Add(16, Proto.NPCChat.Create, Proto.NPCChat.Parse, Proto.NPCChat.Clear, Proto.NPCChat.Free);
-        Add(19, Proto.GroupSync.Create, Proto.GroupSync.Parse, Proto.GroupSync.Clear, Proto.GroupSync.Free);
-        Add(21, Proto.Misc.Create, Proto.Misc.Parse, Proto.Misc.Clear, Proto.Misc.Free);
-        Add(23, Proto.C2SStars.Create, Proto.C2SStars.Parse, Proto.C2SStars.Clear, Proto.C2SStars.Free);
-        Add(24, Proto.Product.Create, Proto.Product.Parse, Proto.Product.Clear, Proto.Product.Free);
-        Add(33, Proto.C2SItem.Create, Proto.C2SItem.Parse, Proto.C2SItem.Clear, Proto.C2SItem.Free);
-        Add(34, Proto.Relation.Create, Proto.Relation.Parse, Proto.Relation.Clear, Proto.Relation.Free);
-        Add(36, Proto.Mail.Create, Proto.Mail.Parse, Proto.Mail.Clear, Proto.Mail.Free);
-        Add(41, Proto.OfflineExp.Create, Proto.OfflineExp.Parse, Proto.OfflineExp.Clear, Proto.OfflineExp.Free);
-        Add(44, Proto.C2SCountry.Create, Proto.C2SCountry.Parse, Proto.C2SCountry.Clear, Proto.C2SCountry.Free);
-        Add(48, Proto.C2SActivity.Create, Proto.C2SActivity.Parse, Proto.C2SActivity.Clear, Proto.C2SActivity.Free);
-        Add(51, Proto.Group.Create, Proto.Group.Parse, Proto.Group.Clear, Proto.Group.Free);
-        Add(52, Proto.SkyBook.Create, Proto.SkyBook.Parse, Proto.SkyBook.Clear, Proto.SkyBook.Free);
-        Add(54, Proto.C2SHorse.Create, Proto.C2SHorse.Parse, Proto.C2SHorse.Clear, Proto.C2SHorse.Free);
-        Add(201, Proto.DBPlayer.Create, Proto.DBPlayer.Parse, Proto.DBPlayer.Clear, Proto.DBPlayer.Free);
-        Add(203, Proto.DBPlayerList.Create, Proto.DBPlayerList.Parse, Proto.DBPlayerList.Clear, Proto.DBPlayerList.Free);
-
-        // Messages whose handlers exist but whose ids the code does not name; the ids are chosen
-        // here, clear of the ones above, and whoever registers those handlers uses them.
-        Add(60, Proto.PlayerChat.Create, Proto.PlayerChat.Parse, Proto.PlayerChat.Clear, Proto.PlayerChat.Free);
-        Add(61, Proto.TeamDungeon.Create, Proto.TeamDungeon.Parse, Proto.TeamDungeon.Clear, Proto.TeamDungeon.Free);
-        Add(62, Proto.DungeonRoomList.Create, Proto.DungeonRoomList.Parse, Proto.DungeonRoomList.Clear, Proto.DungeonRoomList.Free);
-        Add(63, Proto.GameMessage.Create, Proto.GameMessage.Parse, Proto.GameMessage.Clear, Proto.GameMessage.Free);
-        Add(64, Proto.C2SQuest.Create, Proto.C2SQuest.Parse, Proto.C2SQuest.Clear, Proto.C2SQuest.Free);
-        Add(65, Proto.C2SSkill.Create, Proto.C2SSkill.Parse, Proto.C2SSkill.Clear, Proto.C2SSkill.Free);
-        Add(66, Proto.Vip.Create, Proto.Vip.Parse, Proto.Vip.Clear, Proto.Vip.Free);
-        Add(67, Proto.TreasuryMessage.Create, Proto.TreasuryMessage.Parse, Proto.TreasuryMessage.Clear, Proto.TreasuryMessage.Free);
     }
 
-    void Add(int pid, Func<IntPtr> create, ParseFunc parse, Action<IntPtr> clear, Action<IntPtr> free)
+    /// <summary>
+    /// The bindings of pid's message class, looked up once; null when pid has no class or its
+    /// binding file is not part of the build.
+    /// </summary>
+    Entry Find(int pid)
     {
-        Entry e = new Entry();
-        e.create = create;
-        e.parse = parse;
-        e.clear = clear;
-        e.free = free;
+        Entry e;
+        if (entries_.TryGetValue(pid, out e))
+        {
+            return e;
+        }
+        string path;
+        Type t = classes_.TryGetValue(pid, out path) ? typeof(Proto).Assembly.GetType("Proto+" + path.Replace('.', '+')) : null;
+        if (t != null)
+        {
+            e = new Entry();
+            e.create = (Func<IntPtr>)Bind(typeof(Func<IntPtr>), t, "Create");
+            e.parse = (ParseFunc)Bind(typeof(ParseFunc), t, "Parse");
+            e.clear = (Action<IntPtr>)Bind(typeof(Action<IntPtr>), t, "Clear");
+            e.free = (Action<IntPtr>)Bind(typeof(Action<IntPtr>), t, "Free");
+            if (e.create == null || e.parse == null || e.clear == null || e.free == null)
+            {
+                e = null;
+            }
+        }
         entries_[pid] = e;
+        return e;
+    }
+
+    static Delegate Bind(Type type, Type cls, string name)
+    {
+        MethodInfo m = cls.GetMethod(name, BindingFlags.Public | BindingFlags.Static);
+        return m == null ? null : Delegate.CreateDelegate(type, m, false);
     }
 
     /// <summary>
@@ -79,8 +87,8 @@ public class ProtoPool
     /// </summary>
     public IntPtr Alloc(int pid)
     {
-        Entry e;
-        if (!entries_.TryGetValue(pid, out e))
+        Entry e = Find(pid);
+        if (e == null)
         {
             return IntPtr.Zero;
         }
@@ -98,7 +106,7 @@ public class ProtoPool
         {
             return IntPtr.Zero;
         }
-        if (entries_[pid].parse(obj, buf, size) != 1)
+        if (Find(pid).parse(obj, buf, size) != 1)
         {
             Free(pid, obj);
             return IntPtr.Zero;
@@ -108,8 +116,8 @@ public class ProtoPool
 
     public void Free(int pid, IntPtr obj)
     {
-        Entry e;
-        if (obj == IntPtr.Zero || !entries_.TryGetValue(pid, out e))
+        Entry e = Find(pid);
+        if (obj == IntPtr.Zero || e == null)
         {
             return;
         }
