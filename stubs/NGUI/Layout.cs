@@ -1,6 +1,7 @@
 // Stand-in for NGUI 2.x's layout and scrolling components (UIGrid, UITable, UIDraggablePanel, UIDragPanelContents,
 // UICenterOnChild, SpringPosition, SpringPanel, UIDraggableCamera, UIDragCamera). Positions are computed as NGUI
-// does, from widget bounds; drags come from UICamera.currentTouch (screen pixels, scaled by the UIRoot).
+// does, from widget bounds; drags come from UICamera.currentTouch (screen pixels, scaled by the UIRoot). Scrolling
+// and springs run on unscaled time, as NGUI's do (SpringPosition on Time.deltaTime unless ignoreTimeScale).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -448,7 +449,7 @@ public class UIDraggablePanel : MonoBehaviour
 				UpdateScrollbars(true);
 			}
 		}
-		float delta = Time.deltaTime;
+		float delta = Time.unscaledDeltaTime;
 		if (mShouldMove && !mPressed)
 		{
 			float toLocal = cachedTransform.lossyScale.x != 0f ? 1f / cachedTransform.lossyScale.x : 1f;
@@ -548,7 +549,7 @@ public class SpringPosition : MonoBehaviour
 
 	void Update()
 	{
-		float delta = Time.deltaTime;
+		float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
 		Transform t = transform;
 		Vector3 pos = worldSpace ? t.position : t.localPosition;
 		if (mThreshold == 0f) mThreshold = (target - pos).magnitude * 0.001f;
@@ -588,7 +589,7 @@ public class SpringPanel : MonoBehaviour
 
 	void Update()
 	{
-		float delta = Time.deltaTime;
+		float delta = Time.unscaledDeltaTime;
 		Transform t = transform;
 		UIPanel panel = GetComponent<UIPanel>();
 		if (mThreshold == 0f) mThreshold = (target - t.localPosition).magnitude * 0.005f;
@@ -684,7 +685,7 @@ public class UIDraggableCamera : MonoBehaviour
 	void Update()
 	{
 		if (mPressed) return;
-		float delta = Time.deltaTime;
+		float delta = Time.unscaledDeltaTime;
 		mMomentum += scale * (mScroll * 20f);
 		mScroll = NGUIMath.SpringLerp(mScroll, 0f, 20f, delta);
 		if (mMomentum.magnitude > 0.01f)

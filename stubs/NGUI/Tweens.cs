@@ -1,5 +1,6 @@
 // Stand-in for NGUI 2.x's tweens (UITweener, TweenPosition, TweenScale, TweenRotation, TweenAlpha, TweenColor),
-// ActiveAnimation and the AnimationOrTween enums. Tweens advance in Update by Time.deltaTime (after `delay`),
+// ActiveAnimation and the AnimationOrTween enums. Tweens advance in Update by Time.deltaTime (Time.unscaledDeltaTime
+// when ignoreTimeScale, NGUI's default) after `delay`,
 // sample NGUI's easing curves, end exactly at their target and then call onFinished and eventReceiver.callWhenFinished.
 using UnityEngine;
 
@@ -56,7 +57,8 @@ public abstract class UITweener : MonoBehaviour
 
 	protected void Update()
 	{
-		float delta = Time.deltaTime, time = Time.time;
+		float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
+		float time = ignoreTimeScale ? Time.unscaledTime : Time.time;
 		if (!mStarted) { mStarted = true; mStartTime = time + delay; }
 		if (time < mStartTime) return;
 
@@ -329,6 +331,14 @@ public class ActiveAnimation : MonoBehaviour
 			playDirection = mLastDirection != AnimationOrTween.Direction.Forward ? AnimationOrTween.Direction.Forward : AnimationOrTween.Direction.Reverse;
 		if (string.IsNullOrEmpty(clipName)) { if (!mAnim.isPlaying) mAnim.Play(); }
 		else if (!mAnim.IsPlaying(clipName)) mAnim.Play(clipName);
+		// Reverse plays the clip backwards from its end, forward from its start (NGUI sets the state speeds).
+		foreach (AnimationState state in mAnim)
+		{
+			if (!string.IsNullOrEmpty(clipName) && state.name != clipName) continue;
+			state.speed = Mathf.Abs(state.speed) * (int)playDirection;
+			if (playDirection == AnimationOrTween.Direction.Reverse && state.time == 0f) state.time = state.length;
+			else if (playDirection == AnimationOrTween.Direction.Forward && state.time == state.length) state.time = 0f;
+		}
 		mLastDirection = playDirection;
 		mNotify = true;
 	}

@@ -195,7 +195,7 @@ public class UICamera : MonoBehaviour
 			if (mSel != p) { mSel = p; Notify(p, "OnSelect", true); }
 			if (mMouse.clickNotification != ClickNotification.None)
 			{
-				float time = Time.time;
+				float time = Time.unscaledTime;
 				Notify(p, "OnClick", null);
 				if (mMouse.clickTime + 0.35f > time) Notify(p, "OnDoubleClick", null);
 				mMouse.clickTime = time;
