@@ -1,6 +1,5 @@
 // Stand-in for NGUI 2.x's helpers: NGUITools (hierarchy and activation helpers), NGUIMath (widget bounds,
-// rectangle constraint, colour and spring maths) and ByteReader (NGUI's text line reader).
-using System.Collections.Generic;
+// rectangle constraint and spring maths) and ByteReader (NGUI's text line reader).
 using System.Text;
 using UnityEngine;
 
@@ -147,38 +146,6 @@ public static class NGUITools
 		foreach (UIWidget w in go.GetComponentsInChildren<UIWidget>()) w.MarkAsChanged();
 	}
 
-	/// <summary>The colour as NGUI's "RRGGBB" text code.</summary>
-	public static string EncodeColor(Color c)
-	{
-		int i = 0xFFFFFF & (NGUIMath.ColorToInt(c) >> 8);
-		return NGUIMath.DecimalToHex(i);
-	}
-
-	/// <summary>The colour of the 6 hex digits at offset.</summary>
-	public static Color ParseColor(string text, int offset)
-	{
-		int r = (NGUIMath.HexToDecimal(text[offset]) << 4) | NGUIMath.HexToDecimal(text[offset + 1]);
-		int g = (NGUIMath.HexToDecimal(text[offset + 2]) << 4) | NGUIMath.HexToDecimal(text[offset + 3]);
-		int b = (NGUIMath.HexToDecimal(text[offset + 4]) << 4) | NGUIMath.HexToDecimal(text[offset + 5]);
-		const float f = 1f / 255f;
-		return new Color(f * r, f * g, f * b);
-	}
-
-	/// <summary>The text without its symbols ([RRGGBB], [-], [url=...], [/url]).</summary>
-	public static string StripSymbols(string text)
-	{
-		if (text == null) return null;
-		StringBuilder sb = new StringBuilder(text.Length);
-		string url = null;
-		for (int i = 0; i < text.Length; ++i)
-		{
-			int skip = text[i] == '[' ? ParseSymbol(text, i, ref url) : 0;
-			if (skip > 0) i += skip - 1;
-			else sb.Append(text[i]);
-		}
-		return sb.ToString();
-	}
-
 	/// <summary>Length of the symbol starting at index (0 if none); a [url=...] / [/url] pair sets / clears url.</summary>
 	internal static int ParseSymbol(string text, int index, ref string url)
 	{
@@ -202,42 +169,6 @@ public static class NGUITools
 
 public static class NGUIMath
 {
-	public static int HexToDecimal(char ch)
-	{
-		if (ch >= '0' && ch <= '9') return ch - '0';
-		if (ch >= 'a' && ch <= 'f') return ch - 'a' + 10;
-		if (ch >= 'A' && ch <= 'F') return ch - 'A' + 10;
-		return 0xF;
-	}
-
-	public static char DecimalToHexChar(int num)
-	{
-		if (num > 15) return 'F';
-		if (num < 10) return (char)('0' + num);
-		return (char)('A' + num - 10);
-	}
-
-	public static string DecimalToHex(int num) { return (num & 0xFFFFFF).ToString("X6"); }
-
-	public static int ColorToInt(Color c)
-	{
-		int retVal = 0;
-		retVal |= Mathf.RoundToInt(c.r * 255f) << 24;
-		retVal |= Mathf.RoundToInt(c.g * 255f) << 16;
-		retVal |= Mathf.RoundToInt(c.b * 255f) << 8;
-		retVal |= Mathf.RoundToInt(c.a * 255f);
-		return retVal;
-	}
-
-	public static Color IntToColor(int val)
-	{
-		const float inv = 1f / 255f;
-		return new Color(inv * ((val >> 24) & 0xFF), inv * ((val >> 16) & 0xFF), inv * ((val >> 8) & 0xFF), inv * (val & 0xFF));
-	}
-
-	/// <summary>0xRRGGBBAA to a colour.</summary>
-	public static Color HexToColor(uint val) { return IntToColor((int)val); }
-
 	/// <summary>Offset that moves the rect minRect..maxRect inside the area minArea..maxArea (a rect larger than the area keeps its edges outside).</summary>
 	public static Vector2 ConstrainRect(Vector2 minRect, Vector2 maxRect, Vector2 minArea, Vector2 maxArea)
 	{
@@ -335,21 +266,5 @@ public class ByteReader
 		string line = Encoding.UTF8.GetString(mBuffer, mOffset, end - mOffset);
 		mOffset = end;
 		return line;
-	}
-
-	/// <summary>"key = value" lines (lines starting with "//" are comments).</summary>
-	public Dictionary<string, string> ReadDictionary()
-	{
-		Dictionary<string, string> dict = new Dictionary<string, string>();
-		char[] separator = new char[] { '=' };
-		while (canRead)
-		{
-			string line = ReadLine();
-			if (line == null) break;
-			if (line.StartsWith("//")) continue;
-			string[] split = line.Split(separator, 2, System.StringSplitOptions.RemoveEmptyEntries);
-			if (split.Length == 2) dict[split[0].Trim()] = split[1].Trim().Replace("\\n", "\n");
-		}
-		return dict;
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for NGUI 2.x's tweens (UITweener, TweenPosition, TweenScale, TweenRotation, TweenAlpha, TweenColor),
+// Stand-in for NGUI 2.x's tweens (UITweener, TweenPosition, TweenScale, TweenRotation, TweenAlpha),
 // ActiveAnimation and the AnimationOrTween enums. Tweens advance in Update by Time.deltaTime (Time.unscaledDeltaTime
 // when ignoreTimeScale, NGUI's default) after `delay`,
 // sample NGUI's easing curves, end exactly at their target and then call onFinished and eventReceiver.callWhenFinished.
@@ -262,32 +262,6 @@ public class TweenAlpha : UITweener
 		TweenAlpha comp = Begin<TweenAlpha>(go, duration);
 		comp.from = comp.alpha;
 		comp.to = alpha;
-		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
-		return comp;
-	}
-}
-
-/// <summary>Tweens the colour of the object's widget.</summary>
-public class TweenColor : UITweener
-{
-	public Color from = Color.white;
-	public Color to = Color.white;
-
-	UIWidget mWidget;
-
-	public Color color
-	{
-		get { if (mWidget == null) mWidget = GetComponentInChildren<UIWidget>(); return mWidget != null ? mWidget.color : Color.black; }
-		set { if (mWidget == null) mWidget = GetComponentInChildren<UIWidget>(); if (mWidget != null) mWidget.color = value; }
-	}
-
-	protected override void OnUpdate(float factor, bool isFinished) { color = Color.Lerp(from, to, factor); }
-
-	public static TweenColor Begin(GameObject go, float duration, Color color)
-	{
-		TweenColor comp = Begin<TweenColor>(go, duration);
-		comp.from = comp.color;
-		comp.to = color;
 		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
 		return comp;
 	}

@@ -12,7 +12,8 @@
 //   UICamera.SimulateInput(text)                     OnInput(text) to the selected object (a UIInput types it; "\n" submits, "\b" erases)
 //   UICamera.SimulateKey(key)                        OnKey(key) to the selected object (UIInput: Return submits, Backspace erases)
 // Each returns false when nothing was delivered: the object is inactive, its collider is disabled, or it is a
-// disabled UIButton / UIImageButton (NGUI's ray cast would not hit it).
+// disabled UIButton / UIImageButton (NGUI's ray cast would not hit it). A null object stands for a touch on
+// nothing, which goes to UICamera.fallThrough when that is set.
 // Every message also goes to genericEventHandler (as NGUI's Notify does). UICamera.lastHit.point is the touched
 // object's position.
 using System.Collections.Generic;
@@ -166,6 +167,7 @@ public class UICamera : MonoBehaviour
 	{
 		if (pressed)
 		{
+			if (go == null) go = fallThrough;   // a touch on nothing goes to fallThrough, as in NGUI
 			if (!CanTouch(go)) return false;
 			BeginTouch(go);
 			hoveredObject = go;
@@ -186,6 +188,7 @@ public class UICamera : MonoBehaviour
 		}
 		GameObject p = mMouse.pressed;
 		if (p == null) return false;
+		if (go == null) go = fallThrough;
 		if (go != null && !CanTouch(go)) go = null;
 		BeginTouch(go);
 		mMouse.pressStarted = false;

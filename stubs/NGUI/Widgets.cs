@@ -313,15 +313,6 @@ public class UIAtlas : MonoBehaviour
 		foreach (Sprite s in spriteList) if (s != null && !string.IsNullOrEmpty(s.name)) list.Add(s.name);
 		return list;
 	}
-
-	/// <summary>Sprites whose name contains the given text (case-insensitive).</summary>
-	public List<string> GetListOfSprites(string match)
-	{
-		if (string.IsNullOrEmpty(match)) return GetListOfSprites();
-		List<string> list = new List<string>();
-		foreach (string n in GetListOfSprites()) if (n.ToLower().Contains(match.ToLower())) list.Add(n);
-		return list;
-	}
 }
 
 public class UIFont : MonoBehaviour
