@@ -135,7 +135,7 @@ public class UIButtonColor : MonoBehaviour
 public class UIButton : UIButtonColor
 {
 	public Color disabledColor = Color.grey;
-	bool mEnabled = true;
+	[SerializeField] bool mEnabled = true;   // the state when the object has no collider (kept by clones, as a collider's would be)
 
 	public bool isEnabled
 	{
@@ -163,7 +163,7 @@ public class UIImageButton : MonoBehaviour
 	public string pressedSprite;
 	public string disabledSprite;
 
-	bool mEnabled = true;
+	[SerializeField] bool mEnabled = true;   // the state when the object has no collider (kept by clones, as a collider's would be)
 
 	public bool isEnabled
 	{

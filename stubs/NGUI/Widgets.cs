@@ -230,12 +230,13 @@ public class UISprite : UIWidget
 		return mSprite;
 	}
 
-	/// <summary>Simple and filled sprites take the pixel size of their atlas entry.</summary>
+	/// <summary>Simple and filled sprites take the pixel size of their atlas entry (nothing changes while the atlas lacks it).</summary>
 	public override void MakePixelPerfect()
 	{
 		UIAtlas.Sprite sp = GetAtlasSprite();
+		if (sp == null) return;
 		Type t = type;
-		if (sp != null && (t == Type.Simple || t == Type.Filled))
+		if (t == Type.Simple || t == Type.Filled)
 		{
 			float px = mAtlas.pixelSize;
 			cachedTransform.localScale = new Vector3(Mathf.RoundToInt(sp.outer.width * px), Mathf.RoundToInt(sp.outer.height * px), 1f);
@@ -265,7 +266,8 @@ public class UITexture : UIWidget
 	public override void MakePixelPerfect()
 	{
 		Texture tex = mainTexture;
-		if (tex != null) cachedTransform.localScale = new Vector3(Mathf.RoundToInt(tex.width * mRect.width), Mathf.RoundToInt(tex.height * mRect.height), 1f);
+		if (tex == null) return;
+		cachedTransform.localScale = new Vector3(Mathf.RoundToInt(tex.width * mRect.width), Mathf.RoundToInt(tex.height * mRect.height), 1f);
 		base.MakePixelPerfect();
 	}
 }
