@@ -558,10 +558,10 @@ public class SpringPosition : MonoBehaviour
 		if (done) pos = target;
 		if (worldSpace) t.position = pos; else t.localPosition = pos;
 		if (!done) return;
-		enabled = false;
 		if (onFinished != null) onFinished(gameObject);
 		if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished))
 			eventReceiver.SendMessage(callWhenFinished, this, SendMessageOptions.DontRequireReceiver);
+		enabled = false;
 	}
 
 	public static SpringPosition Begin(GameObject go, Vector3 pos, float strength)
