@@ -471,6 +471,11 @@ namespace UnityEngine
             }
         }
 
+        internal static void WaitForDownloads()
+        {
+            foreach (var co in s_all.ToArray()) if (!co.m_done && co.m_wait is WWW w && !w.isDone) w.WaitUntilDone();
+        }
+
         internal static void Stop(MonoBehaviour owner, Predicate<Coroutine> match)
         {
             foreach (var co in s_all.ToArray()) if (co.m_owner == (object)owner && match(co)) { co.m_done = true; s_all.Remove(co); }

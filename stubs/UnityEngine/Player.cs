@@ -11,6 +11,8 @@
 //   Player.RunFrames(n);           // n frames
 //   Player.RunUntil(cond, max);    // frames until cond() is true (true) or max frames ran (false)
 //   Player.Reset();                // for tests: destroys every object, clears time, input, settings, assets
+//   Player.WaitForDownloads = true; // default: a frame whose coroutines wait on an unfinished WWW blocks until it is
+//                                   // done (its own timeout, 30 s), so runs do not depend on download speed
 //   Player.LogToConsole = false;   // Debug.Log* stop writing to the console (the log callback still gets them)
 // Exceptions thrown by game code inside a frame are logged (Debug.LogException) and the frame goes on, as in Unity.
 // Time is deterministic: realtimeSinceStartup also advances by DeltaTime per frame (plus Player.AdvanceRealtime).
@@ -41,6 +43,7 @@ namespace UnityEngine
             set { s_assetsRoot = value; }
         }
         public static bool LogToConsole = true;
+        public static bool WaitForDownloads = true;
         internal static readonly List<GameObject> s_objects = new List<GameObject>();
         internal static readonly List<InvokeEntry> s_invokes = new List<InvokeEntry>();
         static readonly List<KeyValuePair<Object, float>> s_destroys = new List<KeyValuePair<Object, float>>();
@@ -80,6 +83,7 @@ namespace UnityEngine
                 foreach (var go in s_objects.ToArray())
                     if (!go.m_destroyed && go.activeInHierarchy)
                         foreach (var c in go.m_components.ToArray()) if (!c.m_destroyed && !(c is MonoBehaviour)) Safe(c.EngineUpdate);
+                if (WaitForDownloads) Coroutines.WaitForDownloads();
                 Coroutines.Run(false);
                 RunInvokes();
                 Application.StepAsync();
@@ -114,7 +118,7 @@ namespace UnityEngine
             s_objects.Clear(); s_invokes.Clear(); s_destroys.Clear(); Coroutines.s_all.Clear();
             Time.Reset(); Input.Reset(); Application.Reset(); Screen.Reset(); PlayerPrefs.DeleteAll(); Resources.Reset();
             AndroidJavaClass.s_registry.Clear();
-            DeltaTime = 1f / 30f;
+            DeltaTime = 1f / 30f; WaitForDownloads = true;
         }
 
         // ---- life cycle ----

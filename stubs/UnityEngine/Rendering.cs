@@ -37,6 +37,7 @@ namespace UnityEngine
         public float pixelWidth { get { return pixelRect.width; } }
         public float pixelHeight { get { return pixelRect.height; } }
         public Vector3 velocity { get { return Vector3.zero; } }
+        public bool isOrthoGraphic { get { return orthographic; } set { orthographic = value; } }
 
         public static Camera main
         {
@@ -443,7 +444,7 @@ namespace UnityEngine
     public sealed class MeshFilter : Component
     {
         [SerializeField] Mesh m_Mesh;
-        bool m_own;
+        [NonSerialized] bool m_own;
         public Mesh sharedMesh { get { return m_Mesh; } set { m_Mesh = value; m_own = false; } }
         /// <summary>Like Unity: the first access makes this filter's own copy of its shared mesh.</summary>
         public Mesh mesh

@@ -35,8 +35,8 @@ namespace UnityEngine
         public int priority = 128;
         public AudioRolloffMode rolloffMode;
         public float time;
-        bool m_playing, m_paused, m_awoke;
-        float m_delay;
+        [NonSerialized] bool m_playing, m_paused, m_awoke;
+        [NonSerialized] float m_delay;
 
         public bool isPlaying { get { return m_playing && !m_paused; } }
         public int timeSamples { get { return clip == null ? 0 : (int)(time * clip.frequency); } set { time = clip == null ? 0 : (float)value / clip.frequency; } }
@@ -138,8 +138,8 @@ namespace UnityEngine
         public AnimationCullingType cullingType;
         public Bounds localBounds;
         [SerializeField] internal AnimationClip[] m_Animations = new AnimationClip[0];
-        List<AnimationState> m_states;
-        bool m_started;
+        [NonSerialized] List<AnimationState> m_states;
+        [NonSerialized] bool m_started;
 
         List<AnimationState> States
         {
@@ -383,7 +383,7 @@ namespace UnityEngine
         public RigidbodyConstraints constraints;
         public RigidbodyInterpolation interpolation;
         public CollisionDetectionMode collisionDetectionMode;
-        bool m_sleeping;
+        [NonSerialized] bool m_sleeping;
         public Vector3 position { get { return transform.position; } set { transform.position = value; } }
         public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
         public void MovePosition(Vector3 p) { transform.position = p; }
@@ -531,9 +531,9 @@ namespace UnityEngine
         public bool autoBraking = true, autoRepath = true, autoTraverseOffMeshLink = true, updatePosition = true, updateRotation = true;
         public ObstacleAvoidanceType obstacleAvoidanceType = ObstacleAvoidanceType.HighQualityObstacleAvoidance;
         public int avoidancePriority = 50, walkableMask = -1;
-        Vector3 m_destination;
-        bool m_hasPath, m_stopped;
-        Vector3 m_velocity;
+        [NonSerialized] Vector3 m_destination;
+        [NonSerialized] bool m_hasPath, m_stopped;
+        [NonSerialized] Vector3 m_velocity;
 
         public Vector3 destination { get { return m_hasPath ? m_destination : transform.position; } set { SetDestination(value); } }
         public bool SetDestination(Vector3 target) { m_destination = target; m_hasPath = true; m_stopped = false; return true; }
@@ -594,7 +594,7 @@ namespace UnityEngine
         public bool loop = true, playOnAwake = true, enableEmission = true;
         public int maxParticles = 1000, randomSeed;
         public float time;
-        bool m_playing, m_paused, m_awoke;
+        [NonSerialized] bool m_playing, m_paused, m_awoke;
         public bool isPlaying { get { return m_playing && !m_paused; } }
         public bool isPaused { get { return m_paused; } }
         public bool isStopped { get { return !m_playing; } }
