@@ -438,7 +438,14 @@ namespace UnityEngine
             bool more;
             try { more = co.m_routine.MoveNext(); }
             catch (Exception e) { Debug.LogException(e); more = false; }
-            if (!more || co.m_done) { co.m_done = true; s_all.Remove(co); return; }
+            if (!more || co.m_done)
+            {
+                co.m_done = true; s_all.Remove(co);
+                // A coroutine waiting on this one resumes in the same frame, as in Unity.
+                foreach (var p in s_all.ToArray())
+                    if (p.m_wait == (object)co && !p.m_done && !p.m_owner.m_destroyed && p.m_owner.gameObject.activeInHierarchy) Step(p);
+                return;
+            }
             object y = co.m_routine.Current;
             co.m_resumeFrame = Time.frameCount + 1;
             if (y is WaitForSeconds ws) co.m_resumeTime = Time.time + ws.m_Seconds;
