@@ -270,12 +270,33 @@ namespace UnityEngine
             return null;
         }
 
+        static bool s_loadedRefs;
+        /// <summary>Loads every assembly the program references (directly or not), so views find the game's and NGUI's classes.</summary>
+        static void LoadReferencedAssemblies()
+        {
+            if (s_loadedRefs) return;
+            s_loadedRefs = true;
+            var seen = new HashSet<string>();
+            var todo = new Queue<Assembly>(AppDomain.CurrentDomain.GetAssemblies());
+            while (todo.Count > 0)
+            {
+                var a = todo.Dequeue();
+                if (!seen.Add(a.FullName)) continue;
+                foreach (var n in a.GetReferencedAssemblies())
+                {
+                    if (seen.Contains(n.FullName) || n.Name.StartsWith("System") || n.Name.StartsWith("Microsoft") || n.Name == "netstandard" || n.Name == "mscorlib") continue;
+                    try { todo.Enqueue(Assembly.Load(n)); } catch (Exception) { seen.Add(n.FullName); }
+                }
+            }
+        }
+
         static readonly Dictionary<string, Type> s_types = new Dictionary<string, Type>();
         /// <summary>A Component (or other) type by simple or full name, in every loaded assembly.</summary>
         public static Type FindType(string name)
         {
             Type r;
             if (s_types.TryGetValue(name, out r)) return r;
+            LoadReferencedAssemblies();
             foreach (var a in AppDomain.CurrentDomain.GetAssemblies())
             {
                 Type[] types;
