@@ -47,11 +47,18 @@ namespace UnityEngine
     {
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
 
-        public static string persistentDataPath { get; set; }
+        static string s_persistent, s_cache;
+        /// <summary>Exists whenever it is read, as on a device.</summary>
+        public static string persistentDataPath { get { return Made(s_persistent); } set { s_persistent = value; } }
         static string s_dataPath, s_streamingAssetsPath;
         public static string dataPath { get { return s_dataPath ?? Player.AssetsRoot; } set { s_dataPath = value; } }
         public static string streamingAssetsPath { get { return s_streamingAssetsPath ?? Path.Combine(Player.AssetsRoot, "StreamingAssets"); } set { s_streamingAssetsPath = value; } }
-        public static string temporaryCachePath { get; set; }
+        public static string temporaryCachePath { get { return Made(s_cache); } set { s_cache = value; } }
+        static string Made(string dir)
+        {
+            try { if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir)) Directory.CreateDirectory(dir); } catch (IOException) { }
+            return dir;
+        }
         public static RuntimePlatform platform { get; set; }
         public static bool isEditor { get { return platform == RuntimePlatform.WindowsEditor || platform == RuntimePlatform.OSXEditor; } }
         public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
@@ -95,7 +102,7 @@ namespace UnityEngine
             version = "1.0"; bundleIdentifier = "com.company.product"; productName = "product"; companyName = "company";
             systemLanguage = SystemLanguage.Chinese; internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
             targetFrameRate = -1; runInBackground = false; quitRequested = false; isLoadingLevel = false;
-            openedURLs.Clear(); levelNames.Clear(); s_async.Clear(); s_pending = null;
+            openedURLs.Clear(); levelNames.Clear(); Handheld.playedMovies.Clear(); s_async.Clear(); s_pending = null;
             loadedLevelName = ""; loadedLevel = -1; s_levelLoadTime = 0;
             s_logCallback = null; logMessageReceived = null; levelBuilt = null;
         }
@@ -103,6 +110,7 @@ namespace UnityEngine
         public static void Quit()
         {
             foreach (var o in Player.FindAll(typeof(MonoBehaviour), false)) Messages.Invoke((MonoBehaviour)o, "OnApplicationQuit", null);
+            PlayerPrefs.Save();
             quitRequested = true;
         }
         public static void CancelQuit() { quitRequested = false; }

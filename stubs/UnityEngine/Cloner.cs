@@ -22,6 +22,7 @@ namespace UnityEngine
                 copy.m_id = new Object().m_id;
                 copy.name = original.name + "(Clone)";
                 copy.m_destroyed = false;
+                if (original.GetType().Assembly != typeof(Object).Assembly) CopyFields(original, copy, new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance));
                 copy.OnCloned();
                 return copy;
             }

@@ -15,7 +15,8 @@
 //                                   // done (its own timeout, 30 s), so runs do not depend on download speed
 //   Player.LogToConsole = false;   // Debug.Log* stop writing to the console (the log callback still gets them)
 // Exceptions thrown by game code inside a frame are logged (Debug.LogException) and the frame goes on, as in Unity.
-// Time is deterministic: realtimeSinceStartup also advances by DeltaTime per frame (plus Player.AdvanceRealtime).
+// Time is deterministic: realtimeSinceStartup also advances by DeltaTime per frame (plus Player.AdvanceRealtime),
+// unless Player.RealTimeClock = true, when it is the wall-clock time since the first frame or reset.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -44,6 +45,8 @@ namespace UnityEngine
         }
         public static bool LogToConsole = true;
         public static bool WaitForDownloads = true;
+        public static bool RealTimeClock;
+        internal static readonly System.Diagnostics.Stopwatch s_clock = System.Diagnostics.Stopwatch.StartNew();
         internal static readonly List<GameObject> s_objects = new List<GameObject>();
         internal static readonly List<InvokeEntry> s_invokes = new List<InvokeEntry>();
         static readonly List<KeyValuePair<Object, float>> s_destroys = new List<KeyValuePair<Object, float>>();
@@ -118,7 +121,7 @@ namespace UnityEngine
             s_objects.Clear(); s_invokes.Clear(); s_destroys.Clear(); Coroutines.s_all.Clear();
             Time.Reset(); Input.Reset(); Application.Reset(); Screen.Reset(); PlayerPrefs.DeleteAll(); Resources.Reset();
             AndroidJavaClass.s_registry.Clear();
-            DeltaTime = 1f / 30f; WaitForDownloads = true;
+            DeltaTime = 1f / 30f; WaitForDownloads = true; RealTimeClock = false; s_clock.Restart();
         }
 
         // ---- life cycle ----
@@ -319,7 +322,7 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get { return s_unscaledDeltaTime; } }
         public static float unscaledTime { get { return s_unscaledTime; } }
         public static float timeSinceLevelLoad { get { return s_time - Application.s_levelLoadTime; } }
-        public static float realtimeSinceStartup { get { return s_realtime; } }
+        public static float realtimeSinceStartup { get { return Player.RealTimeClock ? (float)Player.s_clock.Elapsed.TotalSeconds : s_realtime; } }
         public static int frameCount { get { return s_frameCount; } }
         public static int renderedFrameCount { get { return s_frameCount; } }
         public static float fixedTime { get { return s_time; } }
