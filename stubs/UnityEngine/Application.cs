@@ -358,7 +358,7 @@ namespace UnityEngine
                 if (type == LogType.Log) Console.WriteLine(s);
                 else Console.Error.WriteLine((type == LogType.Warning ? "Warning: " : "Error: ") + s);
             }
-            Application.CallLogCallbacks(s, type == LogType.Log ? "" : Environment.StackTrace, type);
+            Application.CallLogCallbacks(s, type == LogType.Error || type == LogType.Assert ? Environment.StackTrace : "", type);
         }
     }
 

@@ -10,10 +10,16 @@
 //       pending Destroy calls and a pending LoadLevel.
 //   Player.RunFrames(n);           // n frames
 //   Player.RunUntil(cond, max);    // frames until cond() is true (true) or max frames ran (false)
-//   Player.Reset();                // for tests: destroys every object, clears time, input, settings, assets
+//   Player.Reset();                // for tests: destroys every object, clears time, input, settings, asset caches,
+//                                  // the Java registry and Application's event handlers (levelBuilt, log callbacks)
 //   Player.WaitForDownloads = true; // default: a frame whose coroutines wait on an unfinished WWW blocks until it is
 //                                   // done (its own timeout, 30 s), so runs do not depend on download speed
 //   Player.LogToConsole = false;   // Debug.Log* stop writing to the console (the log callback still gets them)
+//   Player.AssetsRoot = ".../assets";   // Resources.Load reads <AssetsRoot>/Resources (see Assets.cs)
+//   Player.FindType("UILabel");    // a class by simple or full name in any loaded or referenced assembly
+// Other host settings: Application.* paths/platform/levelNames/levelBuilt/quitRequested (Application.cs), Screen.*,
+// SystemInfo.*, Input.Set*/PressKey/Click/SetTouches/TypeText (Input.cs), AndroidJavaClass.Register (Android.cs),
+// the view format (Views.cs). Camera.main is the first enabled camera tagged "MainCamera".
 // Exceptions thrown by game code inside a frame are logged (Debug.LogException) and the frame goes on, as in Unity.
 // Time is deterministic: realtimeSinceStartup also advances by DeltaTime per frame (plus Player.AdvanceRealtime),
 // unless Player.RealTimeClock = true, when it is the wall-clock time since the first frame or reset.
