@@ -5,6 +5,7 @@
 //
 // Scenario (JSON):
 //   "protocols": { "1": "Login", ... }          class (path under Proto) of each id the client sends, to print it
+//   "classes": { "Login.login": "Login.AccountLogin" }   class of a sub-message whose field name does not tell it
 //   "on_connect": [ action, ... ]               sent when a client connects
 //   "rules": [ { "pid": 1, "has": "login", "subid": 2, "send": [ action, ... ] } ]   when the client sends a match
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
@@ -38,6 +39,8 @@ public class GameServerStandIn : IDisposable
         scenario_ = JsonMapper.ToObject(File.ReadAllText(scenarioPath));
         log_ = log;
         listener_ = new TcpListener(IPAddress.Loopback, port);
+        if (scenario_.Keys.Contains("classes"))
+            foreach (string k in scenario_["classes"].Keys) ProtoText.Hints[k] = (string)scenario_["classes"][k];
     }
 
     public void Start()
@@ -114,6 +117,7 @@ public class GameServerStandIn : IDisposable
             }
         }
         catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is SocketException) { }
+        catch (Exception e) { Log("error: {0}", e.InnerException != null ? e.InnerException.Message : e.Message); }
         finally
         {
             if (ping != null) ping.Dispose();

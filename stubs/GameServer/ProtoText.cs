@@ -37,12 +37,16 @@ public static class ProtoText
 
     public static string PathOf(Type t) { return t.FullName.Substring(6).Replace('+', '.'); }
 
-    /// <summary>The class of a sub-message field, guessed from its name: a nested class of the parent first.</summary>
+    /// <summary>"Parent.field" to the class path of that sub-message, where its name does not tell it.</summary>
+    public static readonly Dictionary<string, string> Hints = new Dictionary<string, string>();
+
+    /// <summary>The class of a sub-message field: a hint, else the nested class of the parent named like the field.</summary>
     public static Type SubClass(Type parent, string field)
     {
+        string hint;
+        if (Hints.TryGetValue(PathOf(parent) + "." + field, out hint)) return Class(hint);
         List<Type> found;
-        if (!byField.TryGetValue(Norm(field), out found)) return null;
-        return found.FirstOrDefault(t => t.DeclaringType == parent) ?? found.FirstOrDefault(t => t.DeclaringType == parent.DeclaringType) ?? (found.Count == 1 ? found[0] : null);
+        return byField.TryGetValue(Norm(field), out found) ? found.FirstOrDefault(t => t.DeclaringType == parent) : null;
     }
 
     static MethodInfo Find(Type t, string name, params Type[] args)
@@ -91,7 +95,7 @@ public static class ProtoText
             Type sub = SubClass(t, field);
             return sub == null ? "{?}" : Dump(sub, (IntPtr)v);
         }
-        if (v is string) return JsonMapper.ToJson(v);
+        if (v is string) return "\"" + ((string)v).Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
         return Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -120,7 +124,8 @@ public static class ProtoText
 
     static void FillSub(Type t, string f, IntPtr sub, JsonData v)
     {
-        Type st = v.Keys.Contains("@") ? Class((string)v["@"]) : SubClass(t, f);
+        if (v.Keys.Contains("@")) Hints[PathOf(t) + "." + f] = (string)v["@"];
+        Type st = SubClass(t, f);
         if (st == null) throw new ArgumentException("give the class of " + PathOf(t) + "." + f + " with \"@\"");
         Fill(st, sub, v);
     }
