@@ -10,10 +10,19 @@
 //       pending Destroy calls and a pending LoadLevel.
 //   Player.RunFrames(n);           // n frames
 //   Player.RunUntil(cond, max);    // frames until cond() is true (true) or max frames ran (false)
-//   Player.Reset();                // for tests: destroys every object, clears time, input, settings, assets
+//   Player.Reset();                // for tests: destroys every object, clears time, input, settings, asset caches,
+//                                  // the Java registry and Application's event handlers (levelBuilt, log callbacks)
+//   Player.WaitForDownloads = true; // default: a frame whose coroutines wait on an unfinished WWW blocks until it is
+//                                   // done (its own timeout, 30 s), so runs do not depend on download speed
 //   Player.LogToConsole = false;   // Debug.Log* stop writing to the console (the log callback still gets them)
+//   Player.AssetsRoot = ".../assets";   // Resources.Load reads <AssetsRoot>/Resources (see Assets.cs)
+//   Player.FindType("UILabel");    // a class by simple or full name in any loaded or referenced assembly
+// Other host settings: Application.* paths/platform/levelNames/levelBuilt/quitRequested (Application.cs), Screen.*,
+// SystemInfo.*, Input.Set*/PressKey/Click/SetTouches/TypeText (Input.cs), AndroidJavaClass.Register (Android.cs),
+// the view format (Views.cs). Camera.main is the first enabled camera tagged "MainCamera".
 // Exceptions thrown by game code inside a frame are logged (Debug.LogException) and the frame goes on, as in Unity.
-// Time is deterministic: realtimeSinceStartup also advances by DeltaTime per frame (plus Player.AdvanceRealtime).
+// Time is deterministic: realtimeSinceStartup also advances by DeltaTime per frame (plus Player.AdvanceRealtime),
+// unless Player.RealTimeClock = true, when it is the wall-clock time since the first frame or reset.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -41,6 +50,9 @@ namespace UnityEngine
             set { s_assetsRoot = value; }
         }
         public static bool LogToConsole = true;
+        public static bool WaitForDownloads = true;
+        public static bool RealTimeClock;
+        internal static readonly System.Diagnostics.Stopwatch s_clock = System.Diagnostics.Stopwatch.StartNew();
         internal static readonly List<GameObject> s_objects = new List<GameObject>();
         internal static readonly List<InvokeEntry> s_invokes = new List<InvokeEntry>();
         static readonly List<KeyValuePair<Object, float>> s_destroys = new List<KeyValuePair<Object, float>>();
@@ -80,6 +92,7 @@ namespace UnityEngine
                 foreach (var go in s_objects.ToArray())
                     if (!go.m_destroyed && go.activeInHierarchy)
                         foreach (var c in go.m_components.ToArray()) if (!c.m_destroyed && !(c is MonoBehaviour)) Safe(c.EngineUpdate);
+                if (WaitForDownloads) Coroutines.WaitForDownloads();
                 Coroutines.Run(false);
                 RunInvokes();
                 Application.StepAsync();
@@ -114,7 +127,7 @@ namespace UnityEngine
             s_objects.Clear(); s_invokes.Clear(); s_destroys.Clear(); Coroutines.s_all.Clear();
             Time.Reset(); Input.Reset(); Application.Reset(); Screen.Reset(); PlayerPrefs.DeleteAll(); Resources.Reset();
             AndroidJavaClass.s_registry.Clear();
-            DeltaTime = 1f / 30f;
+            DeltaTime = 1f / 30f; WaitForDownloads = true; RealTimeClock = false; s_clock.Restart();
         }
 
         // ---- life cycle ----
@@ -266,12 +279,33 @@ namespace UnityEngine
             return null;
         }
 
+        static bool s_loadedRefs;
+        /// <summary>Loads every assembly the program references (directly or not), so views find the game's and NGUI's classes.</summary>
+        static void LoadReferencedAssemblies()
+        {
+            if (s_loadedRefs) return;
+            s_loadedRefs = true;
+            var seen = new HashSet<string>();
+            var todo = new Queue<Assembly>(AppDomain.CurrentDomain.GetAssemblies());
+            while (todo.Count > 0)
+            {
+                var a = todo.Dequeue();
+                if (!seen.Add(a.FullName)) continue;
+                foreach (var n in a.GetReferencedAssemblies())
+                {
+                    if (seen.Contains(n.FullName) || n.Name.StartsWith("System") || n.Name.StartsWith("Microsoft") || n.Name == "netstandard" || n.Name == "mscorlib") continue;
+                    try { todo.Enqueue(Assembly.Load(n)); } catch (Exception) { seen.Add(n.FullName); }
+                }
+            }
+        }
+
         static readonly Dictionary<string, Type> s_types = new Dictionary<string, Type>();
         /// <summary>A Component (or other) type by simple or full name, in every loaded assembly.</summary>
         public static Type FindType(string name)
         {
             Type r;
             if (s_types.TryGetValue(name, out r)) return r;
+            LoadReferencedAssemblies();
             foreach (var a in AppDomain.CurrentDomain.GetAssemblies())
             {
                 Type[] types;
@@ -294,7 +328,7 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get { return s_unscaledDeltaTime; } }
         public static float unscaledTime { get { return s_unscaledTime; } }
         public static float timeSinceLevelLoad { get { return s_time - Application.s_levelLoadTime; } }
-        public static float realtimeSinceStartup { get { return s_realtime; } }
+        public static float realtimeSinceStartup { get { return Player.RealTimeClock ? (float)Player.s_clock.Elapsed.TotalSeconds : s_realtime; } }
         public static int frameCount { get { return s_frameCount; } }
         public static int renderedFrameCount { get { return s_frameCount; } }
         public static float fixedTime { get { return s_time; } }
