@@ -478,7 +478,7 @@ public class UIRoot : MonoBehaviour
 	}
 }
 
-X
+/// <summary>Keeps its transform at a side or corner of the screen, in the UIRoot's virtual pixels (the root's origin is the screen centre).</summary>
 public class UIAnchor : MonoBehaviour
 {
 	public enum Side { BottomLeft, Left, TopLeft, Top, TopRight, Right, BottomRight, Bottom, Center }
