@@ -8,7 +8,7 @@ public partial class Proto {
     /// marshal a C# string directly, while getters return a pointer and a byte length that are
     /// decoded here.
     /// </summary>
-    public class Relation  {
+    public partial class Relation  {
         /// <summary>
         /// set_action and get_action take and return a raw Int32, not this enum. Cast with (int)
         /// when setting, and treat a received value as possibly undefined, since casting back does
