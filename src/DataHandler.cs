@@ -71,6 +71,7 @@ public static class DataHandler
             case Proto.Misc.notify_compensate: p.OnNotifyCompensate(Proto.Misc.get_notify_compensate(ptr)); break;
             case Proto.Misc.response_compensate: p.OnResponseCompensate(Proto.Misc.get_response_compensate(ptr)); break;
             case Proto.Misc.order_result: OnOrderResult(Proto.Misc.get_order_result(ptr)); break;
+            case Proto.Misc.query_player_info: QueryPlayer.OnQueryResult(Proto.Misc.get_query_player_info(ptr)); break;
             default:
                 LOG.TraceRed("UnHandler Misc subid {0}", subid);
                 break;

@@ -33,6 +33,7 @@ public partial class Proto
         public const int supply_military_orders = 53;
         public const int relive = 54;
         public const int echo_relive_invite = 55;
+        public const int query_player_info = 56;
         public const int request_compensate = 63;
 
         [DllImport("libproto", EntryPoint="Proto_Misc_get_subid", CallingConvention=CallingConvention.Cdecl)] public static extern int get_subid(IntPtr obj);

@@ -1,0 +1,35 @@
+namespace Mail
+{
+    /// <summary>
+    /// Result of a mail request (Proto.Mail.error).
+    /// </summary>
+    public enum ErrorCode
+    {
+        [Describe("成功")]
+        OK = 0,
+        [Describe("邮件不存在")]
+        MailNotExists = 1,
+        [Describe("附件已领取")]
+        AttachTaken = 2,
+        [Describe("背包已满")]
+        BagFull = 3,
+        [Describe("邮件已过期")]
+        Expired = 4,
+    }
+
+    /// <summary>
+    /// The text shown for a mail result code.
+    /// </summary>
+    static class ErrorCodeToString
+    {
+        public static string Execute(ErrorCode code)
+        {
+            var describe = EnumDescribe<ErrorCode>.Get(code);
+            if (describe == null)
+            {
+                return global::ErrorCodes.GetText((int)code);
+            }
+            return describe.Name;
+        }
+    }
+}
