@@ -121,17 +121,17 @@ public partial class Proto
 
         public enum ErrorCode
         {
-            [Describe("成功")]
+            [EditorEnum("成功")]
             OK = 0,
-            [Describe("玩家不存在")]
+            [EditorEnum("玩家不存在")]
             PlayerNotExists = 1,
-            [Describe("对方已在列表中")]
+            [EditorEnum("对方已在列表中")]
             AlreadyInList = 2,
-            [Describe("列表已满")]
+            [EditorEnum("列表已满")]
             ListFull = 3,
-            [Describe("不能添加自己")]
+            [EditorEnum("不能添加自己")]
             IsSelf = 4,
-            [Describe("对方不在线")]
+            [EditorEnum("对方不在线")]
             Offline = 5,
         }
     }

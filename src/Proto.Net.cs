@@ -2,7 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 
 // Accessors of the envelope parts only the request classes (MsgPacket) and the server-message
-// dispatch (DataHandler) use. Each Misc sub id is the number of the part it selects.
+// dispatch (DataHandler) use. Each Misc sub id is the number of the part it selects
+// (request_compensate = 63 is in Proto.Misc.cs).
 public partial class Proto
 {
     public partial class Misc
@@ -10,6 +11,7 @@ public partial class Proto
         public const int set_cd = 30;
         public const int clear_cd = 31;
         public const int guide_set = 32;
+        public const int guide_reset = 57;
         public const int query_rank_info_result = 33;
         public const int rank_digest_list = 34;
         public const int shortcut = 35;
@@ -34,11 +36,10 @@ public partial class Proto
         public const int relive = 54;
         public const int echo_relive_invite = 55;
         public const int query_player_info = 56;
-        public const int request_compensate = 63;
 
-        [DllImport("libproto", EntryPoint="Proto_Misc_get_subid", CallingConvention=CallingConvention.Cdecl)] public static extern int get_subid(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_set_cd", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_set_cd(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_clear_cd", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_clear_cd(IntPtr obj);
+        [DllImport("libproto", EntryPoint="Proto_Misc_get_guide_reset", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_guide_reset(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_guide_set", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_guide_set(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_query_rank_info_result", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_query_rank_info_result(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_rank_digest_list", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_rank_digest_list(IntPtr obj);
@@ -61,13 +62,6 @@ public partial class Proto
         [DllImport("libproto", EntryPoint="Proto_Misc_get_relive", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_relive(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_echo_relive_invite", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_echo_relive_invite(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_supply_military_orders", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_supply_military_orders(IntPtr obj);
-
-        public partial class GuideSet
-        {
-            [DllImport("libproto", EntryPoint="Proto_Misc_GuideSet_set_gat", CallingConvention=CallingConvention.Cdecl)] public static extern void set_gat(IntPtr obj, int val);
-            [DllImport("libproto", EntryPoint="Proto_Misc_GuideSet_set_reset", CallingConvention=CallingConvention.Cdecl)] private static extern void _set_reset(IntPtr obj, int val);
-            public static void set_reset(IntPtr obj, bool val) { _set_reset(obj, val ? 1 : 0); }
-        }
     }
 
     public partial class TeamDungeon

@@ -8,7 +8,7 @@ public partial class Proto
     /// <summary>
     /// Chat envelope: subid selects chat, query_equip_result, server_chat_result or systemchat.
     /// </summary>
-    public class PlayerChat
+    public partial class PlayerChat
     {
         /// <summary>
         /// subid values; each equals the field number of the part it selects (declaration order below).
@@ -40,7 +40,7 @@ public partial class Proto
         public static bool has_systemchat(IntPtr obj) { return _has_systemchat(obj) == 1; }
         [DllImport("libproto", EntryPoint="Proto_PlayerChat_get_systemchat", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_systemchat(IntPtr obj);
 
-        public class Chating
+        public partial class Chating
         {
             [DllImport("libproto", EntryPoint="create_Proto_PlayerChat_Chating", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr Create();
             [DllImport("libproto", EntryPoint="free_Proto_PlayerChat_Chating", CallingConvention=CallingConvention.Cdecl)] public static extern void Free(IntPtr obj);

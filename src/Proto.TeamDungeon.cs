@@ -8,7 +8,7 @@ public partial class Proto
     /// <summary>
     /// Team dungeon room envelope.
     /// </summary>
-    public class TeamDungeon
+    public partial class TeamDungeon
     {
         /// <summary>
         /// Field numbers of the parts, which are also the subid values OnTeamDungeon switches on.

@@ -5,15 +5,15 @@ namespace Mail
     /// </summary>
     public enum ErrorCode
     {
-        [Describe("成功")]
+        [EditorEnum("成功")]
         OK = 0,
-        [Describe("邮件不存在")]
+        [EditorEnum("邮件不存在")]
         MailNotExists = 1,
-        [Describe("附件已领取")]
+        [EditorEnum("附件已领取")]
         AttachTaken = 2,
-        [Describe("背包已满")]
+        [EditorEnum("背包已满")]
         BagFull = 3,
-        [Describe("邮件已过期")]
+        [EditorEnum("邮件已过期")]
         Expired = 4,
     }
 

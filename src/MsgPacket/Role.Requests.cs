@@ -86,18 +86,15 @@ namespace MsgPacket
 	}
 
 	/// <summary>
-	/// Sets (or, with reset, clears) novice-guide flag gat on the server.
+	/// Sets novice-guide flag gat on the server (the guide_set part), or with reset clears it (the
+	/// guide_reset part).
 	/// </summary>
 	public class SetGuideFlag : MiscBase
 	{
-		public SetGuideFlag()
-		{
-			subPtr_ = Proto.Misc.get_guide_set(Ptr);
-		}
 		public void SetGat(int gat, bool reset)
 		{
+			subPtr_ = reset ? Proto.Misc.get_guide_reset(Ptr) : Proto.Misc.get_guide_set(Ptr);
 			Proto.Misc.GuideSet.set_gat(subPtr_, gat);
-			Proto.Misc.GuideSet.set_reset(subPtr_, reset);
 		}
 	}
 
