@@ -10,7 +10,7 @@ public static class DataHandler
     public static void Init()
     {
         NetworkManager.RegisterProtocol((int)Command.Misc, OnMisc);
-        NetworkManager.RegisterProtocol((int)Command.Activity, OnActivity);
+        NetworkManager.RegisterProtocol((int)Command.Activity, ActivityData.OnActivityProto);
         NetworkManager.RegisterProtocol((int)Command.OfflineExp, ptr => WithPlayer(p => p.OfflineExpReadAll(ptr)));
         NetworkManager.RegisterProtocol((int)Command.Skill, ptr => WithPlayer(p => p.OnSkill(ptr)));
         NetworkManager.RegisterProtocol((int)Command.Vip, ptr => WithPlayer(p => p.OnVip(ptr)));
@@ -89,31 +89,5 @@ public static class DataHandler
             tokens[i] = Proto.Order.get_tokens(order, i);
         }
         GamePL.OnStartOrder(Proto.Order.get_id(order), Proto.Order.get_amount(order), tokens);
-    }
-
-    /// <summary>
-    /// C2SActivity (48): the parts the player keeps (soul temple, consumption awards, VIP level-up
-    /// awards) go to MainPlayer; every other activity reply goes to ActivityData, which holds them.
-    /// </summary>
-    public static void OnActivity(IntPtr ptr)
-    {
-        MainPlayer p = MainPlayer.Instance;
-        int subid = Proto.C2SActivity.get_subid(ptr);
-        if (p != null && subid == Proto.C2SActivity.soul_temple)
-        {
-            p.OnHandleSoulTemple(ptr);
-        }
-        else if (p != null && subid == Proto.C2SActivity.cost_amount)
-        {
-            p.OnHandleConstAmount(Proto.C2SActivity.get_cost_amount(ptr));
-        }
-        else if (p != null && subid == Proto.C2SActivity.tl_vip_lvup)
-        {
-            p.OnRcvVipTLAwardFlag(Proto.C2SActivity.get_tl_vip_lvup(ptr));
-        }
-        else
-        {
-            ActivityData.Instance.OnActivity(ptr);
-        }
     }
 }

@@ -90,9 +90,6 @@ public partial class Proto
 
         public partial class Chating
         {
-            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_set_channel", CallingConvention=CallingConvention.Cdecl)] public static extern void set_channel(IntPtr obj, int val);
-            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_set_content", CallingConvention=CallingConvention.Cdecl)] public static extern void set_content(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
-            [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_set_receiver_name", CallingConvention=CallingConvention.Cdecl)] public static extern void set_receiver_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
             [DllImport("libproto", EntryPoint="Proto_PlayerChat_Chating_set_item_index", CallingConvention=CallingConvention.Cdecl)] public static extern void set_item_index(IntPtr obj, int val);
         }
 

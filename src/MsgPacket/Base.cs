@@ -81,17 +81,19 @@ namespace MsgPacket
 			{
 				return 0;
 			}
+			// serialize returns the encoded size and writes only when it fits in room.
+			int room = Math.Min(buf.Length, 0xFFFF) - HEAD_SIZE;
 			int size;
 			GCHandle h = GCHandle.Alloc(buf, GCHandleType.Pinned);
 			try
 			{
-				size = serialize(ptr_, Marshal.UnsafeAddrOfPinnedArrayElement(buf, HEAD_SIZE), Math.Min(buf.Length, 0xFFFF) - HEAD_SIZE);
+				size = serialize(ptr_, Marshal.UnsafeAddrOfPinnedArrayElement(buf, HEAD_SIZE), room);
 			}
 			finally
 			{
 				h.Free();
 			}
-			if (size < 0)
+			if (size < 0 || size > room)
 			{
 				return 0;
 			}
