@@ -39,6 +39,17 @@ public partial class Proto
         HP_BOTTLE_CD = 6,
     }
 
+    /// <summary>
+    /// Bits of a role's state (PropertyType.STATE) beyond the ones ClientRole names.
+    /// </summary>
+    public class Role
+    {
+        public static class State
+        {
+            public const int HORSE_STATE = 512;
+        }
+    }
+
     public enum OccupationClass
     {
         Fighter = RoleOccupation.WARRIOR,
