@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 using System;
 using UnityEngine;
 
-public static class ChatMiddle
+public static partial class ChatMiddle
 {
 
 	/// <summary>

@@ -6,7 +6,7 @@ using System;
 /// <summary>
 /// Static layout helpers that place widgets one after another using their measured NGUI bounds.
 /// </summary>
-public class UISort {
+public partial class UISort {
 	/// <summary>
 	/// Places items left to right from startPos. Example: widths 100 and 80, space 10 gives x = 0
 	/// and 110.

@@ -6,7 +6,7 @@ using System;
 /// Tracks open windows by id and, when a non-overlay window opens, hides and forgets every tracked
 /// window not allowed beside it.
 /// </summary>
-public static class WindowControl
+public static partial class WindowControl
 {
     /// <summary>
     /// Queued command that only activates a window; a destroyed or null target is ignored.
