@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// Creates and keeps the game's windows. A window is built from its view, the prefab
-/// "UI/&lt;name&gt;" (assets/Resources/UI/&lt;name&gt;.json) named in GameUIDefine, instantiated once under a
+/// "UI/UIPrefab/&lt;name&gt;" (assets/Resources/UI/UIPrefab/&lt;name&gt;.json) named in GameUIDefine, instantiated once under a
 /// UI root that survives level loads, placed at its GameUIDefine x offset with its cameras at the
 /// window depth, and returned again on later opens. It tracks which windows are full-screen, may be
 /// closed on level change, and may be destroyed after hanging hidden for a while; opens and closes
@@ -15,7 +15,7 @@ public static class UIManager
     /// <summary>
     /// Folder of the window views under Resources.
     /// </summary>
-    public const string ViewPath = "UI/";
+    public const string ViewPath = "UI/UIPrefab/";
     public const string AtlasPath = "UI/Atlas/";
     public const string IconAtlasName = "IconAtlas";
     public const string MainFaceAtlasName = "MainFaceAtlas";

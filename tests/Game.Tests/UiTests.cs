@@ -24,7 +24,7 @@ public class UiTests
     static string RepoAssets()
     {
         for (var d = new DirectoryInfo(System.AppContext.BaseDirectory); d != null; d = d.Parent)
-            if (File.Exists(Path.Combine(d.FullName, "assets", "Resources", "UI", "CommonMsgBox.json")))
+            if (File.Exists(Path.Combine(d.FullName, "assets", "Resources", "UI", "UIPrefab", "CommonMsgBox.json")))
                 return Path.Combine(d.FullName, "assets");
         throw new DirectoryNotFoundException("assets");
     }
@@ -32,7 +32,7 @@ public class UiTests
     static string TestAssets(params string[] windows)
     {
         string root = Path.Combine(Path.GetTempPath(), "uitests_" + System.Guid.NewGuid().ToString("N"));
-        string ui = Path.Combine(root, "Resources", "UI");
+        string ui = Path.Combine(root, "Resources", "UI", "UIPrefab");
         Directory.CreateDirectory(ui);
         foreach (string w in windows)
             File.WriteAllText(Path.Combine(ui, w + ".json"),
