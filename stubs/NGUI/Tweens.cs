@@ -1,5 +1,6 @@
-// Stand-in for NGUI 2.x's tweens (UITweener, TweenPosition, TweenScale, TweenRotation, TweenAlpha, TweenColor),
-// ActiveAnimation and the AnimationOrTween enums. Tweens advance in Update by Time.deltaTime (after `delay`),
+// Stand-in for NGUI 2.x's tweens (UITweener, TweenPosition, TweenScale, TweenRotation, TweenAlpha),
+// ActiveAnimation and the AnimationOrTween enums. Tweens advance in Update by Time.deltaTime (Time.unscaledDeltaTime
+// when ignoreTimeScale, NGUI's default) after `delay`,
 // sample NGUI's easing curves, end exactly at their target and then call onFinished and eventReceiver.callWhenFinished.
 using UnityEngine;
 
@@ -56,7 +57,8 @@ public abstract class UITweener : MonoBehaviour
 
 	protected void Update()
 	{
-		float delta = Time.deltaTime, time = Time.time;
+		float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
+		float time = ignoreTimeScale ? Time.unscaledTime : Time.time;
 		if (!mStarted) { mStarted = true; mStartTime = time + delay; }
 		if (time < mStartTime) return;
 
@@ -75,10 +77,11 @@ public abstract class UITweener : MonoBehaviour
 		{
 			mFactor = Mathf.Clamp01(mFactor);
 			Sample(mFactor, true);
-			if ((mFactor == 1f && mAmountPerDelta > 0f) || (mFactor == 0f && mAmountPerDelta < 0f)) enabled = false;
 			if (onFinished != null) onFinished(this);
 			if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished))
 				eventReceiver.SendMessage(callWhenFinished, this, SendMessageOptions.DontRequireReceiver);
+			// Disabled unless a finish hook restarted it (Reset, Play the other way).
+			if ((mFactor == 1f && mAmountPerDelta > 0f) || (mFactor == 0f && mAmountPerDelta < 0f)) enabled = false;
 		}
 		else Sample(mFactor, false);
 	}
@@ -265,32 +268,6 @@ public class TweenAlpha : UITweener
 	}
 }
 
-/// <summary>Tweens the colour of the object's widget.</summary>
-public class TweenColor : UITweener
-{
-	public Color from = Color.white;
-	public Color to = Color.white;
-
-	UIWidget mWidget;
-
-	public Color color
-	{
-		get { if (mWidget == null) mWidget = GetComponentInChildren<UIWidget>(); return mWidget != null ? mWidget.color : Color.black; }
-		set { if (mWidget == null) mWidget = GetComponentInChildren<UIWidget>(); if (mWidget != null) mWidget.color = value; }
-	}
-
-	protected override void OnUpdate(float factor, bool isFinished) { color = Color.Lerp(from, to, factor); }
-
-	public static TweenColor Begin(GameObject go, float duration, Color color)
-	{
-		TweenColor comp = Begin<TweenColor>(go, duration);
-		comp.from = comp.color;
-		comp.to = color;
-		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
-		return comp;
-	}
-}
-
 /// <summary>Plays an Animation and reports when it stops playing (optionally disabling the object afterwards).</summary>
 public class ActiveAnimation : MonoBehaviour
 {
@@ -329,6 +306,14 @@ public class ActiveAnimation : MonoBehaviour
 			playDirection = mLastDirection != AnimationOrTween.Direction.Forward ? AnimationOrTween.Direction.Forward : AnimationOrTween.Direction.Reverse;
 		if (string.IsNullOrEmpty(clipName)) { if (!mAnim.isPlaying) mAnim.Play(); }
 		else if (!mAnim.IsPlaying(clipName)) mAnim.Play(clipName);
+		// Reverse plays the clip backwards from its end, forward from its start (NGUI sets the state speeds).
+		foreach (AnimationState state in mAnim)
+		{
+			if (!string.IsNullOrEmpty(clipName) && state.name != clipName) continue;
+			state.speed = Mathf.Abs(state.speed) * (int)playDirection;
+			if (playDirection == AnimationOrTween.Direction.Reverse && state.time == 0f) state.time = state.length;
+			else if (playDirection == AnimationOrTween.Direction.Forward && state.time == state.length) state.time = 0f;
+		}
 		mLastDirection = playDirection;
 		mNotify = true;
 	}
