@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Reflection;
 
 /// <summary>
-/// Display text of an enum value, read once per enum type from the [EditorEnum] or [Description]
-/// attribute of its members (the member name when neither is present).
+/// Display text of an enum value, read once per enum type from the [Describe] attribute of its
+/// members (or [EditorEnum], [Description]; the member name when none is present).
 /// </summary>
 public static class EnumDescribe<T>
 {
@@ -22,9 +22,10 @@ public static class EnumDescribe<T>
         {
             Describe d = new Describe();
             d.Value = (T)f.GetValue(null);
+            DescribeAttribute de = Attribute.GetCustomAttribute(f, typeof(DescribeAttribute)) as DescribeAttribute;
             EditorEnumAttribute ee = Attribute.GetCustomAttribute(f, typeof(EditorEnumAttribute)) as EditorEnumAttribute;
             System.ComponentModel.DescriptionAttribute da = Attribute.GetCustomAttribute(f, typeof(System.ComponentModel.DescriptionAttribute)) as System.ComponentModel.DescriptionAttribute;
-            d.Name = ee != null ? ee.Name : da != null ? da.Description : f.Name;
+            d.Name = de != null ? de.Name : ee != null ? ee.Name : da != null ? da.Description : f.Name;
             if (!map_.ContainsKey(d.Value))
                 map_.Add(d.Value, d);
         }
