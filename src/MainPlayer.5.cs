@@ -790,7 +790,7 @@ partial class MainPlayer : ClientRole
             }
             else if (target.IsMonster || target.IsNpc)
             {
-				if (skill.reference.Filter == (int)SkillReference.Filter.PVP)
+				if (skill.reference.Filter == (int)SkillReference.TargetFilter.PVP)
 				{
 					return ErrorCodes.SKILL_NEED_PVP;
 				}
@@ -807,7 +807,7 @@ partial class MainPlayer : ClientRole
             }
             else
             {
-				if (skill.reference.Filter == (int)SkillReference.Filter.PVE)
+				if (skill.reference.Filter == (int)SkillReference.TargetFilter.PVE)
 				{
 					return ErrorCodes.SKILL_NEED_PVE;
 				}

@@ -17,7 +17,7 @@ public class MazeUI : MonoBehaviour , IUIEntry
     {
         // Registers the opener so the activity system can open this window for the maze activity
         // type.
-        ActivityUIOpener.RegOpener(ActivityReference.ID.TYPE_MAZE, new ActivityUIOpener.Opener(OpenMazeUI));
+        ActivityUIOpener.RegOpener(ActivityDefine.Type_Maze, new ActivityUIOpener.Opener(OpenMazeUI));
     }
 
     void Awake()
@@ -25,7 +25,7 @@ public class MazeUI : MonoBehaviour , IUIEntry
         XYSingleAssetLoader.AsyncLoad(string.Format("res/gui/bj_fb_pic_202.tex"), OnBackGroundLoad);
         // ar_ can stay null when no reference exists; CheckAndDisplay and OnTakeGriddle return
         // early in that case, while CdStart reads it directly.
-        ar_ = Global.activity_mgr.GetReference(ActivityReference.ID.TYPE_MAZE);
+        ar_ = Global.activity_mgr.GetReference(ActivityDefine.Type_Maze);
         InitUI();
     }
 
@@ -175,7 +175,7 @@ public class MazeUI : MonoBehaviour , IUIEntry
 
         // Attempts allowed are free entries plus reward entries; e.g. 3 free + 1 reward with 4
         // used blocks the roll.
-        if (MainPlayer.Instance.GetActEnterCount(ActivityReference.ID.TYPE_MAZE) >= MainPlayer.Instance.MazeRewardCount + ar_.FreeEnterCount)
+        if (MainPlayer.Instance.GetActEnterCount(ActivityDefine.Type_Maze) >= MainPlayer.Instance.MazeRewardCount + ar_.FreeEnterCount)
         {
             GameMessgeUI.ShowPrompt(ErrorCodes.MAZE_NOT_COUNT);
             return;
@@ -238,7 +238,7 @@ public class MazeUI : MonoBehaviour , IUIEntry
         }
 
         // Same budget as OnTakeGriddle; e.g. 3 free + 1 reward - 2 used shows 2 left.
-        int leftCount = ar_.FreeEnterCount + MainPlayer.Instance.MazeRewardCount - MainPlayer.Instance.GetActEnterCount(ActivityReference.ID.TYPE_MAZE);
+        int leftCount = ar_.FreeEnterCount + MainPlayer.Instance.MazeRewardCount - MainPlayer.Instance.GetActEnterCount(ActivityDefine.Type_Maze);
         setCountLabel(string.Format(ErrorCodes.GetText(ErrorCodes.MAZE_HAVE_FREE_COUNT), leftCount));
     }
 
@@ -351,7 +351,7 @@ public class MazeUI : MonoBehaviour , IUIEntry
     {
         // The cooldown is only shown while free entries remain; once they are used up the timer
         // label is left as is.
-        if (MainPlayer.Instance.GetActEnterCount(ActivityReference.ID.TYPE_MAZE) < ar_.FreeEnterCount)
+        if (MainPlayer.Instance.GetActEnterCount(ActivityDefine.Type_Maze) < ar_.FreeEnterCount)
         {
             if (MainPlayer.Instance.CDGetMaze().remain > 0)
             {
