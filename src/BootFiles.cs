@@ -164,6 +164,7 @@ public class LoginItem
 {
     public string Account;
     public string Password;
+    public bool RecordPassword;
     public int RegionIndex;
     public int severndex;
 }

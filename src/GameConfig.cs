@@ -13,6 +13,7 @@ public class GameConfig
     public EquipQualityLevelUpCostConfig equip_quality { get; set; }
     public EquipRandomPropertyCostConfig equip_random_cost { get; set; }
     public EquipRecastGetConfig equip_recast_get { get; set; }
+    public EquipQualityAffect equip_quality_affect { get; set; }
     public FightValueParamConfig fight_value_config { get; set; }
     public MilitaryOrderConfig military_order_config { get; set; }
     public MoneyTreeConfig money_tree { get; set; }

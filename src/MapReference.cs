@@ -21,6 +21,8 @@ public class MapReference : PropDefine
     [Editor("推荐等级,60")] public int RecommendLevel;
     [Editor("人数上限,60")] public int MaxPlayer;
     [Editor("军令消耗,60")] public int MilitaryOrderPay;
+    [Editor("免费次数,60")] public int FreeEnterCount;
+    [Editor("付费次数,60")] public int PayEnterCount;
     [Editor("掉落展示,80")] public DropTableConfig[] DropItem;
     [Editor("通关奖励,80")] public DropTableConfig[] DropAward;
     [Editor("翻牌奖励,80")] public DropTableConfig[] CardAward;

@@ -8,6 +8,7 @@ public static class BasePropertyType
     public const int Level = PropertyType.LEVEL;
     public const int Exp = PropertyType.EXP;
     public const int Money = PropertyType.MONEY;
+    public const int dwMoney = PropertyType.MONEY;
     public const int Camp = PropertyType.CAMP;
     public const int SkillPoint = PropertyType.SKILLPOINT;
     public const int Hp = PropertyType.HP;
