@@ -297,7 +297,7 @@ public class DefineFuncOpenAttribute : System.Attribute
     }
 }
 
-public class FuncOpenDefine
+public partial class FuncOpenDefine
 {
     public struct FuncValue
     {

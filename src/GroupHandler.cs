@@ -4,7 +4,7 @@ using static Proto;
 /// <summary>
 /// Guild summary for the join list, copied field by field from a GroupToJoin proto object.
 /// </summary>
-public class GroupInfoData
+public partial class GroupInfoData
 {
 	public GroupInfoData() {}
 	
@@ -18,12 +18,12 @@ public class GroupInfoData
 	public static GroupInfoData Create(IntPtr obj)
 	{
 		return new GroupInfoData(){
-			Sn = GroupToJoin.get_sn(obj),
-			Name = GroupToJoin.get_name(obj),
-			Level = GroupToJoin.get_level(obj),
-			LeaderName = GroupToJoin.get_leader(obj),
-			MemberCount = GroupToJoin.get_member_count(obj),
-			FightValue = GroupToJoin.get_fight_value(obj)};
+			Sn = Proto.GroupToJoin.get_sn(obj),
+			Name = Proto.GroupToJoin.get_name(obj),
+			Level = Proto.GroupToJoin.get_level(obj),
+			LeaderName = Proto.GroupToJoin.get_leader(obj),
+			MemberCount = Proto.GroupToJoin.get_member_count(obj),
+			FightValue = Proto.GroupToJoin.get_fight_value(obj)};
 	}
 }
 

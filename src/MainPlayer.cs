@@ -685,7 +685,7 @@ internal partial class MainPlayer : ClientRole
     public void ReadOfflineArena(IntPtr ptr)
     {
         IntPtr offline_arena = ExtData.get_offline_arena(ptr);
-        OfflineArenaRewardCount = OfflineArena.get_reward_count(offline_arena);
+        OfflineArenaRewardCount = Proto.OfflineArena.get_reward_count(offline_arena);
     }
     #endregion
 
@@ -797,7 +797,7 @@ internal partial class MainPlayer : ClientRole
     /// </summary>
     public void RequestOfflineArenaRank()
     {
-        using (OfflineArenaRank packet = new OfflineArenaRank())
+        using (MsgPacket.OfflineArenaRank packet = new MsgPacket.OfflineArenaRank())
         {
             packet.Send();
         }

@@ -6,7 +6,7 @@ using UnityEngine;
  * 新手引导 
  */
 
-public class NoviceGuideUI : MonoBehaviour
+public partial class NoviceGuideUI : MonoBehaviour
 {
     public enum ArrowDir
     {

@@ -18,7 +18,7 @@ namespace Quest
         static QuestGroupToString()
         {
             dict_ = new Dictionary<short, string>();
-            Type t = typeof(QuestGroup);
+            System.Type t = typeof(QuestGroup);
             var fields = t.GetFields();
             foreach (var field in fields)
             {

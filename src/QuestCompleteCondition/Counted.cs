@@ -6,7 +6,7 @@ namespace QuestCompleteCondition
 	/// Condition met once a counter reaches RequireCount; server data slots 0, 1 and 2 hold the
 	/// target id, the required count and the current count.
 	/// </summary>
-	abstract class Counted : Base
+	abstract class Counted : Quest.Base
 	{
 		public readonly int CompareId;
 		public readonly int RequireCount;

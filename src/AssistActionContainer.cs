@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+/// <summary>
+/// Runs the "let's go" action of an assistant entry: the action type is the activity type whose
+/// opener ActivityUIOpener registered.
+/// </summary>
+public static class AssistActionContainer
+{
+	public static void Excute(int actionType)
+	{
+		ActivityUIOpener.GotoActivityByID(actionType);
+	}
+}
+
+/// <summary>
+/// Names of the AssistCategory values, from their attributes.
+/// </summary>
+public static class AssistCategoryDisplay
+{
+	static readonly Dictionary<int, string> names_ = new Dictionary<int, string>();
+
+	static AssistCategoryDisplay()
+	{
+		foreach (FieldInfo f in typeof(AssistCategory).GetFields())
+		{
+			EditorEnumAttribute attr = Attribute.GetCustomAttribute(f, typeof(EditorEnumAttribute)) as EditorEnumAttribute;
+			if (attr != null)
+				names_[(int)f.GetValue(null)] = attr.Name;
+		}
+	}
+
+	/// <summary>
+	/// The number itself for an unknown category.
+	/// </summary>
+	public static string getAssistCategory2Name(int category)
+	{
+		string name;
+		return names_.TryGetValue(category, out name) ? name : category.ToString();
+	}
+}

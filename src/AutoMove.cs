@@ -1,0 +1,157 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Walks the main player to a place, an NPC or a hunting ground, across maps: in another map the
+/// player first walks to the warp point toward the target (MapWarpPointTable.FindPath) and the
+/// walk goes on when the next map has loaded (World.MapChanged).
+/// </summary>
+public static class AutoMove
+{
+	enum Kind { None, Point, Npc, KillMonster }
+
+	static Kind kind_ = Kind.None;
+	static int mapId_ = -1;
+	static float x_;
+	static float z_;
+	static int npcId_ = -1;
+
+	static AutoMove()
+	{
+		World.MapChanged += OnMapChanged;
+	}
+
+	/// <summary>
+	/// True while a walk toward a target in another map is pending.
+	/// </summary>
+	public static bool IsMoving
+	{
+		get { return kind_ != Kind.None; }
+	}
+
+	public static void Goto(float x, float z, int mapId, bool showPrompt)
+	{
+		Start(Kind.Point, x, z, mapId, -1, showPrompt);
+	}
+
+	/// <summary>
+	/// Walks to the NPC of this type in the map, whose place comes from the role position table.
+	/// </summary>
+	public static void GotoNpc(int mapId, int npcId, bool showPrompt)
+	{
+		PositionTable.Pos pos = MapRolePositionTable.GetPosition(mapId, npcId);
+		Start(Kind.Npc, pos.X, pos.Z, mapId, npcId, showPrompt);
+	}
+
+	public static void GotoNpc(float x, float z, int mapId, int npcId, int questId, bool showPrompt)
+	{
+		Start(Kind.Npc, x, z, mapId, npcId, showPrompt);
+	}
+
+	/// <summary>
+	/// A point of the current map, with no pending cross-map walk.
+	/// </summary>
+	public static void GotoGround(float x, float z)
+	{
+		AutoKillMonster.IsAutoKillMonster = false;
+		Start(Kind.Point, x, z, World.currentMapRefid, -1, false);
+	}
+
+	/// <summary>
+	/// Walks to the point and keeps fighting the monsters there once it is reached.
+	/// </summary>
+	public static void Goto_AutoKillMonster(float x, float z, int mapId)
+	{
+		Start(Kind.KillMonster, x, z, mapId, -1, false);
+	}
+
+	public static void Stop()
+	{
+		kind_ = Kind.None;
+		mapId_ = -1;
+		npcId_ = -1;
+	}
+
+	static void Start(Kind kind, float x, float z, int mapId, int npcId, bool showPrompt)
+	{
+		kind_ = kind;
+		x_ = x;
+		z_ = z;
+		mapId_ = mapId;
+		npcId_ = npcId;
+		AutoKillMonster.IsAutoKillMonster = kind == Kind.KillMonster;
+		if (!Step() && showPrompt)
+		{
+			GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.TASK_DONT_KNOW_TARGET));
+		}
+	}
+
+	static void OnMapChanged(MapReference map)
+	{
+		if (kind_ != Kind.None)
+			Step();
+	}
+
+	/// <summary>
+	/// Issues the next leg; false when no way leads to the target.
+	/// </summary>
+	static bool Step()
+	{
+		int cur = World.currentMapRefid;
+		if (mapId_ <= 0 || mapId_ == cur)
+		{
+			Kind kind = kind_;
+			kind_ = kind == Kind.KillMonster ? Kind.KillMonster : Kind.None;
+			if (kind == Kind.Npc && GotoNpcHere(npcId_))
+				return true;
+			return MoveTo(new Vector3(x_, 0f, z_));
+		}
+
+		Stack<int> path = MapWarpPointTable.FindPath(cur, mapId_);
+		MapWarpPointTable.Info warp;
+		// The stack's top is the next map on the way (the current map is not in it).
+		if (path == null || path.Count == 0 || !MapWarpPointTable.FindWarpPoint(cur, path.Peek(), out warp))
+		{
+			Stop();
+			return false;
+		}
+		return MoveTo(new Vector3(warp.X, 0f, warp.Z));
+	}
+
+	static bool GotoNpcHere(int npcId)
+	{
+		foreach (ClientRole cr in ClientRole.All())
+		{
+			if (cr == null || !cr.IsNpc || cr.refid != npcId)
+				continue;
+			RoleObject ro = RoleObject.Getrole(cr);
+			if (!ro)
+				return false;
+			ControlState.CStateBase ns = ControlState.cs.OnGotoNpc(ro, NpcQuestUI.OnArriveNpc);
+			if (ns != null)
+				ControlState.cs = ns;
+			return true;
+		}
+		return false;
+	}
+
+	static bool MoveTo(Vector3 dest)
+	{
+		if (ControlState.cs == null)
+			return false;
+		ControlState.CStateBase ns = ControlState.cs.OnMovePoint(dest);
+		if (ns == null)
+			return false;
+		ControlState.cs = ns;
+		return true;
+	}
+}
+
+/// <summary>
+/// Set while the player hunts around a point picked with AutoMove.Goto_AutoKillMonster; entering
+/// a city ends it (World resets the control state).
+/// </summary>
+public static class AutoKillMonster
+{
+	public static bool IsAutoKillMonster;
+}
