@@ -300,23 +300,27 @@ public class ActivityData
 	#endregion
 
 	#region maze
-	int mazePos_;
+	/// <summary>
+	/// Cells of the maze board.
+	/// </summary>
+	public const int MazeCells = 14;
 
 	/// <summary>
-	/// The server's new maze position: the events get the old position and the step rolled.
+	/// The server's roll: the marker moves step cells on from the player's maze position, and the
+	/// events get the old position and the step.
 	/// </summary>
 	void ReadMazeFindGem(IntPtr ptr)
 	{
-		if (C2SActivity.MazeFindGem.get_subid(ptr) != C2SActivity.MazeFindGem.info)
+		MainPlayer player = MainPlayer.Instance;
+		if (player == null || C2SActivity.MazeFindGem.get_subid(ptr) != C2SActivity.MazeFindGem.info)
 			return;
 		IntPtr info = C2SActivity.MazeFindGem.get_info(ptr);
 		int step = C2SActivity.MazeFindGem.Info.get_step(info);
 		int rewardCount = C2SActivity.MazeFindGem.Info.get_reward_count(info);
-		int oldPos = mazePos_;
-		mazePos_ += step;
-		bool rewardChanged = MainPlayer.Instance != null && rewardCount != MainPlayer.Instance.MazeRewardCount;
-		if (MainPlayer.Instance != null)
-			MainPlayer.Instance.MazeRewardCount = rewardCount;
+		int oldPos = player.MazePosIndex;
+		player.MazePosIndex = (oldPos + step) % MazeCells;
+		bool rewardChanged = rewardCount != player.MazeRewardCount;
+		player.MazeRewardCount = rewardCount;
 		if (OnMazeFindGemEvent != null)
 			OnMazeFindGemEvent(oldPos, step);
 		if (OnMazeFindGemChangeEvent != null)
@@ -635,24 +639,38 @@ public class ActivityData
 	/// </summary>
 	public bool IsMaxQualitySelected
 	{
-		get { return Global.config.provender.Infos != null && ProvIndex == Global.config.provender.Infos.Length - 1; }
+		get { return Global.config.provender.info != null && ProvIndex == Global.config.provender.info.Length - 1; }
 	}
 
 	/// <summary>
-	/// Carts are listed by id, the first being id 1.
+	/// Id of the cart at this place of the configured list.
 	/// </summary>
 	public int IndexToProvID(int index)
 	{
-		return index + 1;
+		ProvenderInfoConfig[] infos = Global.config.provender.info;
+		if (infos == null || index < 0 || index >= infos.Length)
+			return -1;
+		return infos[index].ID;
+	}
+
+	static int ProvIDToIndex(int provId)
+	{
+		ProvenderInfoConfig[] infos = Global.config.provender.info;
+		if (infos != null)
+		{
+			for (int i = 0; i < infos.Length; ++i)
+			{
+				if (infos[i].ID == provId)
+					return i;
+			}
+		}
+		return -1;
 	}
 
 	public ProvenderInfoConfig GetProvenderInfoConfig(int provId)
 	{
-		ProvenderInfoConfig[] infos = Global.config.provender.Infos;
-		int index = provId - 1;
-		if (infos == null || index < 0 || index >= infos.Length)
-			return null;
-		return infos[index];
+		int index = ProvIDToIndex(provId);
+		return index < 0 ? null : Global.config.provender.info[index];
 	}
 
 	/// <summary>
@@ -805,7 +823,7 @@ public class ActivityData
 				IntPtr r = C2SActivity.Provender.get_subid(ptr) == C2SActivity.Provender.choose_resp
 					? C2SActivity.Provender.get_choose_resp(ptr) : C2SActivity.Provender.get_refresh_resp(ptr);
 				ProvId = Index.get_index(r);
-				ProvIndex = ProvId - 1;
+				ProvIndex = ProvIDToIndex(ProvId);
 				Raise(OnEventRefreshSelectCar);
 				break;
 			}

@@ -1,0 +1,73 @@
+using UnityEngine;
+
+/// <summary>
+/// Login-reward window (ActivitySign): tabs for the daily sign-in (0), level gifts (1) and offline
+/// experience (2), each with a badge counting the awards waiting.
+/// </summary>
+public class ActivitySignUI : MonoBehaviour
+{
+	public UICheckbox[] Tabs = new UICheckbox[3];
+	public UILabel[] Numbers = new UILabel[3];
+
+	static ActivitySignUI instance_;
+
+	void Awake()
+	{
+		instance_ = this;
+	}
+
+	void OnDestroy()
+	{
+		instance_ = null;
+	}
+
+	public static void OpenActiveSignUI(int tab)
+	{
+		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITYSIGN);
+		if (instance_ && tab >= 0 && tab < instance_.Tabs.Length && instance_.Tabs[tab])
+			instance_.Tabs[tab].isChecked = true;
+		switch (tab)
+		{
+		case 0:
+			SignInUI.ShowUI();
+			break;
+		case 1:
+			SignOrLevelGiftUI.ShowUI();
+			break;
+		case 2:
+			OfflineExpUI.ShowUI();
+			break;
+		}
+		UpdateNumber();
+	}
+
+	/// <summary>
+	/// Refreshes the badges and the reward icon of the main face.
+	/// </summary>
+	public static void UpdateNumber()
+	{
+		MainPlayer player = MainPlayer.Instance;
+		if (instance_ && player != null)
+		{
+			SetNumber(0, player.signIn_.isToday_ ? 0 : 1);
+			SetNumber(1, player.GetLevelGiftCanRcvCount());
+			SetNumber(2, player.hasReward() ? 1 : 0);
+		}
+		if (ClientReWardIcon.instance_)
+			ClientReWardIcon.instance_.PushActivitySign();
+	}
+
+	static void SetNumber(int tab, int count)
+	{
+		UILabel label = tab < instance_.Numbers.Length ? instance_.Numbers[tab] : null;
+		if (!label)
+			return;
+		label.text = count.ToString();
+		label.gameObject.SetActive(count > 0);
+	}
+
+	public static void ShowItemTips(ClientItem item)
+	{
+		ActivitysUI.ShowItemTips(item);
+	}
+}

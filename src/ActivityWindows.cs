@@ -1,0 +1,112 @@
+using UnityEngine;
+
+/// <summary>
+/// Activity degree (daily activeness) rewards window.
+/// </summary>
+public class ActivityDegreeUI : MonoBehaviour
+{
+	public static void ShowUI()
+	{
+		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITY_DEGREE_UI);
+	}
+}
+
+/// <summary>
+/// Gift key (CD-key) window.
+/// </summary>
+public class CDKeyUI : MonoBehaviour
+{
+	public UIInput KeyInput;
+
+	public static void ShowUI()
+	{
+		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITY_GIFT_KEY);
+	}
+
+	/// <summary>
+	/// Exchange button: sends the key typed.
+	/// </summary>
+	void OnExchange()
+	{
+		if (KeyInput && !string.IsNullOrEmpty(KeyInput.text))
+			MainPlayer.Instance.ChangeCDKeyCard(KeyInput.text);
+	}
+}
+
+/// <summary>
+/// Consumption awards window.
+/// </summary>
+public class ConsumeView : MonoBehaviour
+{
+	public static void OpenConsumeView()
+	{
+		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.CONSUME_UI);
+	}
+}
+
+/// <summary>
+/// Recharge rebate window.
+/// </summary>
+public class ConsumeIngotUI : MonoBehaviour
+{
+	public static void OpenUI()
+	{
+		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.CONSUME_INGOT_AWARD);
+	}
+}
+
+/// <summary>
+/// First recharge award window.
+/// </summary>
+public class FirstPayUI : MonoBehaviour
+{
+	public static void ShowUI()
+	{
+		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.FIRST_PAY_UI);
+	}
+}
+
+/// <summary>
+/// Online-time gifts window.
+/// </summary>
+public class OnlineGiftUI : MonoBehaviour
+{
+	public static void ShowUI()
+	{
+		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ONLINE_GIFT_UI);
+	}
+}
+
+/// <summary>
+/// World boss damage ranking window.
+/// </summary>
+public class WorldBossRankListUI : MonoBehaviour
+{
+	public static void OpenUI()
+	{
+		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.WORLD_BOSS_CHARTS_UI);
+	}
+}
+
+/// <summary>
+/// Hot (time-limited) activities window.
+/// </summary>
+public class HotContainer : MonoBehaviour
+{
+	public static void ShowUI()
+	{
+		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.HOT_ACTIVITY);
+	}
+}
+
+/// <summary>
+/// Colours of ranking rows: own row orange, first red, second green, third blue, the rest white.
+/// </summary>
+public static class WorldBossRankListItem
+{
+	public static readonly Color orange = new Color(1f, 0.55f, 0f);
+	public static readonly Color red = Color.red;
+	public static readonly Color green = Color.green;
+	public static readonly Color blue = new Color(0.2f, 0.6f, 1f);
+	public static readonly Color white = Color.white;
+}

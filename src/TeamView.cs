@@ -1,0 +1,43 @@
+using UnityEngine;
+
+/// <summary>
+/// Team window (TeamView) with the invite-a-friend panel for a team dungeon.
+/// </summary>
+public class TeamView : MonoBehaviour
+{
+	static TeamView instance_;
+
+	/// <summary>
+	/// Dungeon the team room is for; friends are invited into it.
+	/// </summary>
+	public static int MapId_ = -1;
+
+	public GameObject InviteView;
+
+	void Awake()
+	{
+		instance_ = this;
+	}
+
+	void OnDestroy()
+	{
+		instance_ = null;
+	}
+
+	public static void OnCloseIniteView()
+	{
+		if (instance_ && instance_.InviteView)
+			instance_.InviteView.SetActive(false);
+	}
+}
+
+/// <summary>
+/// Guild window (Group).
+/// </summary>
+public class GroupView : MonoBehaviour
+{
+	public static void OpenGroupWindow()
+	{
+		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.GROUP_VIEW);
+	}
+}
