@@ -18,8 +18,8 @@ public static class ActivityDefine
 	public enum ActTypeEnum
 	{
 		ActType_DailyPve = 1,
-		ActType_Riding = 2,
-		ActType_WorldBoss = 4,
+		ActType_WorldBoss = 2,
+		ActType_Riding = 3,
 		ActType_HighPve = 5,
 		ActType_Promotion = 7,
 	}
@@ -30,7 +30,7 @@ public static class ActivityDefine
 /// </summary>
 public static class ActivityMenuID
 {
-	public const int WORLD_BOSS = 4;
+	public const int WORLD_BOSS = (int)ActivityDefine.ActTypeEnum.ActType_WorldBoss;
 	public const int ARENA_OFFLINE = 6;
 }
 

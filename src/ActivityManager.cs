@@ -1,80 +1,17 @@
 using System;
-using System.Collections.Generic;
 
 /// <summary>
-/// Activity events for the icons and lists: an activity opening or closing, and the number of
-/// daily and hot activities that can be entered now. CheckActivityState compares the activity
-/// table's state with the last one seen and raises what changed; the minute tick and every
-/// enter-count update call it.
+/// Activity events for the icons and lists: an activity opening or closing (with the seconds
+/// left), and the number of daily and hot activities the player can join now. The activity table
+/// (Global.activity_mgr: CheckCurrentActivity each minute, CheckActiveCount after enter-count
+/// updates) raises them, so they are plain delegate fields it can invoke.
 /// </summary>
 public static class ActivityManager
 {
-	public static event Action<ActivityReference, int> OnEvent_ActivityOpen;
-	public static event Action<ActivityReference, int> OnEvent_ActivityClose;
-	public static event Action<int> OnEvent_ActiveDailyCount;
-	public static event Action<int> OnEvent_ActiveHotCount;
-
-	static readonly Dictionary<int, bool> opened_ = new Dictionary<int, bool>();
-	static int dailyCount_ = -1;
-	static int hotCount_ = -1;
-
-	/// <summary>
-	/// Forgets the state seen, e.g. on leaving the game, so the next check reports every open
-	/// activity again.
-	/// </summary>
-	public static void Reset()
-	{
-		opened_.Clear();
-		dailyCount_ = -1;
-		hotCount_ = -1;
-	}
-
-	public static void CheckActivityState()
-	{
-		if (Global.activity_mgr == null)
-			return;
-		foreach (KeyValuePair<int, ActivityReference> kv in Global.activity_mgr)
-		{
-			ActivityReference ar = kv.Value;
-			bool open = ar.IsOpen;
-			bool was;
-			opened_.TryGetValue(ar.ID, out was);
-			if (open == was)
-				continue;
-			opened_[ar.ID] = open;
-			if (open)
-			{
-				if (OnEvent_ActivityOpen != null)
-					OnEvent_ActivityOpen(ar, (int)ar.TimeLeft);
-			}
-			else if (OnEvent_ActivityClose != null)
-			{
-				OnEvent_ActivityClose(ar, 0);
-			}
-		}
-		CheckActiveCount();
-	}
-
-	/// <summary>
-	/// Raises the count events when the numbers of enterable daily or hot activities changed.
-	/// </summary>
-	public static void CheckActiveCount()
-	{
-		int daily = Global.activity_mgr.ActiveDailyCount;
-		if (daily != dailyCount_)
-		{
-			dailyCount_ = daily;
-			if (OnEvent_ActiveDailyCount != null)
-				OnEvent_ActiveDailyCount(daily);
-		}
-		int hot = Global.activity_mgr.ActiveHotCount;
-		if (hot != hotCount_)
-		{
-			hotCount_ = hot;
-			if (OnEvent_ActiveHotCount != null)
-				OnEvent_ActiveHotCount(hot);
-		}
-	}
+	public static Action<ActivityReference, int> OnEvent_ActivityOpen;
+	public static Action<ActivityReference, int> OnEvent_ActivityClose;
+	public static Action<int> OnEvent_ActiveDailyCount;
+	public static Action<int> OnEvent_ActiveHotCount;
 
 	/// <summary>
 	/// ErrorCodes.NONE when the player may enter the activity now, otherwise the reason: closed,
