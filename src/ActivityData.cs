@@ -85,18 +85,22 @@ public class ActivityData
 	#region guild tree (filled by MainPlayer)
 	public int group_tree_award_level;
 	public int group_tree_water_times;
-	public int group_tree_water_next_time;
+	/// <summary>
+	/// Server time (seconds) the tree may be watered again.
+	/// </summary>
+	public uint group_tree_water_next_time;
 	public int group_tree_level;
 	public int group_tree_exp;
 	#endregion
 
 	/// <summary>
-	/// Reply of protocol 48 (C2SActivity): one part, named by subid.
+	/// Reply of protocol 48 (C2SActivity): one part, named by subid. DataHandler hands the parts
+	/// the player keeps (soul temple, consumption awards, VIP level-up awards) to MainPlayer and
+	/// every other one here.
 	/// </summary>
-	public static void OnActivityProto(IntPtr msg)
+	public void OnActivity(IntPtr msg)
 	{
-		ActivityData d = instance_;
-		MainPlayer player = MainPlayer.Instance;
+		ActivityData d = this;
 		switch (C2SActivity.get_subid(msg))
 		{
 		case C2SActivity.king_defence:
@@ -121,29 +125,17 @@ public class ActivityData
 		case C2SActivity.warlords:
 			d.ReadWarlords(C2SActivity.get_warlords(msg));
 			break;
-		case C2SActivity.soul_temple:
-			if (player != null)
-				player.OnHandleSoulTemple(msg);
-			break;
 		case C2SActivity.provender:
 			d.ReadProvender(C2SActivity.get_provender(msg));
 			break;
 		case C2SActivity.group_dungeon:
 			d.ReadGroupDungeon(C2SActivity.get_group_dungeon(msg));
 			break;
-		case C2SActivity.cost_amount:
-			if (player != null)
-				player.OnHandleConstAmount(C2SActivity.get_cost_amount(msg));
-			break;
 		case C2SActivity.tl_pay_amount:
 			d.ReadConsumeIngotFlags(C2SActivity.TLPayAmount.get_flag_info(C2SActivity.get_tl_pay_amount(msg)));
 			break;
-		case C2SActivity.tl_vip_lvup:
-			if (player != null)
-				player.OnRcvVipTLAwardFlag(C2SActivity.get_tl_vip_lvup(msg));
-			break;
 		case C2SActivity.online_gift:
-			d.onlineGiftCount_ = Index.get_index(C2SActivity.get_online_gift(msg));
+			d.onlineGiftCount_ = Proto.Index.get_index(C2SActivity.get_online_gift(msg));
 			Raise(OnEventOlineGiftCountChanged);
 			break;
 		}
@@ -523,7 +515,7 @@ public class ActivityData
 				break;
 			}
 		case C2SActivity.GroupDungeon.kill_count:
-			mGroupDungeonMonsterCount = Index.get_index(C2SActivity.GroupDungeon.get_kill_count(ptr));
+			mGroupDungeonMonsterCount = Proto.Index.get_index(C2SActivity.GroupDungeon.get_kill_count(ptr));
 			Raise(OnGroupDungeonDataChanged);
 			break;
 		}
@@ -543,7 +535,10 @@ public class ActivityData
 	/// <summary>
 	/// Carts that fit on the escort road at once.
 	/// </summary>
-	public const int MaxHorseNum = 10;
+	public int MaxHorseNum
+	{
+		get { return 10; }
+	}
 	/// <summary>
 	/// Seconds a cart takes along the whole road, mapped onto RoadLength.
 	/// </summary>
@@ -822,7 +817,7 @@ public class ActivityData
 			{
 				IntPtr r = C2SActivity.Provender.get_subid(ptr) == C2SActivity.Provender.choose_resp
 					? C2SActivity.Provender.get_choose_resp(ptr) : C2SActivity.Provender.get_refresh_resp(ptr);
-				ProvId = Index.get_index(r);
+				ProvId = Proto.Index.get_index(r);
 				ProvIndex = ProvIDToIndex(ProvId);
 				Raise(OnEventRefreshSelectCar);
 				break;
@@ -850,7 +845,7 @@ public class ActivityData
 		case C2SActivity.Provender.query_resp:
 			{
 				IntPtr q = C2SActivity.Provender.get_query_resp(ptr);
-				int type = C2SActivity.Provender.QueryResult.get_type(q);
+				int type = (int)C2SActivity.Provender.QueryResult.get_type(q);
 				QueryProvInfo = ReadProvInfo(C2SActivity.Provender.QueryResult.get_info(q));
 				if (type != 0)
 				{
@@ -976,7 +971,10 @@ public class ActivityData
 	int onlineGiftCount_;
 	int levelUpGiftFlag_;
 	int soulLevelUpFlag_;
-	readonly Dictionary<int, int> consumeIngotFlags_ = new Dictionary<int, int>();
+	/// <summary>
+	/// Rebate tiers reached, with whether their award was taken.
+	/// </summary>
+	readonly Dictionary<int, bool> consumeIngotFlags_ = new Dictionary<int, bool>();
 	int lastPayTime_;
 
 	/// <summary>
@@ -984,7 +982,7 @@ public class ActivityData
 	/// </summary>
 	public void ReadOnlineGift(IntPtr extObj)
 	{
-		onlineGiftCount_ = Index.get_index(ExtData.get_online_gift_data(extObj));
+		onlineGiftCount_ = Proto.Index.get_index(ExtData.get_online_gift_data(extObj));
 	}
 
 	/// <summary>
@@ -1000,12 +998,12 @@ public class ActivityData
 
 	public void ReadLevelUpGift(IntPtr extObj)
 	{
-		levelUpGiftFlag_ = Index.get_index(ExtData.get_limit_time_levelup(extObj));
+		levelUpGiftFlag_ = Proto.Index.get_index(ExtData.get_limit_time_levelup(extObj));
 	}
 
 	public void ReadSoulLevelUp(IntPtr extObj)
 	{
-		soulLevelUpFlag_ = Index.get_index(ExtData.get_soul_levelup_data(extObj));
+		soulLevelUpFlag_ = Proto.Index.get_index(ExtData.get_soul_levelup_data(extObj));
 	}
 
 	/// <summary>
@@ -1038,13 +1036,13 @@ public class ActivityData
 	}
 
 	/// <summary>
-	/// An award reached and not yet taken (flag CAN_RECEIVE).
+	/// A tier reached whose award was not taken yet.
 	/// </summary>
 	public bool HasConsumeIngotAward()
 	{
-		foreach (int flag in consumeIngotFlags_.Values)
+		foreach (bool received in consumeIngotFlags_.Values)
 		{
-			if (flag == (int)ChargeAwardStatus.CAN_RECEIVE)
+			if (!received)
 				return true;
 		}
 		return false;

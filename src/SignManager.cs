@@ -46,6 +46,8 @@ public class OpenServerGiftDayItem
 [TypeConverter(typeof(ExpandableObjectConverter))]
 public class OfflineExpPerLevel
 {
+	[DescriptionAttribute("玩家等级")]
+	public int PlayerLevel { get; set; }
 	[DescriptionAttribute("每小时经验")]
 	public int ExpPerHour { get; set; }
 }
