@@ -16,7 +16,7 @@ public class ActivityData
 	/// </summary>
 	public enum UIType
 	{
-		UIT_CHALLENGE_ALONE = ActivityDefine.ActTypeEnum.ActType_Riding,
+		UIT_CHALLENGE_ALONE = (int)ActivityDefine.ActTypeEnum.ActType_Riding,
 	}
 
 	static ActivityData instance_ = new ActivityData();
