@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Login-reward window (ActivitySign): tabs for the daily sign-in (0), level gifts (1) and offline
-/// experience (2), each with a badge counting the awards waiting.
+/// experience (2), each with a badge counting the awards waiting. Checking a tab shows its page
+/// (wired in the view).
 /// </summary>
 public class ActivitySignUI : MonoBehaviour
 {
@@ -26,18 +27,6 @@ public class ActivitySignUI : MonoBehaviour
 		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITYSIGN);
 		if (instance_ && tab >= 0 && tab < instance_.Tabs.Length && instance_.Tabs[tab])
 			instance_.Tabs[tab].isChecked = true;
-		switch (tab)
-		{
-		case 0:
-			SignInUI.ShowUI();
-			break;
-		case 1:
-			SignOrLevelGiftUI.ShowUI();
-			break;
-		case 2:
-			OfflineExpUI.ShowUI();
-			break;
-		}
 		UpdateNumber();
 	}
 
