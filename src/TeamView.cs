@@ -24,6 +24,24 @@ public class TeamView : MonoBehaviour
 		instance_ = null;
 	}
 
+	void OnEnable()
+	{
+		EliteDungeonData.OnMemberList += OnMemberList;
+	}
+
+	void OnDisable()
+	{
+		EliteDungeonData.OnMemberList -= OnMemberList;
+	}
+
+	/// <summary>
+	/// The room's member list names the dungeon the room is for.
+	/// </summary>
+	void OnMemberList(int mapId)
+	{
+		MapId_ = mapId;
+	}
+
 	public static void OnCloseIniteView()
 	{
 		if (instance_ && instance_.InviteView)
