@@ -44,7 +44,7 @@ public class ActiveOptionType
 /// <summary>
 /// Ids start at 1 and skip 10, 35 and 36, so the numbers cannot be used as a gapless index.
 /// </summary>
-public class PropertyType
+public partial class PropertyType
 {
     //角色id
     public const int APPRID = 1;

@@ -98,7 +98,7 @@ public struct FunItemConf
 /// These rows list the conditions checked before an item is used; the type of cond is the
 /// ItemUseCondition set of values.
 /// </summary>
-public struct ItemUseConditionConfig
+public partial struct ItemUseConditionConfig
 {
     [FieldDefAttribute("条件", 100, "ItemUseCondition", true, true)]
     public short cond;

@@ -301,7 +301,7 @@ public class Soul
         }
     }
 }
-public class SoulDeploy
+public partial class SoulDeploy
 {
     public SoulDeployReference Prop;
     public int pos;
