@@ -554,7 +554,7 @@ public class ClientRole
         if (!roles_.TryGetValue(sn, out role))
             return;
         roles_.Remove(sn);
-        RoleObject ro = RoleObjectDict.FindByClientRole(role);
+        RoleObject ro = RoleObject.Getrole(role);
         if (ro != null)
             ro.Dispose();
     }
@@ -579,8 +579,8 @@ public class ClientRole
     }
 
     /// <summary>
-    /// Sync: enter_role adds the role (and its scene object once in game), leave removes it,
-    /// hp_change sets the role's HP.
+    /// Sync: enter_role adds the role (and its scene object once in game), enter_object a map
+    /// object, leave removes either, hp_change changes the role's HP.
     /// </summary>
     public static void OnSync(IntPtr ptr)
     {
@@ -602,8 +602,17 @@ public class ClientRole
                         RoleObject.CreateGameObject(role, -1, false);
                 }
                 break;
+            case Proto.Sync.enter_object:
+                MapObject.Create(Proto.Sync.get_enter_object(ptr));
+                break;
             case Proto.Sync.leave:
-                RemoveRole(Proto.Sync.Leave.get_sn(Proto.Sync.get_leave(ptr)));
+                {
+                    int sn = Proto.Sync.Leave.get_sn(Proto.Sync.get_leave(ptr));
+                    if (Find(sn) != null)
+                        RemoveRole(sn);
+                    else
+                        MapObject.Remove(sn);
+                }
                 break;
             case Proto.Sync.hp_change:
                 {
