@@ -168,7 +168,7 @@ public class SkillController : MonoBehaviour
             MainPlayer.Instance.UseAroundSkill(skill);
         RoleObject me = RoleObject.mainPlayer;
         if (me && skill.reference != null)
-            me.StartAction(skill.reference.Action, target ? target.Sn : 0, target ? target.Transform.position : Vector3.zero, EventPart.A);
+            me.StartAction(System.IO.Path.GetFileNameWithoutExtension(skill.reference.AssetPath1 ?? string.Empty), target ? target.Sn : 0, target ? target.Transform.position : Vector3.zero, EventPart.A);
     }
 
     /// <summary>Stops the pending casts (the role is being rebuilt or removed).</summary>

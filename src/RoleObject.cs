@@ -4,7 +4,7 @@ using UnityEngine;
 using System;
 using static Proto;
 
-public class RoleObject : BaseObject
+public partial class RoleObject : BaseObject
 {
 	private int Itempos = -1;
 

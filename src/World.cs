@@ -4,7 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using static Proto;
 
-public static class World
+public static partial class World
 {
     public delegate void EventWorld_MagChanged (MapReference newMap);
     public delegate void EventWorld_MapStateChanged (int index, int state);
