@@ -9,7 +9,7 @@ public partial class Proto
     /// enchant stars, flags and the three packed random properties. The code names it both ClientItem
     /// and Proto.ClientItem; the global alias above makes the two names one type.
     /// </summary>
-    public class ClientItem
+    public class ClientItem : IEquip
     {
         // Flag bits shared with ItemReference.Attribute (MainPlayer compares both per bit).
         public const int FLAG_BINDED = 131072;
@@ -107,6 +107,9 @@ public partial class Proto
             }
             return read;
         }
+
+        public ItemReference GetItemReference() { return reference; }
+        public int GetQuality() { return quality; }
 
         public bool HasFlag(int f) { return (flag & f) != 0; }
 

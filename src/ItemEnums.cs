@@ -202,3 +202,30 @@ public enum SoulDeployPos
 {
     EnumSoulDeployPos_DeployMax = 4,
 }
+
+/// <summary>The four soul deploy positions of the tactical window (Azure Dragon, White Tiger, Vermilion Bird, Black Tortoise).</summary>
+public static class PromptSoulDeploy
+{
+    public enum EnumPromptDeploy
+    {
+        Enum_QL = 0,
+        Enum_BH = 1,
+        Enum_ZQ = 2,
+        Enum_XW = 3,
+    }
+}
+
+/// <summary>One item of a bottle-slide drop list (a value: the caller fills a local).</summary>
+public struct SlideDropItem
+{
+    public int index;
+    public int item_id;
+    public int item_count;
+}
+
+/// <summary>What an equipment score is computed from.</summary>
+public interface IEquip
+{
+    ItemReference GetItemReference();
+    int GetQuality();
+}
