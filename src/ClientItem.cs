@@ -20,7 +20,7 @@ public partial class Proto
         public int refid;
         public int count;
         public long sn;
-        public int quality;
+        public short quality;
         public int stars;
         public int flag;
         public int random_level;
@@ -47,7 +47,7 @@ public partial class Proto
             item.data3 = Proto.Item.get_data3(ptr);
             item.data4 = Proto.Item.get_data4(ptr);
             if (Proto.Item.has_quality(ptr))
-                item.quality = Proto.Item.get_quality(ptr);
+                item.quality = (short)Proto.Item.get_quality(ptr);
             int n = Proto.Item.randattr_size(ptr);
             for (int i = 0; i < n && i < RANDOM_COUNT; i++)
                 item.randomAttribute[i] = Proto.Item.get_randattr(ptr, i);

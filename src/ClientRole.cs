@@ -361,7 +361,7 @@ public class ClientRole
             ClientItem item = ClientItem.Create(Proto.EquipAppear.get_refid(e), 1);
             if (item != null && part >= 0 && part < Equip.Length)
             {
-                item.quality = Proto.EquipAppear.get_quality(e);
+                item.quality = (short)Proto.EquipAppear.get_quality(e);
                 item.stars = Proto.EquipAppear.get_star(e);
                 Equip[part] = item;
             }
@@ -405,7 +405,7 @@ public class ClientRole
                 if (item != null)
                 {
                     item.stars = Proto.SyncEvent.Equip.get_star(ptr);
-                    item.quality = Proto.SyncEvent.Equip.get_quality(ptr);
+                    item.quality = (short)Proto.SyncEvent.Equip.get_quality(ptr);
                 }
             }
             Equip[part] = item;

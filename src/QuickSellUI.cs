@@ -5,7 +5,7 @@ using UnityEngine;
 /// The quick-sell panel of the bag: bag items double-clicked while it is open are listed in its
 /// cells; selling sends their bag indexes and empties the list.
 /// </summary>
-public class QuickSellUI : MonoBehaviour
+internal class QuickSellUI : MonoBehaviour
 {
     public UIQuickSellItem[] Items;
 

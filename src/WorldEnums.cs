@@ -87,3 +87,10 @@ public static class MapType
         return names_.TryGetValue(type, out name) ? name : string.Empty;
     }
 }
+
+/// <summary>Skill trigger types of SkillReference.TriggerType (ActionTypes' numbers).</summary>
+public enum ESkillTriggerType
+{
+    Initiative = ActionTypes.ACTIVE,
+    Passive = ActionTypes.PASSIVITY,
+}
