@@ -61,12 +61,8 @@ public static class XYClientCommon
         nav.transform.position = pos;
     }
 
-    public static void ChangeLayer(GameObject go, int layer)
-    {
-        ChangeLayer(go, layer, true);
-    }
-
-    public static void ChangeLayer(GameObject go, int layer, bool children)
+    /// <summary>Sets the layer of go (an extension: effect.ChangeLayer(11)) and, by default, of its whole tree.</summary>
+    public static void ChangeLayer(this GameObject go, int layer, bool children = true)
     {
         if (go == null)
             return;
