@@ -75,6 +75,10 @@ public class MainPlayControl : IRoleController
             transform.forward = face.normalized;
     }
 
+    /// <summary>
+    /// Input: the direction keys walk, a tap on a role operates it (select, attack, talk), a tap on
+    /// the ground walks there; taps on the UI are the UI's. Then the control state runs.
+    /// </summary>
     void Update()
     {
         float h = Input.GetAxis("Horizontal");
@@ -82,11 +86,27 @@ public class MainPlayControl : IRoleController
         if (h != 0f || v != 0f)
         {
             Vector3 dir = new Vector3(h, 0f, v);
-            ControlState.CStateBase next = ControlState.cs.OnMoveDir(dir.normalized, MoveSpeed * Time.deltaTime * 2f);
-            if (next != null)
-                ControlState.cs = next;
+            Change(ControlState.cs.OnMoveDir(dir.normalized, MoveSpeed * Time.deltaTime * 2f));
+        }
+        else if (Input.GetMouseButtonDown(0) && UICamera.hoveredObject == null && Camera.main != null)
+        {
+            RaycastHit hit;
+            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, 1000f))
+            {
+                XYSelectableBound bound = hit.collider.gameObject.GetComponent<XYSelectableBound>();
+                if (bound != null)
+                    bound.LeftClick();
+                else
+                    Change(ControlState.cs.OnMovePoint(hit.point));
+            }
         }
         ControlState.UpdateState();
+    }
+
+    static void Change(ControlState.CStateBase next)
+    {
+        if (next != null)
+            ControlState.cs = next;
     }
 
     public override void OnTeleport(float x, float y, Proto.SyncEvent.Position.TeleportType type)
@@ -250,7 +270,9 @@ public class XYRoleBound : XYSelectableBound
         if (!obj || obj.goRoleBound)
             return;
         GameObject go = new GameObject("RoleBound");
-        go.layer = XYClientCommon.ROLE_BOUND_LAYER;
+        // The bound takes the role's layer (preview roles are picked on their own layer); roles on
+        // the default layer put it on the bound layer, which ground probes skip.
+        go.layer = obj.GameObject.layer != 0 ? obj.GameObject.layer : XYClientCommon.ROLE_BOUND_LAYER;
         go.transform.parent = obj.Transform;
         go.transform.localPosition = Vector3.zero;
         go.transform.localEulerAngles = Vector3.zero;
