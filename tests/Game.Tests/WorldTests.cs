@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using Xunit;
+using ClientItem = Proto.ClientItem; // the game names it ClientItem through a global alias of its own assembly
 
 // The world and item model: a role read from the server's messages, property change handlers, item rules.
 // Needs the internals of Assembly-CSharp (MainPlayer, Global): <InternalsVisibleTo Include="Game.Tests" />.
