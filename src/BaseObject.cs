@@ -82,7 +82,7 @@ public class BaseObject
             RoleGameObject = ResourceManager.LoadRoleObject(BaseRoleConfig.ApprId);
             if (RoleGameObject == null)
             {
-                GameObject bone = ResourceManager.Get(BaseRoleConfig.Bone) as GameObject;
+                GameObject bone = string.IsNullOrEmpty(BaseRoleConfig.Bone) ? null : ResourceManager.Get(BaseRoleConfig.Bone) as GameObject;
                 RoleGameObject = bone != null ? (GameObject)Object.Instantiate(bone) : new GameObject(BaseRoleConfig.ApprId.ToString());
             }
             RoleGameObject.SetActive(true);
@@ -138,9 +138,9 @@ public class BaseObject
         {
             if (GameObjectAndModelInfoList.ContainsKey(mc))
                 continue;
-            G9ZModel.Model info = ResourceManager.Get(mc.ModelPath) as G9ZModel.Model;
+            G9ZModel.Model info = string.IsNullOrEmpty(mc.ModelPath) ? null : ResourceManager.Get(mc.ModelPath) as G9ZModel.Model;
             GameObject go = null;
-            if (info != null)
+            if (info != null && !string.IsNullOrEmpty(info.MeshPath))
             {
                 GameObject mesh = ResourceManager.Get(info.MeshPath) as GameObject;
                 if (mesh != null)
