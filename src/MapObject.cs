@@ -63,7 +63,29 @@ public class MapObject
         BoxCollider box = go.AddComponent<BoxCollider>();
         box.size = model.BoxcolliderSize;
         box.center = new Vector3(0f, model.BoxcolliderSize.y / 2f, 0f);
+        go.AddComponent<MapObjectBound>();
         model.LoadAsset();
+    }
+
+    /// <summary>Tapping the object opens (picks up) it; a refusal (level, missing key item) is shown.</summary>
+    public void Open()
+    {
+        if (MainPlayer.Instance == null || reference == null)
+            return;
+        int err = MainPlayer.Instance.Pickup(this);
+        if (!ErrorCodes.IsOK(err))
+            GameMessgeUI.ShowPrompt(err);
+    }
+
+    /// <summary>The tap target of a map object (MainPlayControl sends LeftClick to it).</summary>
+    class MapObjectBound : XYSelectableBound
+    {
+        protected override void OnLeftClick()
+        {
+            MapObject mo = FindByGameObject(gameObject);
+            if (mo != null)
+                mo.Open();
+        }
     }
 
     /// <summary>The body of a map object without an appearance config: a bare object.</summary>
