@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using static Proto;
 
 /// <summary>
-/// State of the activities and their events. OnActivityProto takes every C2SActivity reply
+/// State of the activities and their events. OnActivity takes every C2SActivity reply
 /// (protocol 48), stores what it carries and raises the matching event; the Read* methods take the
 /// activity parts of the login data (ExtData); the Req* methods send the escort requests.
 /// </summary>

@@ -60,3 +60,30 @@ public static class DungeonType
 	public const int eBattleFieldCopy = 9;
 	public const int eProvenderResultCopy = 29;
 }
+
+/// <summary>
+/// Activity ids (rows of the Activity table) that have their own window opener or icon.
+/// </summary>
+public static class ActitvityTpye
+{
+	public const int WorldBoss = ActivityMenuID.WORLD_BOSS;
+	public const int WarLords = ActivityCategory.WARLORDS;
+	public const int PlaceTreasure = 24;
+	public const int OnlineHook = 25;
+	public const int GroupDungeon = 26;
+	public const int BloodyBattle = 27;
+	public const int BorrowchangjianSystem = 28;
+	public const int GroupTerritory = 30;
+	public const int VipTLAward = 31;
+	public const int LuckyPackage = 32;
+}
+
+/// <summary>
+/// Activities whose countdown the server sets as a COOLDOWN.ACTIVITY_COUNTDOWN kind.
+/// </summary>
+public enum ACTIVE
+{
+	MAZE = ActivityDefine.Type_Maze,
+	ONLINE_MIN_GIFT = 14,
+	SLIDE_SYSTEM = 15,
+}

@@ -1,7 +1,7 @@
 using static Proto;
 using UnityEngine;
 
-enum DeadType
+public enum DeadType
 {
     DeadType_None,
     DeadType_Countdown,

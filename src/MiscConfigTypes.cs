@@ -89,11 +89,21 @@ public class ProvenderInfoConfig
     public string Name { get; set; }
     public int Quality { get; set; }
     public int CompleteTime { get; set; }
+    public int Money { get; set; }
+    public int Exp { get; set; }
+    public int BindMoney { get; set; }
 }
 
 public class ProvenderConfig
 {
     public int CDTime { get; set; }
+    public int FreeRefreshCount { get; set; }
+    public int RefreshGold { get; set; }
+    public int ImmediatelyGold { get; set; }
+    public int MaxInterceptCount { get; set; }
+    public int DayInterceptCount { get; set; }
+    public int InterceptPercent { get; set; }
+    public int MaxLevelDiff { get; set; }
     public ProvenderInfoConfig[] info { get; set; }
 }
 

@@ -8,6 +8,7 @@ using System.Reflection;
 /// cell gives null). A bad XML cell is thrown again with the row ID in front, as the hand-written
 /// rows do, which stops the whole table. Rows with their own LoadReference override it.
 /// </summary>
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)] // as its rows SkillReference and SoulReference are
 public class PropDefine
 {
     /// <summary>

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 /// </summary>
 public class QuestReference : PropDefine
 {
-    [Editor("ID,40")] public int ID;
+    [Editor("ID,40")] public short ID;
     [Editor("任务名字,100")] public string Name;
     [Editor("版本类型,60", "EditionType")] public short EditionType;
     [Editor("任务描述,200")] public string TaskDesc;

@@ -37,7 +37,7 @@ public class SkillTipsUI : MonoBehaviour
         Icon.spriteName = UIManager.GetUISprintname(skill.IconFile);
         Name.text = skill.Name;
         Level.text = "Lv." + level;
-        SkillLevelConfig conf = null;
+        SkillLevelConfig? conf = null;
         if (skill.level_effect != null)
         {
             for (int i = 0; i < skill.level_effect.Length; i++)
@@ -50,8 +50,8 @@ public class SkillTipsUI : MonoBehaviour
             }
         }
         // cd is in milliseconds.
-        CoolDown.text = conf != null ? string.Format("冷却：{0}秒", conf.cd / 1000f) : string.Empty;
-        Distance.text = conf != null ? string.Format("距离：{0}", conf.distance) : string.Empty;
+        CoolDown.text = conf != null ? string.Format("冷却：{0}秒", conf.Value.cd / 1000f) : string.Empty;
+        Distance.text = conf != null ? string.Format("距离：{0}", conf.Value.distance) : string.Empty;
         Desc.text = string.IsNullOrEmpty(skill.EffectDesc) ? skill.SkillDesc : skill.SkillDesc + "\n" + skill.EffectDesc;
     }
 }

@@ -1,5 +1,8 @@
 using Xunit;
 
+// The engine stand-in is one static player: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 // Rules in the build that the jobs rest on.
 public class RulesTests
 {
