@@ -1,0 +1,137 @@
+// The host's part of the engine player, and no more: sets the paths, creates the first scene's object, adds the UI
+// root view when the Login or RoleSelection level loads (engine scenes are not written), runs frames, and reads
+// typed commands:
+//   click PATH        click a GameObject by path, as NGUI's UICamera delivers it (OnPress, OnClick)
+//   type PATH TEXT    type TEXT into the UIInput at PATH
+//   key NAME          press a key (a KeyCode name, e.g. Escape)
+//   wait SECONDS      let the game run
+//   print             what is on screen: the active windows and their label texts
+//   quit
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+
+public static class Host
+{
+    /// <summary>The UI root view of each level that has one (engine scenes are not written).</summary>
+    public static readonly Dictionary<string, string> LevelViews = new Dictionary<string, string>
+    {
+        { "Login", "UI/Levels/Login" }, { "RoleSelection", "UI/Levels/RoleSelection" },
+    };
+
+    /// <summary>Sets up the player as the engine would before the first scene: paths, platform, the SDK's Java side.</summary>
+    public static void Setup(string assets, string data)
+    {
+        UnityEngine.Player.AssetsRoot = assets;
+        Application.persistentDataPath = data;
+        Application.dataPath = assets;
+        Application.streamingAssetsPath = assets;
+        Application.platform = RuntimePlatform.Android;
+        PlatformSdkStandIn.Install();
+        Application.levelBuilt += level =>
+        {
+            string view;
+            if (LevelViews.TryGetValue(level, out view))
+            {
+                GameObject root = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(view));
+                root.name = System.IO.Path.GetFileName(view);
+            }
+        };
+    }
+
+    /// <summary>The first scene: the LevelSelect object with the loading view its inspector field points at.</summary>
+    public static void StartFirstScene()
+    {
+        GameObject loading = new GameObject("Loading");
+        loading.SetActive(false);
+        GameObject go = new GameObject("LevelSelect");
+        go.AddComponent<LevelSelect>().loadParent_ = loading;
+    }
+
+    public static GameObject Find(string path)
+    {
+        GameObject go = GameObject.Find(path);
+        if (go == null) throw new ArgumentException("no object " + path);
+        return go;
+    }
+
+    /// <summary>Runs one typed command; false for quit.</summary>
+    public static bool Command(string line, TextWriter output)
+    {
+        string[] parts = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+        if (parts.Length == 0) return true;
+        switch (parts[0])
+        {
+            case "click": UICamera.SimulateClick(Find(parts[1])); break;
+            case "type":
+                UIInput input = Find(parts[1]).GetComponent<UIInput>();
+                input.text = parts.Length > 2 ? parts[2] : "";
+                break;
+            case "key": Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), parts[1], true)); break;
+            case "wait": RunFor(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture)); break;
+            case "print": output.Write(Screenshot()); break;
+            case "quit": Application.Quit(); return false;
+            default: output.WriteLine("unknown command: " + parts[0]); break;
+        }
+        return !Application.quitRequested;
+    }
+
+    /// <summary>Runs frames in step with the wall clock for the given seconds.</summary>
+    public static void RunFor(float seconds)
+    {
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        for (int frames = 1; clock.Elapsed.TotalSeconds < seconds && !Application.quitRequested; frames++)
+        {
+            UnityEngine.Player.Frame();
+            int ms = (int)(UnityEngine.Player.DeltaTime * 1000 * frames - clock.ElapsedMilliseconds);
+            if (ms > 0) Thread.Sleep(Math.Min(ms, 50));
+        }
+    }
+
+    /// <summary>The active windows (the top objects of the scene) and the texts of their active labels.</summary>
+    public static string Screenshot()
+    {
+        var sb = new StringBuilder();
+        sb.AppendLine("level: " + Application.loadedLevelName);
+        foreach (GameObject root in UnityEngine.Object.FindObjectsOfType<GameObject>().Where(g => g.activeInHierarchy && g.transform.parent == null))
+        {
+            UILabel[] labels = root.GetComponentsInChildren<UILabel>(false);
+            if (labels.Length == 0) continue;
+            sb.AppendLine("[" + root.name + "]");
+            foreach (UILabel l in labels)
+                if (!string.IsNullOrEmpty(l.text)) sb.AppendLine("  " + Path(l.transform) + ": " + l.text.Replace("\n", " | "));
+        }
+        return sb.ToString();
+    }
+
+    static string Path(Transform t)
+    {
+        return t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
+    }
+}
+
+static class Program
+{
+    static int Main(string[] args)
+    {
+        string assets = args.Length > 0 ? args[0] : "assets";
+        string data = args.Length > 1 ? args[1] : System.IO.Path.Combine(System.IO.Path.GetTempPath(), "player-data");
+        Host.Setup(System.IO.Path.GetFullPath(assets), data);
+        Host.StartFirstScene();
+        var commands = new BlockingCollection<string>();
+        new Thread(() => { string l; while ((l = Console.ReadLine()) != null) commands.Add(l); commands.Add("quit"); }) { IsBackground = true }.Start();
+        while (true)
+        {
+            string line;
+            if (commands.TryTake(out line) && !Host.Command(line, Console.Out)) break;
+            Host.RunFor(UnityEngine.Player.DeltaTime);
+            if (Application.quitRequested) break;
+        }
+        return 0;
+    }
+}
