@@ -8,6 +8,7 @@
 //   .txt .bytes .json .xml .csv .html .yaml and anything else asked for as TextAsset -> TextAsset
 //   .png .jpg .jpeg .tga .bmp .psd .gif -> Texture2D (size read from PNG/JPEG; blank pixels)
 //   .wav .mp3 .ogg .aif .aiff -> AudioClip (no samples)    .mat -> Material    .shader -> Shader
+//   a JSON object {"type": "<ScriptableObject class>", "fields": {…}} (any extension) -> that ScriptableObject (Views.cs)
 //   .anim -> AnimationClip    .ttf .otf .fontsettings -> Font    .fbx .obj .asset -> Mesh (or an empty GameObject)
 // Missing art asked for by type (Texture, AudioClip, Material, Shader, Mesh, Font, AnimationClip…) is a blank
 // placeholder object, never an error; a missing TextAsset/GameObject/untyped asset is null, as in Unity.
@@ -111,6 +112,11 @@ namespace UnityEngine
             string ext = Path.GetExtension(fileName).ToLowerInvariant(), name = Path.GetFileNameWithoutExtension(fileName);
             if (type == typeof(Object)) type = null;
             Object o = null;
+            if (type == null || typeof(ScriptableObject).IsAssignableFrom(type))
+            {
+                var so = Views.ParseAsset(data, name);
+                if (so != null) return type == null || type.IsInstanceOfType(so) ? so : null;
+            }
             bool wantsGo = type != null && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type));
             if ((ext == ".json" || ext == ".prefab") && (type == null || wantsGo))
             {

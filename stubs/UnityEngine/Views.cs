@@ -55,6 +55,30 @@ namespace UnityEngine
             catch (JsonException) { return false; }
         }
 
+        /// <summary>
+        /// A serialized asset (Unity's .asset): a JSON object {"type": "a ScriptableObject class", "fields": {…}} becomes
+        /// an instance of that class with the fields set as in a view. Null for any other content.
+        /// </summary>
+        public static ScriptableObject ParseAsset(byte[] data, string name)
+        {
+            string text = TextAsset.Decode(data);
+            if (!text.TrimStart().StartsWith("{")) return null;
+            try
+            {
+                using (var d = JsonDocument.Parse(text, s_opts))
+                {
+                    JsonElement type, fields;
+                    if (d.RootElement.ValueKind != JsonValueKind.Object || !d.RootElement.TryGetProperty("type", out type) || !d.RootElement.TryGetProperty("fields", out fields)) return null;
+                    var so = ScriptableObject.CreateInstance(type.GetString());
+                    if (so == null) return null;
+                    so.name = name;
+                    foreach (var p in fields.EnumerateObject()) SetMember(so, p.Name, p.Value, null);
+                    return so;
+                }
+            }
+            catch (JsonException) { return null; }
+        }
+
         /// <summary>Builds the template GameObject tree a view's JSON describes.</summary>
         public static GameObject Parse(string json, string name)
         {
@@ -129,11 +153,11 @@ namespace UnityEngine
                 }
                 var p = target.GetType().GetProperty(name, kAll);
                 if (p != null && p.CanWrite) { p.SetValue(target, Convert(v, p.PropertyType, root, p.CanRead ? p.GetValue(target) : null)); return; }
-                Debug.LogWarning("View " + root.name + ": " + target.GetType().Name + " has no field " + name);
+                Debug.LogWarning("View " + (root != null ? root.name : "asset") + ": " + target.GetType().Name + " has no field " + name);
             }
             catch (Exception e)
             {
-                Debug.LogWarning("View " + root.name + ": " + target.GetType().Name + "." + name + ": " + ((e as TargetInvocationException)?.InnerException ?? e).Message);
+                Debug.LogWarning("View " + (root != null ? root.name : "asset") + ": " + target.GetType().Name + "." + name + ": " + ((e as TargetInvocationException)?.InnerException ?? e).Message);
             }
         }
 
