@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+
+/// <summary>
+/// One run of the program as the host drives it: the engine stand-in's frames, the host's first scene and level
+/// views (examples/Player), the game server stand-in on 127.0.0.1 with a scenario, and the update folder over HTTP,
+/// at the addresses the shipped url_config and serverlist.txt name.
+/// </summary>
+sealed class GameRun : IDisposable
+{
+    public static readonly string Repo = FindRepo();
+    readonly StringWriter serverLog_ = new StringWriter();
+    public GameServerStandIn Server;
+
+    static string FindRepo()
+    {
+        var d = new DirectoryInfo(AppContext.BaseDirectory);
+        while (!File.Exists(Path.Combine(d.FullName, "Game.slnx"))) d = d.Parent;
+        return d.FullName;
+    }
+
+    public GameRun(bool updateFolder = true)
+    {
+        UnityEngine.Player.Reset();
+        UnityEngine.Player.LogToConsole = false;
+        string data = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+        Host.Setup(Path.Combine(Repo, "assets"), data);
+        StartServer();
+        if (updateFolder) Server.ServeUpdateFolder(Path.Combine(Repo, "assets", "update"), 8100);
+        Host.StartFirstScene();
+    }
+
+    public void StartServer()
+    {
+        Server = new GameServerStandIn(Path.Combine(Repo, "stubs", "GameServer", "scenarios", "login.json"), 8200, serverLog_);
+        Server.Start();
+    }
+
+    /// <summary>What the server stand-in printed: every message the client sent and every one it answered.</summary>
+    public string ServerLog { get { lock (serverLog_) return serverLog_.ToString(); } }
+
+    /// <summary>Runs frames (at most for the given wall-clock seconds) until the condition holds.</summary>
+    public bool RunUntil(Func<bool> done, double seconds = 20)
+    {
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!done())
+        {
+            if (clock.Elapsed.TotalSeconds > seconds) return false;
+            UnityEngine.Player.Frame();
+            Thread.Sleep(1);
+        }
+        return true;
+    }
+
+    public void RunFor(double seconds) { RunUntil(() => false, seconds); }
+
+    public bool Level(string name) { return RunUntil(() => Application.loadedLevelName == name); }
+
+    public void Click(string path) { Host.Command("click " + path, TextWriter.Null); }
+
+    public string Screen { get { return Host.Screenshot(); } }
+
+    /// <summary>From the first scene through the server list to the role selection of a new account.</summary>
+    public void LogIn()
+    {
+        if (!RunUntil(() => GameObject.Find("Login/GameLoginUI/sever") != null && GameObject.Find("Login/GameLoginUI/sever").activeInHierarchy))
+            throw new TimeoutException("no server list");
+        Click("Login/GameLoginUI/sever/RecommendTF/Recommendseverpanel/Recommendsevergrid/RecommendSeveritem");
+        Click("Login/GameLoginUI/sever/EnterButton");
+        if (!Level("RoleSelection")) throw new TimeoutException("no role selection");
+    }
+
+    public void Dispose()
+    {
+        NetworkManager.Disconnect();
+        Server.Dispose();
+        UnityEngine.Player.Reset();
+    }
+}
