@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 /// <summary>
 /// Runs the "let's go" action of an assistant entry: the action type is the activity type whose
@@ -23,12 +21,7 @@ public static class AssistCategoryDisplay
 
 	static AssistCategoryDisplay()
 	{
-		foreach (FieldInfo f in typeof(AssistCategory).GetFields())
-		{
-			EditorEnumAttribute attr = Attribute.GetCustomAttribute(f, typeof(EditorEnumAttribute)) as EditorEnumAttribute;
-			if (attr != null)
-				names_[(int)f.GetValue(null)] = attr.Name;
-		}
+		HelperDisplay.GetNameFromEditorEnum(typeof(AssistCategory), names_);
 	}
 
 	/// <summary>

@@ -36,6 +36,8 @@ public enum Command
     Move = 68,
     Dungeon = 69,
     Log = 70,
+    Sync = 71,
+    SyncEvent = 72,
     DBPlayer = 201,
     DBPlayerList = 203,
 }

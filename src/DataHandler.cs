@@ -22,6 +22,8 @@ public static class DataHandler
         NetworkManager.RegisterProtocol((int)Command.TeamDungeon, EliteDungeonData.OnTeamDungeon);
         NetworkManager.RegisterProtocol((int)Command.DungeonRoomList, EliteDungeonData.OnDungeonRoomList);
         NetworkManager.RegisterProtocol((int)Command.Treasury, Treasury.OnTreasury);
+        NetworkManager.RegisterProtocol((int)Command.Sync, ClientRole.OnSync);
+        NetworkManager.RegisterProtocol((int)Command.SyncEvent, ClientRole.OnSyncEvent);
     }
 
     /// <summary>

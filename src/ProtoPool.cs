@@ -40,7 +40,7 @@ public class ProtoPool
         { 201, "DBPlayer" }, { 203, "DBPlayerList" },
         { 60, "PlayerChat" }, { 61, "TeamDungeon" }, { 62, "DungeonRoomList" }, { 63, "GameMessage" },
         { 64, "C2SQuest" }, { 65, "C2SSkill" }, { 66, "Vip" }, { 67, "TreasuryMessage" },
-        { 68, "Move" }, { 69, "Dungeon" }, { 70, "Log" },
+        { 68, "Move" }, { 69, "Dungeon" }, { 70, "Log" }, { 71, "Sync" }, { 72, "SyncEvent" },
     };
 
     public ProtoPool(int cacheCount)

@@ -216,27 +216,20 @@ public static class UIManager
     {
         WndInfo face;
         if (windows_.TryGetValue(GameUIDefine.GetUIName(GameUIDefine.MAIN_FACE), out face) && face.go)
-            CallStatic(face.go, "Setfullscreen", go);
+            MianFaceUI.Setfullscreen(go);
     }
 
     /// <summary>
-    /// Calls a public static method of the window's own class (the first component of the root
-    /// declaring it), e.g. MianFaceUI.Show.
+    /// Shows or hides a HUD window through its own class (MianFaceUI.Show, FuncUI.Close …).
     /// </summary>
-    private static void CallStatic(GameObject go, string method, params object[] args)
+    private static void ShowHud(int id, bool show)
     {
-        Type[] types = Array.ConvertAll(args, a => a.GetType());
-        foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+        switch (id)
         {
-            if (mb == null)
-                continue;
-            System.Reflection.MethodInfo m = mb.GetType().GetMethod(method,
-                System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static, null, types, null);
-            if (m != null)
-            {
-                m.Invoke(null, args);
-                return;
-            }
+            case GameUIDefine.MAIN_FACE: if (show) MianFaceUI.Show(); else MianFaceUI.Close(); break;
+            case GameUIDefine.FUNC_UI: if (show) FuncUI.Show(); else FuncUI.Close(); break;
+            case GameUIDefine.MAIN_FACE_CHAT: if (show) MianFaceChatUI.Show(); else MianFaceChatUI.Close(); break;
+            case GameUIDefine.GAME_MESSAGE: if (show) GameMessgeUI.Show(); else GameMessgeUI.Close(); break;
         }
     }
 
@@ -343,7 +336,7 @@ public static class UIManager
                 go = WindowControl.ShowWindowWithCheckCoExist(HudIds[i], false, false, true);
             }
             if (go)
-                CallStatic(go, "Show");
+                ShowHud(HudIds[i], true);
         }
     }
 
@@ -358,7 +351,7 @@ public static class UIManager
         {
             WndInfo info;
             if (windows_.TryGetValue(GameUIDefine.GetUIName(HudIds[i]), out info) && info.go)
-                CallStatic(info.go, "Close");
+                ShowHud(HudIds[i], false);
         }
     }
 
