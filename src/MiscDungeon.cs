@@ -4,16 +4,20 @@
 /// </summary>
 public class MiscDungeon : MiscProxyT<DungeonTypeConfig>
 {
-    public const int TYPE_BATTLEFIELD = 1;
-    public const int TYPE_OFFLINE_ARENA = 2;
-    public const int TYPE_WARLORDS = 3;
-    public const int TYPE_WORLD_BOSS = 4;
-    public const int TYPE_GROUP_TERRITORY = 5;
-    public const int TYPE_RIDING = 6;
-    public const int TYPE_BORROW_ARROW = 7;
+    /// <summary>
+    /// A map's type is the activity kind of the dungeon (the ids World.DungeonResultUIOpener and
+    /// FinishActDungeon key on).
+    /// </summary>
+    public const int TYPE_BATTLEFIELD = DungeonType.eBattleFieldCopy;
+    public const int TYPE_OFFLINE_ARENA = DungeonType.eOfflineArenaCopy;
+    public const int TYPE_WARLORDS = ActivityCategory.WARLORDS;
+    public const int TYPE_WORLD_BOSS = (int)ActivityDefine.ActTypeEnum.ActType_WorldBoss;
+    public const int TYPE_GROUP_TERRITORY = ActitvityTpye.GroupTerritory;
+    public const int TYPE_RIDING = (int)ActivityDefine.ActTypeEnum.ActType_Riding;
+    public const int TYPE_BORROW_ARROW = ActitvityTpye.BorrowchangjianSystem;
     public const int TYPE_KING_DEFENCE = 8;
-    public const int TYPE_GROUP_DUNGEON = 9;
-    public const int TYPE_PROVENDER = 10;
+    public const int TYPE_GROUP_DUNGEON = ActitvityTpye.GroupDungeon;
+    public const int TYPE_PROVENDER = DungeonType.eProvenderResultCopy;
 
     public static DungeonTypeConfig config
     {

@@ -17,6 +17,7 @@ public class ProtoPool
     {
         public Func<IntPtr> create;
         public ParseFunc parse;
+        public ParseFunc serialize;
         public Action<IntPtr> clear;
         public Action<IntPtr> free;
         public Stack<IntPtr> cache = new Stack<IntPtr>();
@@ -68,6 +69,7 @@ public class ProtoPool
             e.parse = (ParseFunc)Bind(typeof(ParseFunc), t, "Parse");
             e.clear = (Action<IntPtr>)Bind(typeof(Action<IntPtr>), t, "Clear");
             e.free = (Action<IntPtr>)Bind(typeof(Action<IntPtr>), t, "Free");
+            e.serialize = (ParseFunc)Bind(typeof(ParseFunc), t, "Serialize");
             if (e.create == null || e.parse == null || e.clear == null || e.free == null)
             {
                 e = null;
@@ -113,6 +115,16 @@ public class ProtoPool
             return IntPtr.Zero;
         }
         return obj;
+    }
+
+    /// <summary>
+    /// obj, a message of pid's class, serialized into the size bytes at buf: the encoded size
+    /// (written only when it fits), or -1 when pid has no message class.
+    /// </summary>
+    public int Serialize(int pid, IntPtr obj, IntPtr buf, int size)
+    {
+        Entry e = Find(pid);
+        return e == null || e.serialize == null ? -1 : e.serialize(obj, buf, size);
     }
 
     public void Free(int pid, IntPtr obj)

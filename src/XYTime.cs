@@ -6,8 +6,6 @@ using System;
 /// </summary>
 public static class XYTime
 {
-    private static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-
     /// <summary>
     /// Server seconds minus client seconds at the last notify.
     /// </summary>
@@ -15,7 +13,7 @@ public static class XYTime
 
     public static long ClientUtcSeconds
     {
-        get { return (long)(DateTime.UtcNow - Epoch).TotalSeconds; }
+        get { return GlobalFun.GetSecondTimestamp(); }
     }
 
     public static void OnServerNotifyTime(uint serverUtcSeconds)
@@ -35,7 +33,7 @@ public static class XYTime
 
     public static DateTime SecondsToDateTime(uint utcSeconds)
     {
-        return Epoch.AddSeconds(utcSeconds).ToLocalTime();
+        return GlobalFun.GetDateTime(utcSeconds);
     }
 
     public static string StandardFullString(DateTime t)

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Game.Tests")]
@@ -14,41 +13,6 @@ namespace MsgPacket
 	/// </summary>
 	public class Base : IDisposable
 	{
-		delegate int SerializeFunc(IntPtr obj, IntPtr buf, int size);
-
-		/// <summary>
-		/// The root message class of each id a request is built for (the same ids the pool parses).
-		/// </summary>
-		static readonly Dictionary<int, SerializeFunc> serializers_ = new Dictionary<int, SerializeFunc>
-		{
-			{ 1, Proto.Login.Serialize },
-			{ 8, Proto.World.Serialize },
-			{ 10, Proto.StoreHouse.Serialize },
-			{ 12, Proto.Store.Serialize },
-			{ 15, Proto.Equip.Serialize },
-			{ 16, Proto.NPCChat.Serialize },
-			{ 21, Proto.Misc.Serialize },
-			{ 23, Proto.C2SStars.Serialize },
-			{ 24, Proto.Product.Serialize },
-			{ 33, Proto.C2SItem.Serialize },
-			{ 34, Proto.Relation.Serialize },
-			{ 36, Proto.Mail.Serialize },
-			{ 41, Proto.OfflineExp.Serialize },
-			{ 44, Proto.C2SCountry.Serialize },
-			{ 48, Proto.C2SActivity.Serialize },
-			{ 51, Proto.Group.Serialize },
-			{ 52, Proto.SkyBook.Serialize },
-			{ 54, Proto.C2SHorse.Serialize },
-			{ 60, Proto.PlayerChat.Serialize },
-			{ 61, Proto.TeamDungeon.Serialize },
-			{ 64, Proto.C2SQuest.Serialize },
-			{ 65, Proto.C2SSkill.Serialize },
-			{ 66, Proto.Vip.Serialize },
-			{ 68, Proto.Move.Serialize },
-			{ 69, Proto.Dungeon.Serialize },
-			{ 70, Proto.Log.Serialize },
-		};
-
 		/// <summary>
 		/// The guard mask; the receive side checks BuildDogFlag(0, 8888), the send side writes the
 		/// flag of the packet's position in the connection's send count with the same mask.
@@ -76,8 +40,7 @@ namespace MsgPacket
 		/// </summary>
 		public int Build(byte[] buf, uint sendCount)
 		{
-			SerializeFunc serialize;
-			if (ptr_ == IntPtr.Zero || !serializers_.TryGetValue(pid_, out serialize))
+			if (ptr_ == IntPtr.Zero)
 			{
 				return 0;
 			}
@@ -87,7 +50,7 @@ namespace MsgPacket
 			GCHandle h = GCHandle.Alloc(buf, GCHandleType.Pinned);
 			try
 			{
-				size = serialize(ptr_, Marshal.UnsafeAddrOfPinnedArrayElement(buf, HEAD_SIZE), room);
+				size = NetworkManager.ms_kProtoPool.Serialize(pid_, ptr_, Marshal.UnsafeAddrOfPinnedArrayElement(buf, HEAD_SIZE), room);
 			}
 			finally
 			{
