@@ -9,6 +9,7 @@
 //   "on_connect": [ action, ... ]               sent when a client connects
 //   "rules": [ { "pid": 1, "has": "login", "subid": 2, "send": [ action, ... ] } ]   when the client sends a match
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
+//   "include": "login.json"                     another scenario (beside this one) whose entries come first
 // An action is a message { "pid": 201, "class": "DBPlayer", "fields": { ... } } (fields as ProtoText.Fill takes
 // them) or { "disconnect": true }.
 using System;
@@ -36,11 +37,28 @@ public class GameServerStandIn : IDisposable
 
     public GameServerStandIn(string scenarioPath, int port, TextWriter log)
     {
-        scenario_ = JsonMapper.ToObject(File.ReadAllText(scenarioPath));
+        scenario_ = Load(scenarioPath);
         log_ = log;
         listener_ = new TcpListener(IPAddress.Loopback, port);
         if (scenario_.Keys.Contains("classes"))
             foreach (string k in scenario_["classes"].Keys) ProtoText.Hints[k] = (string)scenario_["classes"][k];
+    }
+
+    /// <summary>A scenario with the entries of the one it includes put first.</summary>
+    static JsonData Load(string path)
+    {
+        JsonData s = JsonMapper.ToObject(File.ReadAllText(path));
+        if (!s.Keys.Contains("include")) return s;
+        JsonData merged = Load(Path.Combine(Path.GetDirectoryName(path), (string)s["include"]));
+        foreach (string key in s.Keys)
+        {
+            JsonData v = s[key];
+            if (key == "include") continue;
+            if (!merged.Keys.Contains(key) || !(v.IsArray || v.IsObject) || key == "ping") merged[key] = v;
+            else if (v.IsArray) foreach (JsonData e in v) merged[key].Add(e);
+            else foreach (string k in v.Keys) merged[key][k] = v[k];
+        }
+        return merged;
     }
 
     public void Start()

@@ -21,8 +21,12 @@ sealed class GameRun : IDisposable
         return d.FullName;
     }
 
-    public GameRun(bool updateFolder = true)
+    readonly string scenario_;
+
+    /// <summary>A run whose server plays the given scenario of stubs/GameServer/scenarios.</summary>
+    public GameRun(bool updateFolder = true, string scenario = "login.json")
     {
+        scenario_ = scenario;
         UnityEngine.Player.Reset();
         UnityEngine.Player.LogToConsole = false;
         string data = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
@@ -34,7 +38,7 @@ sealed class GameRun : IDisposable
 
     public void StartServer()
     {
-        Server = new GameServerStandIn(Path.Combine(Repo, "stubs", "GameServer", "scenarios", "login.json"), 8200, serverLog_);
+        Server = new GameServerStandIn(Path.Combine(Repo, "stubs", "GameServer", "scenarios", scenario_), 8200, serverLog_);
         Server.Start();
     }
 
@@ -70,6 +74,15 @@ sealed class GameRun : IDisposable
         Click("Login/GameLoginUI/sever/RecommendTF/Recommendseverpanel/Recommendsevergrid/RecommendSeveritem");
         Click("Login/GameLoginUI/sever/EnterButton");
         if (!Level("RoleSelection")) throw new TimeoutException("no role selection");
+    }
+
+    /// <summary>Logs in, creates a role with the offered random name and enters the world (map 101, city01).</summary>
+    public void EnterWorld()
+    {
+        LogIn();
+        Click("RoleSelection/RoleSelectUI/create/CreateButton");
+        if (!Level("city01") || !RunUntil(() => MainPlayer.Instance != null && ServerLog.Contains("show_player")))
+            throw new TimeoutException("not in the world");
     }
 
     public void Dispose()
