@@ -11,6 +11,8 @@ using UnityEngine;
 sealed class GameRun : IDisposable
 {
     public static readonly string Repo = FindRepo();
+    /// <summary>The device's persistent data, kept from run to run as a device keeps it (the game's statics live on too).</summary>
+    static readonly string Data = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
     readonly StringWriter serverLog_ = new StringWriter();
     public GameServerStandIn Server;
 
@@ -28,9 +30,8 @@ sealed class GameRun : IDisposable
     {
         scenario_ = scenario;
         UnityEngine.Player.Reset();
-        UnityEngine.Player.LogToConsole = false;
-        string data = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
-        Host.Setup(Path.Combine(Repo, "assets"), data);
+        UnityEngine.Player.LogToConsole = System.Environment.GetEnvironmentVariable("GAME_LOG") == "1";
+        Host.Setup(Path.Combine(Repo, "assets"), Data);
         StartServer();
         if (updateFolder) Server.ServeUpdateFolder(Path.Combine(Repo, "assets", "update"), 8100);
         Host.StartFirstScene();
@@ -66,11 +67,28 @@ sealed class GameRun : IDisposable
 
     public string Screen { get { return Host.Screenshot(); } }
 
+    static bool Shown(string path)
+    {
+        GameObject go = GameObject.Find(path);
+        return go != null && go.activeInHierarchy;
+    }
+
+    /// <summary>
+    /// From the first scene to the server list: the platform sign-in runs by itself at the first login of the
+    /// process; at a later one the player presses the start button of the first page.
+    /// </summary>
+    public void ToServerList()
+    {
+        if (!RunUntil(() => Shown("Login/GameLoginUI/sever") || Shown("Login/GameLoginUI/loginfirst/StartButton")))
+            throw new TimeoutException("no login screen\n" + Screen);
+        if (!Shown("Login/GameLoginUI/sever")) Click("Login/GameLoginUI/loginfirst/StartButton");
+        if (!RunUntil(() => Shown("Login/GameLoginUI/sever"))) throw new TimeoutException("no server list\n" + Screen);
+    }
+
     /// <summary>From the first scene through the server list to the role selection of a new account.</summary>
     public void LogIn()
     {
-        if (!RunUntil(() => GameObject.Find("Login/GameLoginUI/sever") != null && GameObject.Find("Login/GameLoginUI/sever").activeInHierarchy))
-            throw new TimeoutException("no server list");
+        ToServerList();
         Click("Login/GameLoginUI/sever/RecommendTF/Recommendseverpanel/Recommendsevergrid/RecommendSeveritem");
         Click("Login/GameLoginUI/sever/EnterButton");
         if (!Level("RoleSelection")) throw new TimeoutException("no role selection");
@@ -88,6 +106,7 @@ sealed class GameRun : IDisposable
     public void Dispose()
     {
         NetworkManager.Disconnect();
+        NetworkManager.SetHolding(false);
         Server.Dispose();
         UnityEngine.Player.Reset();
     }

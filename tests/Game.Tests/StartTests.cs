@@ -10,7 +10,8 @@ public class StartTests
         using (var run = new GameRun())
         {
             Assert.True(run.Level("Login"));
-            Assert.True(run.RunUntil(() => run.Screen.Contains("洛阳")), run.Screen);
+            run.ToServerList();
+            Assert.Contains("洛阳", run.Screen);
             Assert.Contains("HTTP GET /serverlist.txt 200", run.ServerLog);
             Assert.Contains("一区", run.Screen);
         }
