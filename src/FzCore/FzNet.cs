@@ -459,7 +459,7 @@ namespace FzCore
 
             if (!bWouldBlock)
             {
-                if (iReceived < 0)
+                if (iReceived < 0 || kSockError != SocketError.Success)
                 {
                     if (kSockError != SocketError.WouldBlock)
                     {

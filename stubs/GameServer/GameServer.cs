@@ -11,7 +11,7 @@
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
 //   "include": "login.json"                     another scenario (beside this one) whose entries come first
 // An action is a message { "pid": 201, "class": "DBPlayer", "fields": { ... } } (fields as ProtoText.Fill takes
-// them) or { "disconnect": true }.
+// them) or { "disconnect": true } (the connection drops: it is reset, as a lost link is).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -197,7 +197,8 @@ public class GameServerStandIn : IDisposable
             if (a.Keys.Contains("disconnect"))
             {
                 Log("S->C disconnect");
-                client.Close();
+                client.Client.LingerState = new LingerOption(true, 0);
+                client.Client.Close(0);
                 return;
             }
             Type t = ProtoText.Class((string)a["class"]);

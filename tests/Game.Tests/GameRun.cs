@@ -121,10 +121,25 @@ sealed class GameRun : IDisposable
         if (!Level("RoleSelection")) throw new TimeoutException("no role selection");
     }
 
+    static readonly System.Diagnostics.Stopwatch sinceStart_ = new System.Diagnostics.Stopwatch();
+
+    /// <summary>
+    /// Before a role is started: the game starts a role at most once in 5 seconds of the device's clock
+    /// (OperateCD "StartGame"), and the runs of one test process share that clock.
+    /// </summary>
+    public void BeforeStartGame()
+    {
+        if (sinceStart_.IsRunning) RunUntil(() => sinceStart_.ElapsedMilliseconds > 5100, 10);
+        sinceStart_.Restart();
+    }
+
     /// <summary>Logs in, creates a role with the offered random name and enters the world (map 101, city01).</summary>
     public void EnterWorld()
     {
         LogIn();
+        if (!RunUntil(() => GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>().text != ""))
+            throw new TimeoutException("no name offered");
+        BeforeStartGame();
         Click("RoleSelection/RoleSelectUI/create/CreateButton");
         if (!Level("city01") || !RunUntil(() => MainPlayer.Instance != null && ServerLog.Contains("show_player")))
             throw new TimeoutException("not in the world");
