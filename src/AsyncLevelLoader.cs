@@ -68,6 +68,15 @@ public class AsyncLevelLoader : MonoBehaviour
 
     AsyncDataLoader first_;
 
+    /// <summary>
+    /// The target level is in: from here on (held packets are released as it loads) the game is in it.
+    /// </summary>
+    void OnLevelWasLoaded(int level)
+    {
+        if (Application.loadedLevelName == TargetLevel)
+            LoadedLevelName = TargetLevel;
+    }
+
     IEnumerator Start()
     {
         AsyncDataLoader loader = first_;
@@ -89,7 +98,6 @@ public class AsyncLevelLoader : MonoBehaviour
             }
             loader = loader.Next;
         }
-        LoadedLevelName = TargetLevel;
         Progress = 1f;
         Destroy(gameObject);
     }
