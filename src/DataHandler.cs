@@ -90,6 +90,7 @@ public static class DataHandler
         {
             tokens[i] = Proto.Order.get_tokens(order, i);
         }
-        GamePL.OnStartOrder(Proto.Order.get_id(order), Proto.Order.get_amount(order), tokens);
+        // An order without tokens goes to the plain payment call (the platforms' tokens overload is not for them).
+        GamePL.OnStartOrder(Proto.Order.get_id(order), Proto.Order.get_amount(order), tokens.Length > 0 ? tokens : null);
     }
 }

@@ -14,6 +14,13 @@ public class ShopTests
             throw new TimeoutException("not in the world\n" + run.ServerLog + run.Screen);
     }
 
+    static GameObject Cell(string grid, int index)
+    {
+        foreach (UIBagItem c in GameObject.Find(grid).GetComponentsInChildren<UIBagItem>(false))
+            if (c.Index_ == index) return c.gameObject;
+        return null;
+    }
+
     [Fact]
     public void Explore()
     {
@@ -23,16 +30,24 @@ public class ShopTests
             EnterWorld(run);
             run.RunFor(1);
             run.Click("UIRoot/Mianface/skillCtrl__2");
-            run.RunFor(2);
-            Console.WriteLine(run.Screen);
-            run.Click("UIRoot/Shop/Goods/List/Item");
-            run.RunFor(0.5);
-            run.Click("UIRoot/Shop/BuyPropTip/Buy");
             run.RunFor(1);
-            Console.WriteLine(run.Screen);
-            Console.WriteLine("amount " + MainPlayer.Instance.amount + " bag0 " + MainPlayer.Instance.Bag[0]?.count);
             run.Click("UIRoot/Shop/PayButton");
             run.RunFor(1);
+            Console.WriteLine(run.Screen);
+            foreach (Transform t in GameObject.Find("UIRoot/Recharge/Charges/Grid").transform) Console.WriteLine("CHILD " + t.name);
+            run.Click("UIRoot/Recharge/Charges/Grid/00");
+            run.RunFor(1);
+            Console.WriteLine("PAY " + (PlatformSdkStandIn.LastPayment == null ? "null" : string.Join(",", PlatformSdkStandIn.LastPayment)));
+            StoreHouseWndUI.OpenWindow();
+            run.RunFor(1);
+            Console.WriteLine(run.Screen);
+            run.Click("UIRoot/StoreHouse/Store/QuickStoreFetch");
+            UICamera.SimulateClick(Cell("UIRoot/StoreHouse/Bag/ItemIcons", 1));
+            run.RunFor(1);
+            Console.WriteLine("BAG1 " + MainPlayer.Instance.Bag[1] + " SH0 " + MainPlayer.Instance.storeHouseItem_[0]?.refid + " SH3 " + MainPlayer.Instance.storeHouseItem_[3]?.refid + " money " + MainPlayer.Instance.StoreMoney);
+            UICamera.SimulateClick(Cell("UIRoot/StoreHouse/Store/ItemIcons", 0));
+            run.RunFor(1);
+            Console.WriteLine("BAG1 " + MainPlayer.Instance.Bag[1]?.refid + " SH0 " + MainPlayer.Instance.storeHouseItem_[0]);
             Console.WriteLine(run.Screen);
             } finally { Console.WriteLine(run.ServerLog); }
         }
