@@ -60,6 +60,7 @@ public class ShopTests
             Assert.Contains("C->S pid 12 Store {subid: 5, store_buy: {store_id: 1, count: 1}}", run.ServerLog);
             Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[0].count == 6));
             Assert.Equal(90, MainPlayer.Instance.amount);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("【小还丹】")), run.Screen);   // the chat's notice of the item got
         }
     }
 
@@ -122,11 +123,15 @@ public class ShopTests
             Assert.Contains("C->S pid 10 StoreHouse {store_item: {index: 1}}", run.ServerLog);
             Assert.Null(MainPlayer.Instance.Bag[1]);
             Assert.Equal(1001, MainPlayer.Instance.storeHouseItem_[0].refid);
+            Assert.NotNull(Cell("UIRoot/StoreHouse/Store/ItemIcons", 0).GetComponent<UIBagItem>().GetCurItemInfo());
+            Assert.Null(Cell("UIRoot/StoreHouse/Bag/ItemIcons", 1).GetComponent<UIBagItem>().GetCurItemInfo());
             UICamera.SimulateClick(Cell("UIRoot/StoreHouse/Store/ItemIcons", 0));
             Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[1] != null), run.ServerLog);
             Assert.Contains("C->S pid 10 StoreHouse {fetch_item: {index: 0}}", run.ServerLog);
             Assert.Null(MainPlayer.Instance.storeHouseItem_[0]);
             Assert.Equal(1001, MainPlayer.Instance.Bag[1].refid);
+            Assert.Null(Cell("UIRoot/StoreHouse/Store/ItemIcons", 0).GetComponent<UIBagItem>().GetCurItemInfo());
+            Assert.NotNull(Cell("UIRoot/StoreHouse/Bag/ItemIcons", 1).GetComponent<UIBagItem>().GetCurItemInfo());
         }
     }
 }
