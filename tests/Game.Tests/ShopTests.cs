@@ -8,29 +8,22 @@ using Xunit;
 // player 100 ingots, 500 copper and a full bag (5 pills in slot 0, blades in the other 39 slots).
 public class ShopTests
 {
-    /// <summary>When a role last entered the world: the game lets a role be chosen once in 5 s (wall clock).</summary>
-    static long lastStart_ = Environment.TickCount64;
-
     static void EnterWorld(GameRun run)
     {
-        run.LogIn();
-        UILabel name = GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>();
-        run.RunUntil(() => !string.IsNullOrEmpty(name.text) && Environment.TickCount64 - lastStart_ > 5200);
-        run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
-        lastStart_ = Environment.TickCount64;
-        Assert.True(run.Level("city01") && run.RunUntil(() => MainPlayer.Instance != null && MainPlayer.Instance.Bag[39] != null), run.ServerLog);
+        run.EnterWorld();
+        Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[39] != null), run.ServerLog);   // the scenario's full bag
     }
 
     static void OpenShop(GameRun run)
     {
         run.Click("UIRoot/Mianface/skillCtrl__2");   // in the city the third HUD slot is the shop
-        Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Shop/Goods/List/Item/Name: 小还丹")), run.ServerLog + run.Screen);
+        Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Shop/List/shopList/ShopItem/Name: 小还丹")), run.ServerLog + run.Screen);
     }
 
     /// <summary>Clicks the shown goods of the given name, then the buy dialog's buy button.</summary>
     static void Buy(GameRun run, string goods)
     {
-        foreach (ShopItem item in GameObject.Find("UIRoot/Shop/Goods/List").GetComponentsInChildren<ShopItem>(false))
+        foreach (ShopItem item in GameObject.Find("UIRoot/Shop/List/shopList").GetComponentsInChildren<ShopItem>(false))
             if (item.nameLabel.text == goods) UICamera.SimulateClick(item.gameObject);
         Assert.Equal(goods, GameObject.Find("UIRoot/Shop/BuyPropTip/Name").GetComponent<UILabel>().text);
         run.RunFor(0.2);
@@ -52,7 +45,7 @@ public class ShopTests
             EnterWorld(run);
             OpenShop(run);
             Assert.Contains("C->S pid 12 Store {subid: 3, store_update: {version: 0}}", run.ServerLog);
-            Assert.Contains("UIRoot/Shop/Goods/List/Item(Clone)/Name: 小还丹礼包", run.Screen);   // the hot tab: both ingot goods
+            Assert.Contains("UIRoot/Shop/List/shopList/ShopItem(Clone)/Name: 小还丹礼包", run.Screen);   // the hot tab: both ingot goods
             Assert.DoesNotContain("布衣", run.Screen);
             Assert.Contains("UIRoot/Shop/Amount: 100", run.Screen);
             Buy(run, "小还丹");
