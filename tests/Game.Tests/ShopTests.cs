@@ -20,14 +20,14 @@ public class ShopTests
         Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Shop/List/shopList/ShopItem/Name: 小还丹")), run.ServerLog + run.Screen);
     }
 
-    /// <summary>Clicks the shown goods of the given name, then the buy dialog's buy button.</summary>
-    static void Buy(GameRun run, string goods)
+    /// <summary>Clicks the shown goods of the given name (the buy dialog opens), then, unless told not to, its buy button.</summary>
+    static void Buy(GameRun run, string goods, bool press = true)
     {
         foreach (ShopItem item in GameObject.Find("UIRoot/Shop/List/shopList").GetComponentsInChildren<ShopItem>(false))
             if (item.nameLabel.text == goods) UICamera.SimulateClick(item.gameObject);
         Assert.Equal(goods, GameObject.Find("UIRoot/Shop/BuyPropTip/Name").GetComponent<UILabel>().text);
         run.RunFor(0.2);
-        run.Click("UIRoot/Shop/BuyPropTip/Buy");
+        if (press) run.Click("UIRoot/Shop/BuyPropTip/Buy");
     }
 
     static GameObject Cell(string grid, int index)
@@ -64,6 +64,15 @@ public class ShopTests
         {
             EnterWorld(run);
             OpenShop(run);
+            Buy(run, "小还丹", press: false);   // 11 pills on the keypad: 110 ingots, 100 held
+            run.Click("UIRoot/Shop/BuyPropTip/ShowKeyboard");
+            run.Click("UIRoot/Shop/BuyPropTip/KeyBoard/Key1");
+            run.Click("UIRoot/Shop/BuyPropTip/KeyBoard/Key1");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Shop/BuyPropTip/UseGold: 110")), run.Screen);
+            run.Click("UIRoot/Shop/BuyPropTip/Buy");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(ErrorCodes.GetText(ErrorCodes.AMOUNT_IS_NOT_ENOUGH))), run.Screen);
+            run.RunFor(2);   // the prompt goes
+            Assert.DoesNotContain(ErrorCodes.GetText(ErrorCodes.AMOUNT_IS_NOT_ENOUGH), run.Screen);
             Buy(run, "小还丹礼包");   // 1000 ingots, 100 held
             Assert.True(run.RunUntil(() => run.Screen.Contains(ErrorCodes.GetText(ErrorCodes.AMOUNT_IS_NOT_ENOUGH))), run.Screen);
             run.Click("UIRoot/Shop/Tabs/CopperButton");
