@@ -50,7 +50,7 @@ public class ClientRole
     public bool move;
     public int GroupType;
     int camp_;
-    int groupSn_;
+    int groupSn_ = -1;   // -1: in no group (the code's no-group value)
     string groupName_ = string.Empty;
 
     public event Action<ClientRole, bool> DeathStateChanged;

@@ -48,14 +48,3 @@ public class TeamView : MonoBehaviour
 			instance_.InviteView.SetActive(false);
 	}
 }
-
-/// <summary>
-/// Guild window (Group).
-/// </summary>
-public class GroupView : MonoBehaviour
-{
-	public static void OpenGroupWindow()
-	{
-		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.GROUP_VIEW);
-	}
-}

@@ -98,6 +98,8 @@ sealed class GameRun : IDisposable
     public void EnterWorld()
     {
         LogIn();
+        UILabel nameLabel = GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>();
+        RunUntil(() => !string.IsNullOrEmpty(nameLabel.text));
         Click("RoleSelection/RoleSelectUI/create/CreateButton");
         if (!Level("city01") || !RunUntil(() => MainPlayer.Instance != null && ServerLog.Contains("show_player")))
             throw new TimeoutException("not in the world");

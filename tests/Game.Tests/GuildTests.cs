@@ -1,0 +1,54 @@
+using UnityEngine;
+using Xunit;
+
+// The guild window (the guild list, joining, the guild's page with its members, member syncs, leaving) and the team.
+public class GuildTests
+{
+    static bool Shown(string path)
+    {
+        GameObject go = GameObject.Find(path);
+        return go != null && go.activeInHierarchy;
+    }
+
+    /// <summary>Enters the world (the guild function open) and opens the guild window from the function menu.</summary>
+    static void OpenGuildWindow(GameRun run)
+    {
+        run.EnterWorld();
+        run.Click("UIRoot/Mianface/MPHeadobj");
+        Assert.True(run.RunUntil(() => Shown("UIRoot/FuncUI/leftgrid/Group")), run.Screen + MainPlayer.Instance.IsGuideFlagSet(116) + " " + Shown("UIRoot/FuncUI") + Shown("UIRoot/FuncUI/leftgrid") + run.ServerLog);
+        run.Click("UIRoot/FuncUI/leftgrid/Group");
+        Assert.True(run.RunUntil(() => run.Screen.Contains("Grid/001/Name: 金钱帮")), run.Screen + run.ServerLog);
+    }
+
+    [Fact]
+    public void Join_a_guild_from_its_list_and_leave_it()
+    {
+        using (var run = new GameRun(scenario: "guild.json"))
+        {
+            OpenGuildWindow(run);
+            Assert.Contains("C->S pid 51 Group {list_join: {page_index: 0, can_join_only: True}}", run.ServerLog);
+            Assert.Contains("UIRoot/Group/ListPage/Grid/000/Leader: 上官金虹", run.Screen);
+
+            run.Click("UIRoot/Group/ListPage/Grid/001/Join");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/Group/InfoPage") && run.Screen.Contains("Grid/002/Name")), run.Screen + run.ServerLog);
+            Assert.Contains("C->S pid 51 Group {join: {group_sn: 8}}", run.ServerLog);
+            string screen = run.Screen;
+            Assert.Contains("UIRoot/Group/InfoPage/Name: 金钱帮", screen);
+            Assert.Contains("UIRoot/Group/InfoPage/Notice: 千秋万载", screen);
+            Assert.False(Shown("UIRoot/Group/ListPage"));
+            // The leader first among the online members; 阿飞 was offline, the sync brings him online.
+            Assert.Contains("UIRoot/Group/InfoPage/Grid/000/Name: 荆无命", screen);
+            Assert.Contains("UIRoot/Group/InfoPage/Grid/000/Post: 帮主", screen);
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.GetGroupMemberBySn(2002).isOnline), run.ServerLog);
+            Assert.True(run.RunUntil(() => !run.Screen.Contains("离线")), run.Screen);
+            Assert.Equal(8, MainPlayer.Instance.GroupSn);
+
+            run.Click("UIRoot/Group/InfoPage/Leave");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("确定退出金钱帮帮会？")), run.Screen);
+            run.Click("UIRoot/CommonMsgBox/Panel/button1");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/Group/ListPage")), run.Screen + run.ServerLog);
+            Assert.Contains("C->S pid 51 Group {member_exit", run.ServerLog);
+            Assert.Equal(0, MainPlayer.Instance.GetGroupMemberCount());
+        }
+    }
+}
