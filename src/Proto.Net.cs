@@ -67,6 +67,8 @@ public partial class Proto
     public partial class TeamDungeon
     {
         [DllImport("libproto", EntryPoint="Proto_TeamDungeon_get_client_message", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_client_message(IntPtr obj);
+        [DllImport("libproto", EntryPoint="Proto_TeamDungeon_has_client_message", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_client_message(IntPtr obj);
+        public static bool has_client_message(IntPtr obj) { return _has_client_message(obj) == 1; }
 
         /// <summary>
         /// The room request: type says what is asked, the other fields are its arguments.
@@ -81,6 +83,19 @@ public partial class Proto
             [DllImport("libproto", EntryPoint="Proto_TeamDungeon_ClientMessage_set_password", CallingConvention=CallingConvention.Cdecl)] public static extern void set_password(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
             [DllImport("libproto", EntryPoint="Proto_TeamDungeon_ClientMessage_set_ready", CallingConvention=CallingConvention.Cdecl)] private static extern void _set_ready(IntPtr obj, int val);
             public static void set_ready(IntPtr obj, bool val) { _set_ready(obj, val ? 1 : 0); }
+            [DllImport("libproto", EntryPoint="create_Proto_TeamDungeon_ClientMessage", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr Create();
+            [DllImport("libproto", EntryPoint="Proto_TeamDungeon_ClientMessage_has_type", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_type(IntPtr obj);
+            public static bool has_type(IntPtr obj) { return _has_type(obj) == 1; }
+            [DllImport("libproto", EntryPoint="Proto_TeamDungeon_ClientMessage_get_type", CallingConvention=CallingConvention.Cdecl)] public static extern ClientMessageType get_type(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_TeamDungeon_ClientMessage_has_dungeon_ref", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_dungeon_ref(IntPtr obj);
+            public static bool has_dungeon_ref(IntPtr obj) { return _has_dungeon_ref(obj) == 1; }
+            [DllImport("libproto", EntryPoint="Proto_TeamDungeon_ClientMessage_get_dungeon_ref", CallingConvention=CallingConvention.Cdecl)] public static extern int get_dungeon_ref(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_TeamDungeon_ClientMessage_has_target_sn", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_target_sn(IntPtr obj);
+            public static bool has_target_sn(IntPtr obj) { return _has_target_sn(obj) == 1; }
+            [DllImport("libproto", EntryPoint="Proto_TeamDungeon_ClientMessage_get_target_sn", CallingConvention=CallingConvention.Cdecl)] public static extern int get_target_sn(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_TeamDungeon_ClientMessage_has_index", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_index(IntPtr obj);
+            public static bool has_index(IntPtr obj) { return _has_index(obj) == 1; }
+            [DllImport("libproto", EntryPoint="Proto_TeamDungeon_ClientMessage_get_index", CallingConvention=CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
         }
     }
 

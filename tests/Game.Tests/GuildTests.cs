@@ -51,4 +51,27 @@ public class GuildTests
             Assert.Equal(0, MainPlayer.Instance.GetGroupMemberCount());
         }
     }
+
+    [Fact]
+    public void Accept_a_team_invitation_and_see_the_team_on_the_HUD()
+    {
+        using (var run = new GameRun(scenario: "team.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => run.Screen.Contains("CommonMsgBox/Panel/text: 荆无命邀请您进入组队副本")), run.Screen + run.ServerLog);
+            Assert.Equal(0, MainPlayer.Instance.GetMemberCount());
+            run.Click("UIRoot/CommonMsgBox/Panel/button1");
+            // Accepted: the room request goes out; the whole team comes back and the team goes to the field.
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 61 TeamDungeon")), run.ServerLog);
+            Assert.Contains("client_message: {type: Join, dungeon_ref: 201, target_sn: 2001, index: 5", run.ServerLog);
+            Assert.True(run.Level("field01"), run.ServerLog);
+            // In the field the HUD shows the members but the player: 阿飞 quits there, 荆无命 levels up, the player leads.
+            Assert.True(run.RunUntil(() => run.Screen.Contains("TeamMemberOne/LabelLevel: 31")), run.Screen + run.ServerLog);
+            Assert.Contains("UIRoot/Mianface/TeamMemberOne/LabelName: 荆无命", run.Screen);
+            Assert.False(Shown("UIRoot/Mianface/TeamMemberTwo"));
+            Assert.Equal(1, MainPlayer.Instance.GetMemberCount());
+            Assert.True(MainPlayer.Instance.IsTeamCaptain());
+            Assert.Equal(5, MainPlayer.Instance.teamID);
+        }
+    }
 }
