@@ -30,6 +30,8 @@ sealed class GameRun : IDisposable
     {
         scenario_ = scenario;
         UnityEngine.Player.Reset();
+        // A run is a new start of the program: the click throttles (wall-clock, e.g. StartGame's 5 s) start afresh.
+        ((System.Collections.IDictionary)typeof(OperateCD).GetField("last_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).Clear();
         UnityEngine.Player.LogToConsole = System.Environment.GetEnvironmentVariable("GAME_LOG") == "1";
         Host.Setup(Path.Combine(Repo, "assets"), Data);
         StartServer();
