@@ -70,7 +70,7 @@ public class GuildTests
             Assert.Contains("UIRoot/Mianface/TeamMemberOne/LabelName: 荆无命", run.Screen);
             Assert.False(Shown("UIRoot/Mianface/TeamMemberTwo"));
             Assert.Equal(1, MainPlayer.Instance.GetMemberCount());
-            Assert.True(MainPlayer.Instance.IsTeamCaptain());
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.IsTeamCaptain()));
             Assert.Equal(5, MainPlayer.Instance.teamID);
         }
     }
