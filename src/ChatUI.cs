@@ -12,6 +12,20 @@ public class ChatUI : MonoBehaviour
 	public const int MaxInputLength = 60;
 
 	public UIInput input_;
+	/// <summary>
+	/// The lines of the channel shown now.
+	/// </summary>
+	public UILabel content_;
+
+	/// <summary>
+	/// Channel the next line goes to (ChatChannelType); its page shows its lines, the world page every line.
+	/// </summary>
+	int channel_ = ChatChannelType.CHAT_WORLD;
+	/// <summary>
+	/// Time (Time.time) before which the server refuses another line (ServerChatResult remain_cd_time).
+	/// </summary>
+	float cdEndTime_;
+	static int itemIndex_;
 
 	static ChatUI instance_;
 	static string inputContent_ = string.Empty;
@@ -37,17 +51,131 @@ public class ChatUI : MonoBehaviour
 	void Awake()
 	{
 		instance_ = this;
+		Chat.OnChatMessage += OnChatMessage;
+		Chat.OnServerChatResult += OnServerChatResult;
 	}
 
 	void OnDestroy()
 	{
 		instance_ = null;
+		Chat.OnChatMessage -= OnChatMessage;
+		Chat.OnServerChatResult -= OnServerChatResult;
 	}
 
 	void OnEnable()
 	{
 		if (input_)
 			input_.text = inputContent_;
+		ShowChannel(channel_);
+	}
+
+	void OnServerChatResult(int remainCdTime)
+	{
+		cdEndTime_ = Time.time + remainCdTime;
+	}
+
+	void OnChatMessage(MaintainChat chat, int type)
+	{
+		if (gameObject.activeInHierarchy)
+			ShowChannel(channel_);
+	}
+
+	/// <summary>
+	/// Shows the page of the channel: its lines (every line on the world page), blacklisted senders left out.
+	/// </summary>
+	void ShowChannel(int channel)
+	{
+		channel_ = channel;
+		Chat.Instance.ClearUnreadCount(channel);
+		if (content_ == null)
+			return;
+		System.Text.StringBuilder sb = new System.Text.StringBuilder();
+		System.Action<MaintainChat, int> add = delegate(MaintainChat chat, int type)
+		{
+			if (type != ChatMiddle.SYSTEM_MSG && ChatMiddle.CheckBlackListInChat(chat.senderName))
+				return;
+			string line = string.Empty;
+			ChatMiddle.OnChatContent(chat, type, ref line);
+			if (sb.Length > 0)
+				sb.Append('\n');
+			sb.Append(ChatMiddle.GetChannelColorText(type, line));
+		};
+		if (channel == ChatChannelType.CHAT_WORLD)
+			Chat.ForEach(add);
+		else
+			Chat.ForEach(channel, delegate(MaintainChat chat) { add(chat, chat.channelType); });
+		content_.text = sb.ToString();
+	}
+
+	// Channel tabs.
+	void OnWorldChannel() { ShowChannel(ChatChannelType.CHAT_WORLD); }
+	void OnTeamChannel() { ShowChannel(ChatChannelType.CHAT_TEAM); }
+	void OnGroupChannel() { ShowChannel(ChatChannelType.CHAT_GROUP); }
+	void OnCampChannel() { ShowChannel(ChatChannelType.CHAT_CAMP); }
+	void OnPrivateChannel() { ShowChannel(ChatChannelType.CHAT_PRIVATE); }
+	void OnSystemChannel() { ShowChannel(ChatChannelType.CHAT_CLIENTSYSTEM); }
+
+	void OnSubmit(string text)
+	{
+		OnSend();
+	}
+
+	/// <summary>
+	/// Sends the input to the channel shown: not all blank, not on the system page, not during the server's
+	/// cool-down, private lines to a named other player; the words of res/TXT/badword.txt are masked.
+	/// </summary>
+	void OnSend()
+	{
+		string text = input_.text;
+		if (text.Trim().Length == 0)
+		{
+			GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.CHAT_NOT_ALL_BLANK));
+			return;
+		}
+		if (channel_ == ChatChannelType.CHAT_CLIENTSYSTEM)
+		{
+			GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.CHAT_SYSTEM_NOT_SEND));
+			return;
+		}
+		if (text.Length > MaxInputLength)
+		{
+			GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.CHAT_CHAT_CONTENT_TOO_LONG));
+			return;
+		}
+		if (Time.time < cdEndTime_)
+		{
+			GameMessgeUI.ShowPrompt(string.Format(ErrorCodes.GetText(ErrorCodes.MAZE_CD_TIME), Mathf.CeilToInt(cdEndTime_ - Time.time)));
+			return;
+		}
+		text = Global.chatBadWord_.Mask(text);
+		if (channel_ == ChatChannelType.CHAT_PRIVATE)
+		{
+			if (RecvName == string.Empty)
+			{
+				GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.CHAT_OBJ_NOT_EMPTY));
+				return;
+			}
+			if (RecvName == MainPlayer.Instance.Name)
+			{
+				GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.CHAT_OBJ_NOT_SELF));
+				return;
+			}
+			Chat.Instance.SendPrivateChat(RecvName, text);
+		}
+		else
+		{
+			Chat.Instance.SendChat(channel_, text, IsSend ? 0 : itemIndex_);
+		}
+		inputContent_ = string.Empty;
+		input_.text = string.Empty;
+		IsSend = true;
+		itemIndex_ = 0;
+	}
+
+	void OnClose()
+	{
+		inputContent_ = input_.text;
+		gameObject.SetActive(false);
 	}
 
 	/// <summary>
@@ -86,6 +214,7 @@ public class ChatUI : MonoBehaviour
 		if (!CheckInputLength(link))
 			return;
 		dealTextIndex++;
+		itemIndex_ = index;
 		InputContent = link;
 		IsSend = false;
 		OpenChatMianFace();
@@ -99,6 +228,8 @@ public class ChatUI : MonoBehaviour
 	public static void setPrivateChat(string name)
 	{
 		RecvName = name ?? string.Empty;
+		if (instance_ && RecvName != string.Empty)
+			instance_.ShowChannel(ChatChannelType.CHAT_PRIVATE);
 	}
 
 	/// <summary>

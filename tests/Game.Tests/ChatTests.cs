@@ -1,0 +1,95 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Chat, friends and mail from the world: the HUD opens the window, the player acts, the request goes out and the
+// server's reply (stubs/GameServer/scenarios/chat.json) shows.
+public class ChatTests : IDisposable
+{
+    static System.Collections.Generic.Dictionary<string, long> OperateTimes
+    {
+        get
+        {
+            return (System.Collections.Generic.Dictionary<string, long>)typeof(OperateCD)
+                .GetField("last_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+        }
+    }
+
+    /// <summary>The next run of the process enters the world at once, as 5 s later (GameLogin.StartGame's OperateCD).</summary>
+    public void Dispose() { OperateTimes.Remove("StartGame"); }
+
+    /// <summary>
+    /// Logs in and enters the world once the offered random name is there, 5 s after the last entry of the process
+    /// at the earliest (GameLogin.StartGame's OperateCD).
+    /// </summary>
+    static void EnterWorld(GameRun run)
+    {
+        run.LogIn();
+        long at;
+        if (OperateTimes.TryGetValue("StartGame", out at)) run.RunFor((5200 - (Environment.TickCount64 - at)) / 1000.0);
+        UILabel name = GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>();
+        Assert.True(run.RunUntil(() => !string.IsNullOrEmpty(name.text)));
+        run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
+        Assert.True(run.Level("city01") && run.RunUntil(() => run.ServerLog.Contains("show_player")), run.ServerLog);
+    }
+
+    static void OpenChat(GameRun run)
+    {
+        run.Click("UIRoot/Mianface/Buttons/OnChat");
+        Assert.True(run.RunUntil(() => ChatUI.Instance != null && ChatUI.Instance.gameObject.activeInHierarchy), run.Screen);
+    }
+
+    static void Say(GameRun run, string text)
+    {
+        Host.Command("type UIRoot/Chat/Input " + text, System.IO.TextWriter.Null);
+        run.Click("UIRoot/Chat/Send");
+        run.RunFor(0.3);
+    }
+
+    static int Sent(GameRun run, string what)
+    {
+        string log = run.ServerLog;
+        int n = 0;
+        for (int i = log.IndexOf(what); i >= 0; i = log.IndexOf(what, i + 1)) n++;
+        return n;
+    }
+
+    [Fact]
+    public void A_line_typed_in_the_chat_window_goes_out_and_the_lines_from_the_server_show()
+    {
+        using (var run = new GameRun(scenario: "chat.json"))
+        {
+            EnterWorld(run);
+            OpenChat(run);
+            run.Click("UIRoot/Chat/Channels/Team");
+            run.Click("UIRoot/Chat/Channels/World");
+            Say(run, "今晚攻城");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("城门口集合")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 60 PlayerChat {chat: {channel: 1, content: \"今晚攻城\"", run.ServerLog);
+            // Another player's line and a system line in the window; the latest line on the HUD chat bar.
+            Assert.Matches("UIRoot/Chat/Content: .*张飞.*:城门口集合.*世界首领即将出现", run.Screen);
+            Assert.Contains("UIRoot/MainfaceChat/chatText_: [ffffff][系]世界首领即将出现", run.Screen);
+            Assert.Equal(string.Empty, ChatUI.Instance.input_.text);
+        }
+    }
+
+    [Fact]
+    public void Blank_lines_are_not_sent_bad_words_are_masked_and_the_cool_down_refuses_a_second_line()
+    {
+        using (var run = new GameRun(scenario: "chat.json"))
+        {
+            EnterWorld(run);
+            OpenChat(run);
+            Say(run, "   ");
+            Assert.Equal(0, Sent(run, "C->S pid 60"));
+            Say(run, "gm在哪");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("remain_cd_time: 30")), run.ServerLog);
+            Assert.Contains("content: \"**在哪\"", run.ServerLog);
+            run.RunFor(0.3);
+            // The server asked for 30 s before the next line.
+            Say(run, "再说一句");
+            Assert.Equal(1, Sent(run, "C->S pid 60"));
+            Assert.Equal("再说一句", ChatUI.Instance.input_.text);
+        }
+    }
+}
