@@ -92,4 +92,55 @@ public class ChatTests : IDisposable
             Assert.Equal("再说一句", ChatUI.Instance.input_.text);
         }
     }
+
+    const string Friends = "UIRoot/InterActive/FriendsPage/";
+
+    static void OpenFriends(GameRun run)
+    {
+        run.Click("UIRoot/Mianface/Buttons/ShowInterActive");
+        Assert.True(run.RunUntil(() => run.Screen.Contains(Friends + "Grid/2002/Name: 张飞")), run.ServerLog + run.Screen);
+        Assert.Contains("C->S pid 34 Relation {action: 11}", run.ServerLog);
+    }
+
+    [Fact]
+    public void The_social_panel_lists_friends_adds_one_by_name_and_deletes_one()
+    {
+        using (var run = new GameRun(scenario: "chat.json"))
+        {
+            EnterWorld(run);
+            OpenFriends(run);
+            Assert.Contains(Friends + "Grid/2003/Name: 关羽", run.Screen);
+            // Add: the name is looked up, then the found player is asked for.
+            run.Click(Friends + "AddFriend");
+            Host.Command("type " + Friends + "SubWnd/Input 赵云", System.IO.TextWriter.Null);
+            run.Click(Friends + "SubWnd/AddFriend/Add");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Friends + "Grid/2004/Name: 赵云")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 34 Relation {action: 7, name: \"赵云\"}", run.ServerLog);
+            Assert.Contains("C->S pid 34 Relation {action: 1, sn: 2004, rs: 1, name: \"赵云\"}", run.ServerLog);
+            Assert.True(MainPlayer.Instance.Friends.ContainsKey(2004));
+            // Delete: a row opens the removal window, OK asks the server, the reply takes the row away.
+            run.Click(Friends + "Grid/2003");
+            Assert.Contains("关羽", run.Screen);
+            run.Click(Friends + "SubWnd/Delete/OK");
+            Assert.True(run.RunUntil(() => !MainPlayer.Instance.Friends.ContainsKey(2003)), run.ServerLog);
+            run.RunFor(0.2);
+            Assert.DoesNotContain(Friends + "Grid/2003", run.Screen);
+            Assert.Contains("C->S pid 34 Relation {action: 2, sn: 2003, rs: 1}", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void Adding_a_friend_without_a_name_asks_for_one_and_sends_nothing()
+    {
+        using (var run = new GameRun(scenario: "chat.json"))
+        {
+            EnterWorld(run);
+            OpenFriends(run);
+            run.Click(Friends + "AddFriend");
+            run.Click(Friends + "SubWnd/AddFriend/Add");
+            Assert.Contains(ErrorCodes.GetText(ErrorCodes.RELATION_INPUT_PLAYER_NAME), run.Screen);
+            run.RunFor(0.3);
+            Assert.DoesNotContain("action: 7", run.ServerLog);
+        }
+    }
 }
