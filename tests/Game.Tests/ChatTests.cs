@@ -143,4 +143,27 @@ public class ChatTests : IDisposable
             Assert.DoesNotContain("action: 7", run.ServerLog);
         }
     }
+
+    [Fact]
+    public void The_mail_page_lists_mail_opens_one_and_takes_its_attachment()
+    {
+        const string Page = "UIRoot/InterActive/MailPage/Page/";
+        using (var run = new GameRun(scenario: "chat.json"))
+        {
+            EnterWorld(run);
+            run.Click("UIRoot/Mianface/Buttons/OnOpenMail");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Page + "Grid/5002/Title: 约战")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 36 Mail {action: 3}", run.ServerLog);
+            Assert.Contains(Page + "Grid/5001/Title: 开服礼包", run.Screen);
+            run.Click(Page + "Grid/5001");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Page + "Content: 欢迎来到洛阳城")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 36 Mail {action: 4, mail_sn: [5001]}", run.ServerLog);
+            Assert.Contains(Page + "Attach: 新手长刀 x1 200", run.Screen);
+            run.Click(Page + "Take");
+            Assert.True(run.RunUntil(() => !run.Screen.Contains("新手长刀")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 36 Mail {action: 6, mail_sn: [5001]}", run.ServerLog);
+            Mail.Digest mail;
+            Assert.True(MainPlayer.Instance.mailBoxCache.Get(5001, out mail) && mail.Readed && !mail.HasAttachOrMoney);
+        }
+    }
 }
