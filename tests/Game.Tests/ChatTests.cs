@@ -74,7 +74,7 @@ public class ChatTests : IDisposable
     }
 
     [Fact]
-    public void Blank_lines_are_not_sent_bad_words_are_masked_and_the_cool_down_refuses_a_second_line()
+    public void Blank_and_unaddressed_private_lines_are_not_sent_bad_words_are_masked_and_the_cool_down_refuses_a_second_line()
     {
         using (var run = new GameRun(scenario: "chat.json"))
         {
@@ -82,6 +82,14 @@ public class ChatTests : IDisposable
             OpenChat(run);
             Say(run, "   ");
             Assert.Equal(0, Sent(run, "C->S pid 60"));
+            // A private line needs a receiver.
+            run.Click("UIRoot/Chat/Channels/Private");
+            Host.Command("type UIRoot/Chat/Input 你好", System.IO.TextWriter.Null);
+            run.Click("UIRoot/Chat/Send");
+            Assert.Contains(ErrorCodes.GetText(ErrorCodes.CHAT_OBJ_NOT_EMPTY), run.Screen);
+            run.RunFor(0.3);
+            Assert.Equal(0, Sent(run, "C->S pid 60"));
+            run.Click("UIRoot/Chat/Channels/World");
             Say(run, "gm在哪");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("remain_cd_time: 30")), run.ServerLog);
             Assert.Contains("content: \"**在哪\"", run.ServerLog);
@@ -159,6 +167,11 @@ public class ChatTests : IDisposable
             Assert.True(run.RunUntil(() => run.Screen.Contains(Page + "Content: 欢迎来到洛阳城")), run.ServerLog + run.Screen);
             Assert.Contains("C->S pid 36 Mail {action: 4, mail_sn: [5001]}", run.ServerLog);
             Assert.Contains(Page + "Attach: 新手长刀 x1 200", run.Screen);
+            // Read once, the mail opens again from the cache.
+            run.Click(Page + "Grid/5002");
+            run.Click(Page + "Grid/5001");
+            run.RunFor(0.3);
+            Assert.Equal(1, Sent(run, "C->S pid 36 Mail {action: 4, mail_sn: [5001]}"));
             run.Click(Page + "Take");
             Assert.True(run.RunUntil(() => !run.Screen.Contains("新手长刀")), run.ServerLog + run.Screen);
             Assert.Contains("C->S pid 36 Mail {action: 6, mail_sn: [5001]}", run.ServerLog);
