@@ -4,35 +4,8 @@ using Xunit;
 
 // Chat, friends and mail from the world: the HUD opens the window, the player acts, the request goes out and the
 // server's reply (stubs/GameServer/scenarios/chat.json) shows.
-public class ChatTests : IDisposable
+public class ChatTests
 {
-    static System.Collections.Generic.Dictionary<string, long> OperateTimes
-    {
-        get
-        {
-            return (System.Collections.Generic.Dictionary<string, long>)typeof(OperateCD)
-                .GetField("last_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
-        }
-    }
-
-    /// <summary>The next run of the process enters the world at once, as 5 s later (GameLogin.StartGame's OperateCD).</summary>
-    public void Dispose() { OperateTimes.Remove("StartGame"); }
-
-    /// <summary>
-    /// Logs in and enters the world once the offered random name is there, 5 s after the last entry of the process
-    /// at the earliest (GameLogin.StartGame's OperateCD).
-    /// </summary>
-    static void EnterWorld(GameRun run)
-    {
-        run.LogIn();
-        long at;
-        if (OperateTimes.TryGetValue("StartGame", out at)) run.RunFor((5200 - (Environment.TickCount64 - at)) / 1000.0);
-        UILabel name = GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>();
-        Assert.True(run.RunUntil(() => !string.IsNullOrEmpty(name.text)));
-        run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
-        Assert.True(run.Level("city01") && run.RunUntil(() => run.ServerLog.Contains("show_player")), run.ServerLog);
-    }
-
     static void OpenChat(GameRun run)
     {
         run.Click("UIRoot/Mianface/Buttons/OnChat");
@@ -59,7 +32,7 @@ public class ChatTests : IDisposable
     {
         using (var run = new GameRun(scenario: "chat.json"))
         {
-            EnterWorld(run);
+            run.EnterWorld();
             OpenChat(run);
             run.Click("UIRoot/Chat/Channels/Team");
             run.Click("UIRoot/Chat/Channels/World");
@@ -78,7 +51,7 @@ public class ChatTests : IDisposable
     {
         using (var run = new GameRun(scenario: "chat.json"))
         {
-            EnterWorld(run);
+            run.EnterWorld();
             OpenChat(run);
             Say(run, "   ");
             Assert.Equal(0, Sent(run, "C->S pid 60"));
@@ -115,7 +88,7 @@ public class ChatTests : IDisposable
     {
         using (var run = new GameRun(scenario: "chat.json"))
         {
-            EnterWorld(run);
+            run.EnterWorld();
             OpenFriends(run);
             Assert.Contains(Friends + "Grid/2003/Name: 关羽", run.Screen);
             // Add: the name is looked up, then the found player is asked for.
@@ -142,7 +115,7 @@ public class ChatTests : IDisposable
     {
         using (var run = new GameRun(scenario: "chat.json"))
         {
-            EnterWorld(run);
+            run.EnterWorld();
             OpenFriends(run);
             run.Click(Friends + "AddFriend");
             run.Click(Friends + "SubWnd/AddFriend/Add");
@@ -158,7 +131,7 @@ public class ChatTests : IDisposable
         const string Page = "UIRoot/InterActive/MailPage/Page/";
         using (var run = new GameRun(scenario: "chat.json"))
         {
-            EnterWorld(run);
+            run.EnterWorld();
             run.Click("UIRoot/Mianface/Buttons/OnOpenMail");
             Assert.True(run.RunUntil(() => run.Screen.Contains(Page + "Grid/5002/Title: 约战")), run.ServerLog + run.Screen);
             Assert.Contains("C->S pid 36 Mail {action: 3}", run.ServerLog);
