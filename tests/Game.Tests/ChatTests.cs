@@ -1,0 +1,155 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Chat, friends and mail from the world: the HUD opens the window, the player acts, the request goes out and the
+// server's reply (stubs/GameServer/scenarios/chat.json) shows.
+public class ChatTests
+{
+    static void OpenChat(GameRun run)
+    {
+        run.Click("UIRoot/Mianface/Buttons/OnChat");
+        Assert.True(run.RunUntil(() => ChatUI.Instance != null && ChatUI.Instance.gameObject.activeInHierarchy), run.Screen);
+    }
+
+    static void Say(GameRun run, string text)
+    {
+        Host.Command("type UIRoot/Chat/Input " + text, System.IO.TextWriter.Null);
+        run.Click("UIRoot/Chat/Send");
+        run.RunFor(0.3);
+    }
+
+    static int Sent(GameRun run, string what)
+    {
+        string log = run.ServerLog;
+        int n = 0;
+        for (int i = log.IndexOf(what); i >= 0; i = log.IndexOf(what, i + 1)) n++;
+        return n;
+    }
+
+    [Fact]
+    public void A_line_typed_in_the_chat_window_goes_out_and_the_lines_from_the_server_show()
+    {
+        using (var run = new GameRun(scenario: "chat.json"))
+        {
+            run.EnterWorld();
+            OpenChat(run);
+            run.Click("UIRoot/Chat/Channels/Team");
+            run.Click("UIRoot/Chat/Channels/World");
+            Say(run, "今晚攻城");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("城门口集合")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 60 PlayerChat {chat: {channel: 1, content: \"今晚攻城\"", run.ServerLog);
+            // Another player's line and a system line in the window; the latest line on the HUD chat bar.
+            Assert.Matches("UIRoot/Chat/Content: .*张飞.*:城门口集合.*世界首领即将出现", run.Screen);
+            Assert.Contains("UIRoot/MainfaceChat/chatText_: [ffffff][系]世界首领即将出现", run.Screen);
+            Assert.Equal(string.Empty, ChatUI.Instance.input_.text);
+        }
+    }
+
+    [Fact]
+    public void Blank_and_unaddressed_private_lines_are_not_sent_bad_words_are_masked_and_the_cool_down_refuses_a_second_line()
+    {
+        using (var run = new GameRun(scenario: "chat.json"))
+        {
+            run.EnterWorld();
+            OpenChat(run);
+            Say(run, "   ");
+            Assert.Equal(0, Sent(run, "C->S pid 60"));
+            // A private line needs a receiver.
+            run.Click("UIRoot/Chat/Channels/Private");
+            Host.Command("type UIRoot/Chat/Input 你好", System.IO.TextWriter.Null);
+            run.Click("UIRoot/Chat/Send");
+            Assert.Contains(ErrorCodes.GetText(ErrorCodes.CHAT_OBJ_NOT_EMPTY), run.Screen);
+            run.RunFor(0.3);
+            Assert.Equal(0, Sent(run, "C->S pid 60"));
+            run.Click("UIRoot/Chat/Channels/World");
+            Say(run, "gm在哪");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("remain_cd_time: 30")), run.ServerLog);
+            Assert.Contains("content: \"**在哪\"", run.ServerLog);
+            run.RunFor(0.3);
+            // The server asked for 30 s before the next line.
+            Say(run, "再说一句");
+            Assert.Equal(1, Sent(run, "C->S pid 60"));
+            Assert.Equal("再说一句", ChatUI.Instance.input_.text);
+        }
+    }
+
+    const string Friends = "UIRoot/InterActive/FriendsPage/";
+
+    static void OpenFriends(GameRun run)
+    {
+        run.Click("UIRoot/Mianface/Buttons/ShowInterActive");
+        Assert.True(run.RunUntil(() => run.Screen.Contains(Friends + "Grid/2002/Name: 张飞")), run.ServerLog + run.Screen);
+        Assert.Contains("C->S pid 34 Relation {action: 11}", run.ServerLog);
+    }
+
+    [Fact]
+    public void The_social_panel_lists_friends_adds_one_by_name_and_deletes_one()
+    {
+        using (var run = new GameRun(scenario: "chat.json"))
+        {
+            run.EnterWorld();
+            OpenFriends(run);
+            Assert.Contains(Friends + "Grid/2003/Name: 关羽", run.Screen);
+            // Add: the name is looked up, then the found player is asked for.
+            run.Click(Friends + "AddFriend");
+            Host.Command("type " + Friends + "SubWnd/Input 赵云", System.IO.TextWriter.Null);
+            run.Click(Friends + "SubWnd/AddFriend/Add");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Friends + "Grid/2004/Name: 赵云")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 34 Relation {action: 7, name: \"赵云\"}", run.ServerLog);
+            Assert.Contains("C->S pid 34 Relation {action: 1, sn: 2004, rs: 1, name: \"赵云\"}", run.ServerLog);
+            Assert.True(MainPlayer.Instance.Friends.ContainsKey(2004));
+            // Delete: a row opens the removal window, OK asks the server, the reply takes the row away.
+            run.Click(Friends + "Grid/2003");
+            Assert.Contains("关羽", run.Screen);
+            run.Click(Friends + "SubWnd/Delete/OK");
+            Assert.True(run.RunUntil(() => !MainPlayer.Instance.Friends.ContainsKey(2003)), run.ServerLog);
+            run.RunFor(0.2);
+            Assert.DoesNotContain(Friends + "Grid/2003", run.Screen);
+            Assert.Contains("C->S pid 34 Relation {action: 2, sn: 2003, rs: 1}", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void Adding_a_friend_without_a_name_asks_for_one_and_sends_nothing()
+    {
+        using (var run = new GameRun(scenario: "chat.json"))
+        {
+            run.EnterWorld();
+            OpenFriends(run);
+            run.Click(Friends + "AddFriend");
+            run.Click(Friends + "SubWnd/AddFriend/Add");
+            Assert.Contains(ErrorCodes.GetText(ErrorCodes.RELATION_INPUT_PLAYER_NAME), run.Screen);
+            run.RunFor(0.3);
+            Assert.DoesNotContain("action: 7", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_mail_page_lists_mail_opens_one_and_takes_its_attachment()
+    {
+        const string Page = "UIRoot/InterActive/MailPage/Page/";
+        using (var run = new GameRun(scenario: "chat.json"))
+        {
+            run.EnterWorld();
+            run.Click("UIRoot/Mianface/Buttons/OnOpenMail");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Page + "Grid/5002/Title: 约战")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 36 Mail {action: 3}", run.ServerLog);
+            Assert.Contains(Page + "Grid/5001/Title: 开服礼包", run.Screen);
+            run.Click(Page + "Grid/5001");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Page + "Content: 欢迎来到洛阳城")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 36 Mail {action: 4, mail_sn: [5001]}", run.ServerLog);
+            Assert.Contains(Page + "Attach: 新手长刀 x1 200", run.Screen);
+            // Read once, the mail opens again from the cache.
+            run.Click(Page + "Grid/5002");
+            run.Click(Page + "Grid/5001");
+            run.RunFor(0.3);
+            Assert.Equal(1, Sent(run, "C->S pid 36 Mail {action: 4, mail_sn: [5001]}"));
+            run.Click(Page + "Take");
+            Assert.True(run.RunUntil(() => !run.Screen.Contains("新手长刀")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 36 Mail {action: 6, mail_sn: [5001]}", run.ServerLog);
+            Mail.Digest mail;
+            Assert.True(MainPlayer.Instance.mailBoxCache.Get(5001, out mail) && mail.Readed && !mail.HasAttachOrMoney);
+        }
+    }
+}
