@@ -147,7 +147,6 @@ public class ChatUI : MonoBehaviour
 			GameMessgeUI.ShowPrompt(string.Format(ErrorCodes.GetText(ErrorCodes.MAZE_CD_TIME), Mathf.CeilToInt(cdEndTime_ - Time.time)));
 			return;
 		}
-		text = Global.chatBadWord_.Mask(text);
 		if (channel_ == ChatChannelType.CHAT_PRIVATE)
 		{
 			if (RecvName == string.Empty)

@@ -73,7 +73,7 @@ static class Global
     }
 
     /// <summary>
-    /// A list of words; Match tells whether a text contains one of them, ignoring case; Mask hides them.
+    /// A list of words; Match tells whether a text contains one of them, ignoring case.
     /// </summary>
     public class BadWordFilter
     {
@@ -99,22 +99,6 @@ static class Global
                     return true;
             }
             return false;
-        }
-
-        /// <summary>
-        /// The text with every listed word, in any case, replaced by as many '*'.
-        /// </summary>
-        public string Mask(string text)
-        {
-            if (string.IsNullOrEmpty(text))
-                return text;
-            foreach (string w in words_)
-            {
-                int i;
-                while ((i = text.IndexOf(w, StringComparison.OrdinalIgnoreCase)) >= 0)
-                    text = text.Substring(0, i) + new string('*', w.Length) + text.Substring(i + w.Length);
-            }
-            return text;
         }
     }
 }

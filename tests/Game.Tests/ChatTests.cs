@@ -47,7 +47,7 @@ public class ChatTests
     }
 
     [Fact]
-    public void Blank_and_unaddressed_private_lines_are_not_sent_bad_words_are_masked_and_the_cool_down_refuses_a_second_line()
+    public void Blank_and_unaddressed_private_lines_are_not_sent_and_the_cool_down_refuses_a_second_line()
     {
         using (var run = new GameRun(scenario: "chat.json"))
         {
@@ -63,9 +63,9 @@ public class ChatTests
             run.RunFor(0.3);
             Assert.Equal(0, Sent(run, "C->S pid 60"));
             run.Click("UIRoot/Chat/Channels/World");
-            Say(run, "gm在哪");
+            Say(run, "在哪");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("remain_cd_time: 30")), run.ServerLog);
-            Assert.Contains("content: \"**在哪\"", run.ServerLog);
+            Assert.Contains("content: \"在哪\"", run.ServerLog);
             run.RunFor(0.3);
             // The server asked for 30 s before the next line.
             Say(run, "再说一句");
