@@ -1,16 +1,51 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
+// The daily activity window from the HUD, entering an open activity, the enter-count limit; the daily sign-in;
+// the skill window, learning a skill and using one from the HUD.
 public class ActivityJobTests
 {
+    /// <summary>GameRun.EnterWorld, waiting for the offered random name before pressing create.</summary>
+    static void EnterWorld(GameRun run)
+    {
+        run.LogIn();
+        UILabel nameLabel = GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>();
+        Assert.True(run.RunUntil(() => !string.IsNullOrEmpty(nameLabel.text)));
+        run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
+        Assert.True(run.Level("city01") && run.RunUntil(() => MainPlayer.Instance != null && run.ServerLog.Contains("show_player")), run.ServerLog);
+    }
+
+    /// <summary>The server's clock at the given local time of today (as the role list's time sets it).</summary>
+    static void ServerClock(int hour, int minute, int second)
+    {
+        DateTime at = DateTime.Today.AddHours(hour).AddMinutes(minute).AddSeconds(second);
+        XYTime.OnServerNotifyTime((uint)new DateTimeOffset(at).ToUnixTimeSeconds());
+    }
+
+    /// <summary>Clicks the row of the activity window showing the activity's name.</summary>
+    static void ClickActivityRow(string name)
+    {
+        UILabel label = UnityEngine.Object.FindObjectsOfType<UILabel>().First(l => l.name == "Name" && l.text == name && l.transform.parent.name == "Item(Clone)");
+        UICamera.SimulateClick(label.transform.parent.gameObject);
+    }
+
     [Fact]
-    public void Scratch()
+    public void The_world_boss_opens_at_its_hour_and_the_activity_window_enters_it()
     {
         using (var run = new GameRun(scenario: "activity.json"))
         {
-            try { run.EnterWorld(); } catch (System.Exception) { System.IO.File.WriteAllText("/tmp/jact_screen.txt", run.ServerLog); throw; }
-            run.RunFor(1);
+            EnterWorld(run);
+            ServerClock(20, 0, 5); // 20:00 is the world boss hour
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Activityname: 世界首领")), run.Screen);
+            run.Click("UIRoot/Mianface/ButtonActivity");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("listGrid/Item(Clone)/Name: 世界首领")), run.Screen);
+            ClickActivityRow("世界首领");
+            Assert.Contains("Content/Name: 世界首领", run.Screen);
+            run.Click("UIRoot/ActivitysUI/PerActivity/Content/LetsGo");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48")), run.ServerLog);
+            Assert.True(run.Level("field01"), run.Screen);
             System.IO.File.WriteAllText("/tmp/jact_screen.txt", run.Screen + "\n-----\n" + run.ServerLog);
         }
     }
