@@ -46,7 +46,23 @@ public class ActivityJobTests
             run.Click("UIRoot/ActivitysUI/PerActivity/Content/LetsGo");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48")), run.ServerLog);
             Assert.True(run.Level("field01"), run.Screen);
-            System.IO.File.WriteAllText("/tmp/jact_screen.txt", run.Screen + "\n-----\n" + run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void An_activity_whose_free_and_paid_entries_are_used_is_refused()
+    {
+        using (var run = new GameRun(scenario: "activity.json"))
+        {
+            EnterWorld(run);        // the server counts 2 entries of the boat arrows (1 free, 1 paid) today
+            run.Click("UIRoot/Mianface/ButtonActivity");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("listGrid/Item(Clone)/Name: 草船借箭")), run.Screen);
+            ClickActivityRow("草船借箭");
+            run.Click("UIRoot/ActivitysUI/PerActivity/Content/LetsGo");
+            run.RunFor(1);
+            Assert.Contains("Content/Name: 草船借箭", run.Screen);
+            Assert.Contains("Count: 0/2", run.Screen);
+            Assert.DoesNotContain("C->S pid 48", run.ServerLog);
         }
     }
 }
