@@ -7,6 +7,7 @@ using UnityEngine;
 public class RoleSkillwindow : MonoBehaviour
 {
     static RoleSkillwindow instance_;
+    int selected_ = -1;
 
     public SkillSelectItem[] Items;
     public UILabel SkillName;
@@ -51,6 +52,7 @@ public class RoleSkillwindow : MonoBehaviour
     {
         if (!instance_)
             return;
+        instance_.selected_ = position;
         if (instance_.Items != null)
             foreach (SkillSelectItem item in instance_.Items)
                 if (item != null)
@@ -63,5 +65,22 @@ public class RoleSkillwindow : MonoBehaviour
             instance_.SkillLevel.text = has ? skill.level.ToString() : string.Empty;
         if (instance_.SkillDesc != null)
             instance_.SkillDesc.text = has ? skill.reference.SkillDesc : string.Empty;
+    }
+
+    /// <summary>
+    /// The level-up button: asks the server to raise the selected skill one level (the reply is a C2SSkill
+    /// skill info), unless it is at its highest level or the role is below the next level's study level.
+    /// </summary>
+    void OnLevelUp()
+    {
+        ClientSkill skill = SkillAt(selected_);
+        if (skill == null || skill.reference == null)
+            return;
+        if (skill.IsMaxLevel())
+            GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.SKILL_LEVEL_IS_HIGHEST));
+        else if (MainPlayer.Instance.Level < skill.GetUpgradeRoleLevelNeed())
+            GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.SKILL_NEED_ROLE_LEVEL) + skill.GetUpgradeRoleLevelNeed());
+        else
+            MainPlayer.Instance.SkillUpgrade(skill.refid, skill.level);
     }
 }

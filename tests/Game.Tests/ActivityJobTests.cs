@@ -65,4 +65,23 @@ public class ActivityJobTests
             Assert.DoesNotContain("C->S pid 48", run.ServerLog);
         }
     }
+
+    [Fact]
+    public void The_skill_window_levels_up_a_skill()
+    {
+        using (var run = new GameRun(scenario: "activity.json"))
+        {
+            EnterWorld(run);        // the server sent the skill 横扫千军 at level 1 in slot 1 and opened the skill system
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.IsGuideFlagSet(4)));
+            run.Click("UIRoot/FuncUI/leftgrid/Skill");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillName: 横扫千军")), run.Screen + run.ServerLog);
+            run.Click("UIRoot/skill/Role/LevelUpButton");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 65")), run.ServerLog);
+            Assert.Contains("upgrade_skill: {skill: 101}", run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Role/Items/Skill1/Level/Label: 2")), run.Screen);
+            run.Click("UIRoot/skill/Role/LevelUpButton");       // level 3 needs role level 11: refused here
+            run.RunFor(0.5);
+            Assert.Single(run.ServerLog.Split('\n').Where(l => l.StartsWith("C->S pid 65")));
+        }
+    }
 }
