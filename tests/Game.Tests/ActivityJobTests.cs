@@ -84,4 +84,22 @@ public class ActivityJobTests
             Assert.Single(run.ServerLog.Split('\n').Where(l => l.StartsWith("C->S pid 65")));
         }
     }
+
+    [Fact]
+    public void Signing_in_today_marks_the_day_received()
+    {
+        using (var run = new GameRun(scenario: "activity.json"))
+        {
+            EnterWorld(run);
+            run.Click("UIRoot/Mianface/ButtonActivitySign");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Condition: 第1天")), run.Screen + run.ServerLog);
+            Assert.Contains("Condition: 连续签到礼", run.Screen);
+            Assert.DoesNotContain("已领取", run.Screen);       // today's row (the first day) can be claimed
+            UICamera.SimulateClick(UnityEngine.Object.FindObjectsOfType<UIButtonMessage>().First(b => b.name == "Receive" && b.gameObject.activeInHierarchy).gameObject);
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("S->C pid 21 Misc {subid: 36")), run.ServerLog);
+            Assert.Contains("C->S pid 21 Misc {sign: {}}", run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Item(Clone)/Status: 已领取")), run.Screen);
+            Assert.False(GameObject.Find("UIRoot/Mianface/ButtonActivitySign/Nimbus").activeSelf);
+        }
+    }
 }
