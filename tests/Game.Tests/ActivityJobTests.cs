@@ -99,7 +99,7 @@ public class ActivityJobTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("S->C pid 21 Misc {subid: 36")), run.ServerLog);
             Assert.Contains("C->S pid 21 Misc {sign: {}}", run.ServerLog);
             Assert.True(run.RunUntil(() => run.Screen.Contains("Item(Clone)/Status: 已领取")), run.Screen);
-            Assert.False(GameObject.Find("UIRoot/Mianface/ButtonActivitySign/Nimbus").activeSelf);
+            Assert.False(UnityEngine.Object.FindObjectOfType<SignInIcon>().nimbusMark.activeSelf);     // the HUD glow is off
         }
     }
 }
