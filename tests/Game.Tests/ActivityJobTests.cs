@@ -102,4 +102,22 @@ public class ActivityJobTests
             Assert.False(UnityEngine.Object.FindObjectOfType<SignInIcon>().nimbusMark.activeSelf);     // the HUD glow is off
         }
     }
+
+    [Fact]
+    public void A_skill_of_the_HUD_skill_bar_is_used_on_a_monster()
+    {
+        using (var run = new GameRun(scenario: "activity.json"))
+        {
+            EnterWorld(run);        // shortcut 0 holds the skill 横扫千军
+            ServerClock(20, 10, 0);
+            run.Click("UIRoot/Mianface/ButtonActivity");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("listGrid/Item(Clone)/Name: 世界首领")), run.Screen);
+            ClickActivityRow("世界首领");
+            run.Click("UIRoot/ActivitysUI/PerActivity/Content/LetsGo");
+            Assert.True(run.Level("field01"), run.Screen);       // a wolf stands beside the player there
+            Assert.True(run.RunUntil(() => NearRoleList.GetEnemyTarget() != null));   // placed in the scene within reach
+            run.Click("UIRoot/Mianface/skillCtrl__0");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 65 C2SSkill {subid: 4, use_skill: {index: 1"), 5), run.ServerLog);
+        }
+    }
 }
