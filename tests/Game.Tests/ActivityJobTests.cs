@@ -120,4 +120,19 @@ public class ActivityJobTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 65 C2SSkill {subid: 4, use_skill: {index: 1"), 5), run.ServerLog);
         }
     }
+
+    [Fact]
+    public void The_world_boss_notice_leaves_the_HUD_when_its_time_is_over()
+    {
+        using (var run = new GameRun(scenario: "activity.json"))
+        {
+            EnterWorld(run);
+            ServerClock(20, 29, 50);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Activityname: 世界首领")), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("ButtonActivity/Count/ActivityCount: 2")), run.Screen);
+            ServerClock(20, 30, 5);
+            Assert.True(run.RunUntil(() => !run.Screen.Contains("Activityname: 世界首领")), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("ButtonActivity/Count/ActivityCount: 1")), run.Screen);  // 野外除害 is left
+        }
+    }
 }
