@@ -7,16 +7,6 @@ using Xunit;
 // the skill window, learning a skill and using one from the HUD.
 public class ActivityJobTests
 {
-    /// <summary>GameRun.EnterWorld, waiting for the offered random name before pressing create.</summary>
-    static void EnterWorld(GameRun run)
-    {
-        run.LogIn();
-        UILabel nameLabel = GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>();
-        Assert.True(run.RunUntil(() => !string.IsNullOrEmpty(nameLabel.text)));
-        run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
-        Assert.True(run.Level("city01") && run.RunUntil(() => MainPlayer.Instance != null && run.ServerLog.Contains("show_player")), run.ServerLog);
-    }
-
     /// <summary>The server's clock at the given local time of today (as the role list's time sets it).</summary>
     static void ServerClock(int hour, int minute, int second)
     {
@@ -36,7 +26,7 @@ public class ActivityJobTests
     {
         using (var run = new GameRun(scenario: "activity.json"))
         {
-            EnterWorld(run);
+            run.EnterWorld();
             ServerClock(20, 0, 5); // 20:00 is the world boss hour
             Assert.True(run.RunUntil(() => run.Screen.Contains("Activityname: 世界首领")), run.Screen);
             run.Click("UIRoot/Mianface/ButtonActivity");
@@ -54,7 +44,7 @@ public class ActivityJobTests
     {
         using (var run = new GameRun(scenario: "activity.json"))
         {
-            EnterWorld(run);        // the server counts 2 entries of the boat arrows (1 free, 1 paid) today
+            run.EnterWorld();        // the server counts 2 entries of the boat arrows (1 free, 1 paid) today
             run.Click("UIRoot/Mianface/ButtonActivity");
             Assert.True(run.RunUntil(() => run.Screen.Contains("listGrid/Item(Clone)/Name: 草船借箭")), run.Screen);
             ClickActivityRow("草船借箭");
@@ -71,7 +61,7 @@ public class ActivityJobTests
     {
         using (var run = new GameRun(scenario: "activity.json"))
         {
-            EnterWorld(run);        // the server sent the skill 横扫千军 at level 1 in slot 1 and opened the skill system
+            run.EnterWorld();        // the server sent the skill 横扫千军 at level 1 in slot 1 and opened the skill system
             Assert.True(run.RunUntil(() => MainPlayer.Instance.IsGuideFlagSet(4)));
             run.Click("UIRoot/FuncUI/leftgrid/Skill");
             Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillName: 横扫千军")), run.Screen + run.ServerLog);
@@ -90,7 +80,7 @@ public class ActivityJobTests
     {
         using (var run = new GameRun(scenario: "activity.json"))
         {
-            EnterWorld(run);
+            run.EnterWorld();
             run.Click("UIRoot/Mianface/ButtonActivitySign");
             Assert.True(run.RunUntil(() => run.Screen.Contains("Condition: 第1天")), run.Screen + run.ServerLog);
             Assert.Contains("Condition: 连续签到礼", run.Screen);
@@ -108,7 +98,7 @@ public class ActivityJobTests
     {
         using (var run = new GameRun(scenario: "activity.json"))
         {
-            EnterWorld(run);        // shortcut 0 holds the skill 横扫千军
+            run.EnterWorld();        // shortcut 0 holds the skill 横扫千军
             ServerClock(20, 10, 0);
             run.Click("UIRoot/Mianface/ButtonActivity");
             Assert.True(run.RunUntil(() => run.Screen.Contains("listGrid/Item(Clone)/Name: 世界首领")), run.Screen);
@@ -126,7 +116,7 @@ public class ActivityJobTests
     {
         using (var run = new GameRun(scenario: "activity.json"))
         {
-            EnterWorld(run);
+            run.EnterWorld();
             ServerClock(20, 29, 50);
             Assert.True(run.RunUntil(() => run.Screen.Contains("Activityname: 世界首领")), run.Screen);
             Assert.True(run.RunUntil(() => run.Screen.Contains("ButtonActivity/Count/ActivityCount: 2")), run.Screen);
