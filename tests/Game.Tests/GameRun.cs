@@ -57,6 +57,8 @@ sealed class GameRun : IDisposable
     {
         scenario_ = scenario;
         UnityEngine.Player.Reset();
+        // A run is a new start of the program: the click throttles (wall-clock, e.g. StartGame's 5 s) start afresh.
+        ((System.Collections.IDictionary)typeof(OperateCD).GetField("last_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).Clear();
         UnityEngine.Player.LogToConsole = System.Environment.GetEnvironmentVariable("GAME_LOG") == "1";
         Host.Setup(Assets, Data);
         StartServer();
@@ -121,12 +123,9 @@ sealed class GameRun : IDisposable
         if (!Level("RoleSelection")) throw new TimeoutException("no role selection");
     }
 
-    static readonly System.Diagnostics.Stopwatch sinceStart_ = new System.Diagnostics.Stopwatch();
+    readonly System.Diagnostics.Stopwatch sinceStart_ = new System.Diagnostics.Stopwatch();
 
-    /// <summary>
-    /// Before a role is started: the game starts a role at most once in 5 seconds of the device's clock
-    /// (OperateCD "StartGame"), and the runs of one test process share that clock.
-    /// </summary>
+    /// <summary>Before a role is started: the game starts a role at most once in 5 seconds (OperateCD "StartGame").</summary>
     public void BeforeStartGame()
     {
         if (sinceStart_.IsRunning) RunUntil(() => sinceStart_.ElapsedMilliseconds > 5100, 10);
