@@ -34,8 +34,9 @@ public class ActivityJobTests
             ClickActivityRow("世界首领");
             Assert.Contains("Content/Name: 世界首领", run.Screen);
             run.Click("UIRoot/ActivitysUI/PerActivity/Content/LetsGo");
-            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48")), run.ServerLog);
-            Assert.True(run.Level("field01"), run.Screen);
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {world_boss: {enter:")), run.ServerLog);
+            Assert.True(run.Level("field01"), run.Screen);       // the reply: World ADD_DONE to the boss's map
+            Assert.True(run.RunUntil(() => run.Screen.Contains("MapName: 城外野地")), run.Screen);
         }
     }
 
