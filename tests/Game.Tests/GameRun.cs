@@ -6,13 +6,40 @@ using UnityEngine;
 /// <summary>
 /// One run of the program as the host drives it: the engine stand-in's frames, the host's first scene and level
 /// views (examples/Player), the game server stand-in on 127.0.0.1 with a scenario, and the update folder over HTTP,
-/// at the addresses the shipped url_config and serverlist.txt name.
+/// on ports of this machine that were free (a copy of assets/ whose url_config and serverlist.txt name them, so that
+/// runs of the tests in several processes at once do not meet).
 /// </summary>
 sealed class GameRun : IDisposable
 {
     public static readonly string Repo = FindRepo();
     /// <summary>The device's persistent data, kept from run to run as a device keeps it (the game's statics live on too).</summary>
     static readonly string Data = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+    static readonly int HttpPort = FreePort(), GamePort = FreePort();
+    static readonly string Assets = CopyAssets();
+
+    static int FreePort()
+    {
+        var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
+    }
+
+    static string CopyAssets()
+    {
+        string to = Data + "-assets", from = Path.Combine(Repo, "assets");
+        foreach (string f in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+        {
+            string dest = Path.Combine(to, Path.GetRelativePath(from, f));
+            Directory.CreateDirectory(Path.GetDirectoryName(dest));
+            File.Copy(f, dest);
+        }
+        string url = Path.Combine(to, "Resources", "url_config.txt"), list = Path.Combine(to, "update", "serverlist.txt");
+        File.WriteAllText(url, File.ReadAllText(url).Replace("127.0.0.1:8100", "127.0.0.1:" + HttpPort));
+        File.WriteAllText(list, File.ReadAllText(list).Replace("8200", GamePort.ToString()));
+        return to;
+    }
     readonly StringWriter serverLog_ = new StringWriter();
     public GameServerStandIn Server;
 
@@ -31,15 +58,15 @@ sealed class GameRun : IDisposable
         scenario_ = scenario;
         UnityEngine.Player.Reset();
         UnityEngine.Player.LogToConsole = System.Environment.GetEnvironmentVariable("GAME_LOG") == "1";
-        Host.Setup(Path.Combine(Repo, "assets"), Data);
+        Host.Setup(Assets, Data);
         StartServer();
-        if (updateFolder) Server.ServeUpdateFolder(Path.Combine(Repo, "assets", "update"), 8100);
+        if (updateFolder) Server.ServeUpdateFolder(Path.Combine(Assets, "update"), HttpPort);
         Host.StartFirstScene();
     }
 
     public void StartServer()
     {
-        Server = new GameServerStandIn(Path.Combine(Repo, "stubs", "GameServer", "scenarios", scenario_), 8200, serverLog_);
+        Server = new GameServerStandIn(Path.Combine(Repo, "stubs", "GameServer", "scenarios", scenario_), GamePort, serverLog_);
         Server.Start();
     }
 
