@@ -13,14 +13,104 @@ public class NpcQuestUI : MonoBehaviour
 	/// </summary>
 	public static int NpcSn = -1;
 
+	public UILabel npcName;
+	public UILabel talk;
+	public UILabel questName;
+	public UILabel questDesc;
+	public UILabel award;
+	public GameObject acceptBtn;
+	public GameObject submitBtn;
+
+	QuestReference quest_;
+
 	void Awake()
 	{
 		instance_ = this;
+		MainPlayer.OnQuestAcceptEvent += OnQuestReply;
+		MainPlayer.OnQuestSubmitEvent += OnQuestReply;
 	}
 
 	void OnDestroy()
 	{
 		instance_ = null;
+		MainPlayer.OnQuestAcceptEvent -= OnQuestReply;
+		MainPlayer.OnQuestSubmitEvent -= OnQuestReply;
+	}
+
+	void OnEnable()
+	{
+		Refresh();
+	}
+
+	/// <summary>
+	/// The NPC's quest: first one to hand in here, else one to accept here, else one still under
+	/// way that ends here; with none, only the NPC's talk.
+	/// </summary>
+	void Refresh()
+	{
+		ClientRole npc = ClientRole.Find(NpcSn);
+		if (npc == null || npc.RoleRef == null)
+			return;
+		npcName.text = npc.RoleRef.Name;
+		NPCChatConfig[] chat = npc.RoleRef.npc_chat;
+		talk.text = chat != null && chat.Length > 0 ? chat[0].label : string.Empty;
+		bool submit = (quest_ = NpcQuestList.FindCanSubmit(npc.refid)) != null;
+		if (quest_ == null)
+			quest_ = NpcQuestList.FindCanAccept(npc.refid);
+		if (quest_ == null)
+		{
+			System.Collections.Generic.List<QuestReference> doing = NpcQuestList.GetUnFinishQuestList(npc.refid);
+			quest_ = doing != null && doing.Count > 0 ? doing[0] : null;
+		}
+		acceptBtn.SetActive(quest_ != null && !submit && !MainPlayer.Instance.IsQuestAlreadyAccepted(quest_.ID));
+		submitBtn.SetActive(submit);
+		questName.text = quest_ == null ? string.Empty : string.Format("[{0}]{1}", Quest.QuestGroupToString.Execute(quest_), quest_.Name);
+		questDesc.text = quest_ == null ? string.Empty : quest_.TaskDesc;
+		award.text = quest_ == null ? string.Empty : AwardText(quest_);
+	}
+
+	static string AwardText(QuestReference q)
+	{
+		System.Text.StringBuilder sb = new System.Text.StringBuilder();
+		if (q.AwardExp > 0)
+			sb.AppendFormat("经验+{0} ", q.AwardExp);
+		if (q.AwardMoney > 0)
+			sb.AppendFormat("铜钱+{0} ", q.AwardMoney);
+		int[,] items = { { q.AwardFixedItemTypeId1, q.AwardFixedItemCount1 }, { q.AwardFixedItemTypeId2, q.AwardFixedItemCount2 },
+			{ q.AwardFixedItemTypeId3, q.AwardFixedItemCount3 }, { q.AwardFixedItemTypeId4, q.AwardFixedItemCount4 } };
+		for (int i = 0; i < 4; i++)
+		{
+			ItemReference ir = Global.item_mgr.GetReference(items[i, 0]);
+			if (ir != null && items[i, 1] > 0)
+				sb.AppendFormat("{0}x{1} ", ir.Name, items[i, 1]);
+		}
+		return sb.ToString().TrimEnd();
+	}
+
+	void OnAccept()
+	{
+		if (quest_ != null)
+			MainPlayer.Instance.RequestQuestAccept(NpcSn, quest_.ID);
+	}
+
+	void OnSubmit()
+	{
+		if (quest_ != null)
+			MainPlayer.Instance.RequestQuestSubmit(NpcSn, quest_.ID);
+	}
+
+	void OnClose()
+	{
+		close();
+	}
+
+	/// <summary>
+	/// The server took the accept or the hand-in: the talk is over.
+	/// </summary>
+	void OnQuestReply(object sender, MainPlayer.QuestEventArgs args)
+	{
+		if (args.ServerResult == 0)
+			close();
 	}
 
 	/// <summary>

@@ -330,6 +330,7 @@ public class XYRoleBound : XYSelectableBound
             msg.SetNpcSn(npc.cr.Sn);
             msg.Send();
         }
+        NpcQuestUI.OnArriveNpc(npc);
     }
 
     public static void ProcessAttack(ClientRole target, ClientSkill skill)

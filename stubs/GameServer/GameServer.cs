@@ -8,6 +8,7 @@
 //   "classes": { "Login.login": "Login.AccountLogin" }   class of a sub-message whose field name does not tell it
 //   "on_connect": [ action, ... ]               sent when a client connects
 //   "rules": [ { "pid": 1, "has": "login", "subid": 2, "send": [ action, ... ] } ]   when the client sends a match
+//                                               ("where": { "action": 1 }: int fields of the message with these values)
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
 //   "include": "login.json"                     another scenario (beside this one) whose entries come first
 // An action is a message { "pid": 201, "class": "DBPlayer", "fields": { ... } } (fields as ProtoText.Fill takes
@@ -184,10 +185,19 @@ public class GameServerStandIn : IDisposable
                 if ((int)rule["pid"] != pid) continue;
                 if (rule.Keys.Contains("has") && !(bool)t.GetMethod("has_" + (string)rule["has"]).Invoke(null, new object[] { obj })) continue;
                 if (rule.Keys.Contains("subid") && Convert.ToInt32(t.GetMethod("get_subid").Invoke(null, new object[] { obj })) != (int)rule["subid"]) continue;
+                if (rule.Keys.Contains("where") && !Where(t, obj, rule["where"])) continue;
                 Run(rule["send"], stream, sendLock, client);
             }
         }
         finally { t.GetMethod("Free").Invoke(null, new object[] { obj }); }
+    }
+
+    /// <summary>True if each named int field of the message has the given value.</summary>
+    static bool Where(Type t, IntPtr obj, JsonData where)
+    {
+        foreach (string k in where.Keys)
+            if (Convert.ToInt32(t.GetMethod("get_" + k).Invoke(null, new object[] { obj })) != (int)where[k]) return false;
+        return true;
     }
 
     void Run(JsonData actions, NetworkStream stream, object sendLock, TcpClient client)
