@@ -793,6 +793,11 @@ internal partial class MainPlayer : ClientRole
         return this.completedQuestList_.GetCompleteCount(qr);
     }
 
+    public bool CanAcceptAgain(QuestReference qr)
+    {
+        return this.completedQuestList_.CanAccept(qr);
+    }
+
     #endregion
 
     public bool GetDungonMilitrayOrders(int mapID, out int needMilitrayOrders, out int curMilitrayOrders)

@@ -96,6 +96,9 @@ public class QuestReference : PropDefine
     /// </summary>
     public AcceptQuestResult IsPromptTaskCanAccept()
     {
+        // A quest under way, or done as often as it may be, is not offered again.
+        if (MainPlayer.Instance.IsQuestAlreadyAccepted(ID) || !MainPlayer.Instance.CanAcceptAgain(this))
+            return AcceptQuestResult.AlreadyAccept;
         string errorMsg;
         return RequestConditions.Check(MainPlayer.Instance, out errorMsg);
     }

@@ -28,6 +28,7 @@ public class QuestJobTests
                 Enter(run); run.RunFor(1); Dump(run, "world");
                 run.Click("UIRoot/Mianface/QuestCbs_0"); run.RunFor(6); Dump(run, "after tracker click");
                 run.Click("UIRoot/npcQuest/Accept"); run.RunFor(2); Dump(run, "after accept");
+                run.Click("UIRoot/FuncUI/leftgrid/Quest"); run.RunFor(1); Dump(run, "panel");
                 run.Click("UIRoot/Mianface/QuestCbs_0"); run.RunFor(6); Dump(run, "after tracker click 2");
                 run.Click("UIRoot/Mianface/QuestCbs_0"); run.RunFor(8); Dump(run, "after tracker click 3");
                 run.Click("UIRoot/npcQuest/Submit"); run.RunFor(2); Dump(run, "after submit");
