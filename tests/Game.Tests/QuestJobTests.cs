@@ -1,40 +1,112 @@
 using System;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
+// Quests and NPC talk as a player does them in the world (stubs/GameServer/scenarios/quest.json): the HUD tracker,
+// the NPC dialogue (window npcQuest), the quest panel (taskmianface), and the rules the requests rest on.
 public class QuestJobTests
 {
+    const string Tracker = "UIRoot/Mianface/QuestCbs_0", Npc = "UIRoot/npcQuest/";
+
+    static readonly System.Diagnostics.Stopwatch sinceEnter_ = new System.Diagnostics.Stopwatch();
+
     static void Enter(GameRun run)
     {
+        // The game lets a role enter at most once in 5 s (OperateCD "StartGame", wall clock) in one process.
+        if (sinceEnter_.IsRunning && sinceEnter_.Elapsed.TotalSeconds < 5.5) System.Threading.Thread.Sleep(TimeSpan.FromSeconds(5.5) - sinceEnter_.Elapsed);
         run.LogIn();
         UILabel name = GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>();
-        run.RunUntil(() => !string.IsNullOrEmpty(name.text));
+        Assert.True(run.RunUntil(() => !string.IsNullOrEmpty(name.text)));
         run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
-        if (!run.Level("city01") || !run.RunUntil(() => run.ServerLog.Contains("show_player"))) throw new TimeoutException("not in the world");
+        bool entered = run.Level("city01");
+        sinceEnter_.Restart();
+        Assert.True(entered && run.RunUntil(() => ClientRole.Find(5002) != null && run.Screen.Contains("questTypes_0: [主线]初入洛阳")), run.Screen + run.ServerLog);
     }
 
-    static void Dump(GameRun run, string tag)
+    static int Count(GameRun run, string text) { return Regex.Matches(run.ServerLog, Regex.Escape(text)).Count; }
+
+    [Fact]
+    public void A_quest_from_the_tracker_is_accepted_at_its_NPC_advanced_by_the_server_and_handed_in()
     {
-        System.IO.File.AppendAllText("/tmp/jq/screen1.txt", "==== " + tag + "\n" + run.Screen);
+        using (var run = new GameRun(scenario: "quest.json"))
+        {
+            Enter(run);
+            Assert.Contains("quests_0: [ffffaf]【当前可接】", run.Screen);
+            // The tracker walks the player to the quest's start NPC, whose dialogue offers it.
+            run.Click(Tracker);
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "Accept/Label")), run.Screen);
+            Assert.Contains(Npc + "NpcName: 洛阳使者", run.Screen);
+            Assert.Contains(Npc + "QuestName: [主线]初入洛阳", run.Screen);
+            Assert.Contains(Npc + "Award: 经验+100 铜钱+50 小还丹x2", run.Screen);
+            run.Click(Npc + "Accept");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("S->C pid 64 C2SQuest {action: 1, error: 0")), run.ServerLog);
+            Assert.Contains("C->S pid 64 C2SQuest {action: 1, npc_sn: 5002, quest_id: 1}", run.ServerLog);
+            // Accepted: in progress on the tracker, with the first kill the server reports.
+            Assert.True(run.RunUntil(() => run.Screen.Contains("quests_0: 野狼(1/2)")), run.Screen);
+            Assert.True(MainPlayer.Instance.IsQuestAlreadyAccepted(1));
+            Assert.DoesNotContain(Npc, run.Screen);
+            // The quest panel lists it with its goal and awards.
+            run.Click("UIRoot/FuncUI/leftgrid/Quest");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("TragetInfogrid/questtargetinfo: 野狼(1/2)")), run.Screen);
+            Assert.Contains("playquestitem/Label: 初入洛阳", run.Screen);
+            Assert.Contains("taskAwardTF/Money: 铜钱：50", run.Screen);
+            // The tracker heads for the wolves; the server reports the second kill: done, hand it in.
+            run.Click(Tracker);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("questTypes_0: [主线]初入洛阳(已完成)")), run.Screen);
+            Assert.Contains("quests_0: 找武器商人交任务", run.Screen);
+            run.Click(Tracker);
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "Submit/Label")), run.Screen);
+            Assert.Contains(Npc + "NpcName: 武器商人", run.Screen);
+            run.Click(Npc + "Submit");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("任务完成")), run.Screen);
+            Assert.Contains("C->S pid 64 C2SQuest {action: 2, npc_sn: 5001, quest_id: 1}", run.ServerLog);
+            Assert.False(MainPlayer.Instance.IsQuestAlreadyAccepted(1));
+            Assert.Equal(1, MainPlayer.Instance.GetCompleteCount(1));
+            // Done once, it is offered no more.
+            Assert.True(run.RunUntil(() => run.Screen.Contains("quests_0: 任务列表")), run.Screen);
+        }
     }
 
     [Fact]
-    public void Explore()
+    public void Tapping_an_NPC_in_the_world_walks_to_it_and_opens_its_dialogue()
     {
-        System.IO.File.WriteAllText("/tmp/jq/screen1.txt", "");
         using (var run = new GameRun(scenario: "quest.json"))
         {
-            try {
-                Enter(run); run.RunFor(1); Dump(run, "world");
-                run.Click("UIRoot/Mianface/QuestCbs_0"); run.RunFor(6); Dump(run, "after tracker click");
-                run.Click("UIRoot/npcQuest/Accept"); run.RunFor(2); Dump(run, "after accept");
-                run.Click("UIRoot/FuncUI/leftgrid/Quest"); run.RunFor(1); Dump(run, "panel");
-                run.Click("UIRoot/Mianface/QuestCbs_0"); run.RunFor(6); Dump(run, "after tracker click 2");
-                run.Click("UIRoot/Mianface/QuestCbs_0"); run.RunFor(8); Dump(run, "after tracker click 3");
-                run.Click("UIRoot/npcQuest/Submit"); run.RunFor(2); Dump(run, "after submit");
-            }
-            finally {
-            System.IO.File.WriteAllText("/tmp/jq/server1.txt", run.ServerLog); }
+            Enter(run);
+            Input.SetMousePosition(Camera.main.WorldToScreenPoint(GameObject.Find("npc_5001").transform.position + Vector3.up));
+            Input.Click(0);
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "NpcName: 武器商人")), run.Screen);
+            Assert.Contains("C->S pid 16 NPCChat", run.ServerLog);
+            // This NPC gives no quest the player can take now (its quest wants level 2).
+            Assert.DoesNotContain(Npc + "Accept", run.Screen);
+            run.Click(Npc + "Close");
+            Assert.True(run.RunUntil(() => !run.Screen.Contains(Npc)));
+        }
+    }
+
+    [Fact]
+    public void Requests_the_rules_refuse_are_not_sent()
+    {
+        using (var run = new GameRun(scenario: "quest.json"))
+        {
+            Enter(run);
+            MainPlayer p = MainPlayer.Instance;
+            // Level 1: quest 2 wants level 2.
+            p.RequestQuestAccept(5001, 2);
+            // Not accepted: nothing to hand in.
+            p.RequestQuestSubmit(5001, 1);
+            p.RequestQuestAccept(5002, 1);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("quests_0: 野狼(1/2)")), run.Screen);
+            // Under way, not finished: the hand-in is refused here.
+            p.RequestQuestSubmit(5001, 1);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("任务尚未完成")), run.Screen);
+            // Accepted quests are not offered again, by the NPC or the tracker.
+            Assert.Null(NpcQuestList.FindCanAccept(2002));
+            Assert.Equal(AcceptQuestResult.AlreadyAccept, Global.quest_mgr.GetReference(1).IsPromptTaskCanAccept());
+            run.RunFor(0.5);
+            Assert.Equal(1, Count(run, "C->S pid 64 C2SQuest {action: 1"));
+            Assert.DoesNotContain("C->S pid 64 C2SQuest {action: 2", run.ServerLog);
         }
     }
 }
