@@ -38,6 +38,12 @@ public class QuestJobTests : IDisposable
         {
             Enter(run, sinceEnter_);
             Assert.Contains("quests_0: [ffffaf]【当前可接】", run.Screen);
+            // The quest panel lists it among the quests the player can take.
+            run.Click("UIRoot/FuncUI/leftgrid/Quest");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("playquestitem/Label: 初入洛阳")), run.Screen);
+            Assert.Contains("taskInfoTF/questdes: 去见见武器商人。", run.Screen);
+            run.Click("UIRoot/taskmianface/Close");
+            Assert.True(run.RunUntil(() => !run.Screen.Contains("UIRoot/taskmianface/")), run.Screen);
             // The tracker walks the player to the quest's start NPC, whose dialogue offers it.
             run.Click(Tracker);
             Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "Accept/Label")), run.Screen);
