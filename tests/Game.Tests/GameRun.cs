@@ -57,6 +57,8 @@ sealed class GameRun : IDisposable
     {
         scenario_ = scenario;
         UnityEngine.Player.Reset();
+        // A run is a new start of the program: the click throttles (wall-clock, e.g. StartGame's 5 s) start afresh.
+        ((System.Collections.IDictionary)typeof(OperateCD).GetField("last_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).Clear();
         UnityEngine.Player.LogToConsole = System.Environment.GetEnvironmentVariable("GAME_LOG") == "1";
         Host.Setup(Assets, Data);
         StartServer();
@@ -121,10 +123,22 @@ sealed class GameRun : IDisposable
         if (!Level("RoleSelection")) throw new TimeoutException("no role selection");
     }
 
+    readonly System.Diagnostics.Stopwatch sinceStart_ = new System.Diagnostics.Stopwatch();
+
+    /// <summary>Before a role is started: the game starts a role at most once in 5 seconds (OperateCD "StartGame").</summary>
+    public void BeforeStartGame()
+    {
+        if (sinceStart_.IsRunning) RunUntil(() => sinceStart_.ElapsedMilliseconds > 5100, 10);
+        sinceStart_.Restart();
+    }
+
     /// <summary>Logs in, creates a role with the offered random name and enters the world (map 101, city01).</summary>
     public void EnterWorld()
     {
         LogIn();
+        if (!RunUntil(() => GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>().text != ""))
+            throw new TimeoutException("no name offered");
+        BeforeStartGame();
         Click("RoleSelection/RoleSelectUI/create/CreateButton");
         if (!Level("city01") || !RunUntil(() => MainPlayer.Instance != null && ServerLog.Contains("show_player")))
             throw new TimeoutException("not in the world");
