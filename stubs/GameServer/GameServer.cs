@@ -9,7 +9,7 @@
 //   "on_connect": [ action, ... ]               sent when a client connects
 //   "rules": [ { "pid": 1, "has": "login", "subid": 2, "send": [ action, ... ] } ]   when the client sends a match
 //                                                ("action": 7 instead of "subid" for messages keyed by action)
-//                                               ("where": { "action": 1 }: int fields of the message with these values)
+//                                                ("where": { "action": 1 }: int fields of the message with these values)
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
 //   "include": "login.json"                     another scenario (beside this one) whose entries come first
 // An action is a message { "pid": 201, "class": "DBPlayer", "fields": { ... } } (fields as ProtoText.Fill takes

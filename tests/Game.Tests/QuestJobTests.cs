@@ -5,28 +5,14 @@ using Xunit;
 
 // Quests and NPC talk as a player does them in the world (stubs/GameServer/scenarios/quest.json): the HUD tracker,
 // the NPC dialogue (window npcQuest), the quest panel (taskmianface), and the rules the requests rest on.
-public class QuestJobTests : IDisposable
+public class QuestJobTests
 {
     const string Tracker = "UIRoot/Mianface/QuestCbs_0", Npc = "UIRoot/npcQuest/";
-    readonly System.Diagnostics.Stopwatch sinceEnter_ = new System.Diagnostics.Stopwatch();
 
-    static void Enter(GameRun run, System.Diagnostics.Stopwatch sinceEnter)
+    static void Enter(GameRun run)
     {
-        // A new session of the device: no earlier entry of another test within the game's 5 s (see Dispose).
-        ((System.Collections.IDictionary)typeof(OperateCD).GetField("last_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Remove("StartGame");
-        run.LogIn();
-        UILabel name = GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>();
-        Assert.True(run.RunUntil(() => !string.IsNullOrEmpty(name.text)));
-        run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
-        bool entered = run.Level("city01");
-        sinceEnter.Restart();
-        Assert.True(entered && run.RunUntil(() => ClientRole.Find(5002) != null && run.Screen.Contains("questTypes_0: [主线]初入洛阳")), run.Screen + run.ServerLog);
-    }
-
-    // The game lets a role enter at most once in 5 s (OperateCD "StartGame", wall clock): the next test's login waits it out.
-    public void Dispose()
-    {
-        if (sinceEnter_.IsRunning && sinceEnter_.Elapsed.TotalSeconds < 5.5) System.Threading.Thread.Sleep(TimeSpan.FromSeconds(5.5) - sinceEnter_.Elapsed);
+        run.EnterWorld();
+        Assert.True(run.RunUntil(() => ClientRole.Find(5002) != null && run.Screen.Contains("questTypes_0: [主线]初入洛阳")), run.Screen);
     }
 
     static int Count(GameRun run, string text) { return Regex.Matches(run.ServerLog, Regex.Escape(text)).Count; }
@@ -36,7 +22,7 @@ public class QuestJobTests : IDisposable
     {
         using (var run = new GameRun(scenario: "quest.json"))
         {
-            Enter(run, sinceEnter_);
+            Enter(run);
             Assert.Contains("quests_0: [ffffaf]【当前可接】", run.Screen);
             // The quest panel lists it among the quests the player can take.
             run.Click("UIRoot/FuncUI/leftgrid/Quest");
@@ -84,7 +70,7 @@ public class QuestJobTests : IDisposable
     {
         using (var run = new GameRun(scenario: "quest.json"))
         {
-            Enter(run, sinceEnter_);
+            Enter(run);
             Input.SetMousePosition(Camera.main.WorldToScreenPoint(GameObject.Find("npc_5001").transform.position + Vector3.up));
             Input.Click(0);
             Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "NpcName: 武器商人")), run.Screen);
@@ -101,7 +87,7 @@ public class QuestJobTests : IDisposable
     {
         using (var run = new GameRun(scenario: "quest.json"))
         {
-            Enter(run, sinceEnter_);
+            Enter(run);
             MainPlayer p = MainPlayer.Instance;
             // Level 1: quest 2 wants level 2.
             p.RequestQuestAccept(5001, 2);
