@@ -122,6 +122,9 @@ public class NpcQuestUI : MonoBehaviour
 			return;
 		NpcSn = npc.Sn;
 		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.NPC_QUEST);
+		// Already open for another NPC: it shows this one now.
+		if (instance_)
+			instance_.Refresh();
 	}
 
 	public static void close()
