@@ -7,9 +7,8 @@
 //   "protocols": { "1": "Login", ... }          class (path under Proto) of each id the client sends, to print it
 //   "classes": { "Login.login": "Login.AccountLogin" }   class of a sub-message whose field name does not tell it
 //   "on_connect": [ action, ... ]               sent when a client connects
-//   "rules": [ { "pid": 1, "has": "login", "subid": 2, "send": [ action, ... ] } ]   when the client sends a match
-//                                                ("action": 7 instead of "subid" for messages keyed by action)
-//                                                ("where": { "action": 1 }: int fields of the message with these values)
+//   "rules": [ { "pid": 1, "has": "login", "where": { "subid": 2 }, "send": [ action, ... ] } ]   when the client
+//                                                sends pid 1 with that sub-message present and those int fields
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
 //   "include": "login.json"                     another scenario (beside this one) whose entries come first
 // An action is a message { "pid": 201, "class": "DBPlayer", "fields": { ... } } (fields as ProtoText.Fill takes
@@ -185,8 +184,6 @@ public class GameServerStandIn : IDisposable
             {
                 if ((int)rule["pid"] != pid) continue;
                 if (rule.Keys.Contains("has") && !(bool)t.GetMethod("has_" + (string)rule["has"]).Invoke(null, new object[] { obj })) continue;
-                if (rule.Keys.Contains("subid") && Convert.ToInt32(t.GetMethod("get_subid").Invoke(null, new object[] { obj })) != (int)rule["subid"]) continue;
-                if (rule.Keys.Contains("action") && Convert.ToInt32(t.GetMethod("get_action").Invoke(null, new object[] { obj })) != (int)rule["action"]) continue;
                 if (rule.Keys.Contains("where") && !Where(t, obj, rule["where"])) continue;
                 Run(rule["send"], stream, sendLock, client);
             }
