@@ -185,10 +185,10 @@ public enum ETitleQuality
 /// <summary>Sub ids of the Store message (MainPlayer.OnStore).</summary>
 public enum EnumS2CStoreType
 {
-    enum_subid_sync_amount = 1,
-    enum_subid_store_update = 2,
-    enum_subid_sync_count = 3,
-    enum_subid_panic_time = 4,
+    enum_subid_sync_amount = Proto.Store.sync_amount,
+    enum_subid_store_update = Proto.Store.store_update,
+    enum_subid_sync_count = Proto.Store.sync_count,
+    enum_subid_panic_time = Proto.Store.time_for_panicbuying,
 }
 
 /// <summary>Sub ids of the C2SStars message.</summary>
