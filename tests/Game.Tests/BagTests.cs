@@ -1,33 +1,116 @@
 using System;
+using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
-public class BagTests
+// The bag and the equipment, from the HUD's bag button (FuncUI -> window 2 MianPlayerProperty): the items the
+// server put in the bag (scenario bag.json: 5 pills at 0, the warrior's sword at 3, the archer's bow at 4, 3 hides
+// at 6), using one, sorting, putting the sword on and taking it off, with the server's replies.
+public class BagTests : IDisposable
 {
-    readonly ITestOutputHelper out_;
-    public BagTests(ITestOutputHelper o) { out_ = o; }
+    const string Bag = "UIRoot/MianPlayerProperty/Bag";
 
-    /// <summary>GameRun.EnterWorld once the offered name is there (a click before it creates nothing).</summary>
+    /// <summary>Logs in, creates a role once its offered name is there, enters the world, opens the bag from the HUD.</summary>
+    static GameRun OpenBag()
+    {
+        var run = new GameRun(scenario: "bag.json");
+        try { Enter(run); } catch { run.Dispose(); throw; }
+        lastEnter_ = DateTime.Now;
+        run.Click("UIRoot/FuncUI/leftgrid/Bag");
+        if (!run.RunUntil(() => GameObject.Find(Bag) != null)) { run.Dispose(); throw new TimeoutException("no bag"); }
+        return run;
+    }
+
+    static DateTime lastEnter_;
+
+    /// <summary>The role selection sends one select in 5 s (OperateCD "StartGame"): the next run's login waits as a player would.</summary>
+    public void Dispose()
+    {
+        double wait = 5.2 - (DateTime.Now - lastEnter_).TotalSeconds;
+        if (wait > 0) System.Threading.Thread.Sleep(TimeSpan.FromSeconds(wait));
+    }
+
     static void Enter(GameRun run)
     {
         run.LogIn();
-        UILabel name = UnityEngine.GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>();
+        UILabel name = GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>();
         run.RunUntil(() => !string.IsNullOrEmpty(name.text));
         run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
-        if (!run.Level("city01") || !run.RunUntil(() => MainPlayer.Instance != null && run.ServerLog.Contains("show_player")))
-            throw new TimeoutException("not in the world");
+        if (!run.Level("city01") || !run.RunUntil(() => MainPlayer.Instance != null && MainPlayer.Instance.Bag[6] != null))
+            throw new TimeoutException("not in the world with the items\n" + run.ServerLog);
+    }
+
+    static GameObject Cell(int index) { return GameObject.Find(Bag + "/ItemIcons").transform.GetChild(index).gameObject; }
+
+    static string Count(int index) { return Cell(index).transform.Find("Count").GetComponent<UILabel>().text; }
+
+    /// <summary>Two clicks at once, a while after any click before (which would make the first a double click too).</summary>
+    static void DoubleClick(GameRun run, GameObject go)
+    {
+        run.RunFor(0.4);
+        UICamera.SimulateClick(go);
+        UICamera.SimulateClick(go);
+        run.RunFor(0.2);
     }
 
     [Fact]
-    public void Explore()
+    public void The_bag_shows_the_items_and_a_used_pill_goes_down_by_the_servers_count()
     {
-        using (var run = new GameRun(scenario: "bag.json"))
+        using (var run = OpenBag())
         {
-            try { Enter(run); } catch (Exception e) { out_.WriteLine(e.Message + run.ServerLog); throw; }
-            run.RunUntil(() => MainPlayer.Instance.Bag[5] != null, 5);
-            run.RunFor(1);
-            out_.WriteLine(run.Screen);
-            out_.WriteLine(run.ServerLog);
+            Assert.Equal("5", Count(0));
+            Assert.Equal("3", Count(6));
+            Assert.Contains("Bag/BagSize: 4/40", run.Screen);
+            DoubleClick(run, Cell(0));
+            Assert.True(run.RunUntil(() => Count(0) == "4"), run.ServerLog);
+            Assert.True(run.ServerLog.Contains("C->S pid 33 C2SItem {subid: 7, use_item: {index: 0, quest_index: -1}}"), run.ServerLog);
+            Assert.Equal(4, MainPlayer.Instance.Bag[0].count);
+        }
+    }
+
+    [Fact]
+    public void Sorting_sends_the_new_order_and_the_servers_order_is_shown()
+    {
+        using (var run = OpenBag())
+        {
+            run.Click(Bag + "/CollationBtn");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[3] != null && MainPlayer.Instance.Bag[3].refid == 5001), run.ServerLog);
+            Assert.True(run.ServerLog.Contains("C->S pid 33 C2SItem {subid: 13, bag_type: 0, collation_bag:"), run.ServerLog);
+            Assert.Equal(1001, MainPlayer.Instance.Bag[1].refid);
+            Assert.Null(MainPlayer.Instance.Bag[6]);
+            Assert.Equal("3", Count(3));
+        }
+    }
+
+    [Fact]
+    public void The_sword_goes_on_and_comes_off_with_the_fight_value()
+    {
+        using (var run = OpenBag())
+        {
+            DoubleClick(run, Cell(3));
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Equip[9] != null), run.ServerLog);
+            Assert.True(run.ServerLog.Contains("item_equip: {itemindex: [3], itemposition: [9]}"), run.ServerLog);
+            Assert.Null(MainPlayer.Instance.Bag[3]);
+            Assert.Equal(1001, MainPlayer.Instance.Equip[9].refid);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Equip/FightValue: 120")), run.Screen);
+
+            DoubleClick(run, GameObject.Find("UIRoot/MianPlayerProperty/Equip/Slots/Equip9"));
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Equip[9] == null), run.ServerLog);
+            Assert.True(run.ServerLog.Contains("unequip: {index: 9}"), run.ServerLog);
+            Assert.Equal(1001, MainPlayer.Instance.Bag[1].refid);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Equip/FightValue: 100")), run.Screen);
+        }
+    }
+
+    [Fact]
+    public void Another_occupations_weapon_is_not_put_on()
+    {
+        using (var run = OpenBag())
+        {
+            DoubleClick(run, Cell(4));
+            run.RunFor(0.5);
+            Assert.DoesNotContain("item_equip", run.ServerLog);
+            Assert.Equal(1002, MainPlayer.Instance.Bag[4].refid);
+            Assert.Null(MainPlayer.Instance.Equip[9]);
         }
     }
 }
