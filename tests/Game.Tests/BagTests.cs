@@ -68,6 +68,22 @@ public class BagTests : IDisposable
     }
 
     [Fact]
+    public void Quick_sell_sends_the_chosen_items_and_the_server_takes_them_for_money()
+    {
+        using (var run = OpenBag())
+        {
+            run.Click(Bag + "/SellBtn");
+            Assert.True(GameObject.Find("UIRoot/MianPlayerProperty/QuickSell") != null);
+            DoubleClick(run, Cell(6));
+            run.Click("UIRoot/MianPlayerProperty/QuickSell/Sell");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[6] == null), run.ServerLog);
+            Assert.True(run.ServerLog.Contains("C->S pid 33 C2SItem {subid: 15, quicksell_item: {index: [6]}}"), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Bag/Money: 503")), run.Screen);
+            Assert.Equal(5, MainPlayer.Instance.Bag[0].count);
+        }
+    }
+
+    [Fact]
     public void Sorting_sends_the_new_order_and_the_servers_order_is_shown()
     {
         using (var run = OpenBag())
