@@ -10,13 +10,17 @@ public class BagTests : IDisposable
     const string Bag = "UIRoot/MianPlayerProperty/Bag";
 
     /// <summary>Logs in, creates a role once its offered name is there, enters the world, opens the bag from the HUD.</summary>
-    static GameRun OpenBag()
+    static GameRun OpenBag() { return Open("Bag", Bag); }
+
+    /// <summary>In the world with the scenario's items, the window a HUD function button opens.</summary>
+    static GameRun Open(string button, string window)
     {
         var run = new GameRun(scenario: "bag.json");
         try { Enter(run); } catch { run.Dispose(); throw; }
         lastEnter_ = DateTime.Now;
-        run.Click("UIRoot/FuncUI/leftgrid/Bag");
-        if (!run.RunUntil(() => GameObject.Find(Bag) != null)) { run.Dispose(); throw new TimeoutException("no bag"); }
+        if (!run.RunUntil(() => GameObject.Find("UIRoot/FuncUI/leftgrid/" + button) != null, 5)) { run.Dispose(); throw new TimeoutException("no " + button + "\n" + run.ServerLog); }
+        run.Click("UIRoot/FuncUI/leftgrid/" + button);
+        if (!run.RunUntil(() => GameObject.Find(window) != null)) { run.Dispose(); throw new TimeoutException("no " + window + "\n" + run.Screen); }
         return run;
     }
 
@@ -127,6 +131,22 @@ public class BagTests : IDisposable
             Assert.DoesNotContain("item_equip", run.ServerLog);
             Assert.Equal(1002, MainPlayer.Instance.Bag[4].refid);
             Assert.Null(MainPlayer.Instance.Equip[9]);
+        }
+    }
+
+    [Fact]
+    public void The_forge_enhances_the_selected_sword_by_a_star()
+    {
+        const string LevelUp = "UIRoot/EquipEnchanceMain/LevelUp";
+        using (var run = Open("Equip", LevelUp + "/Content/EquipName"))
+        {
+            Assert.Contains("LevelUp/Content/EquipName: 新手长刀", run.Screen);
+            Assert.Contains("Cost/NeedItem: 狼皮x1(3)", run.Screen);
+            run.Click(LevelUp + "/LevelUpBtn");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[3].stars == 1), run.ServerLog);
+            Assert.True(run.ServerLog.Contains("C->S pid 15 Equip {subid: 3, stars_request: {"), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("LevelUp/Content/EquipName: 新手长刀+1")), run.Screen);
+            Assert.Equal(2, MainPlayer.Instance.Bag[6].count);
         }
     }
 }
