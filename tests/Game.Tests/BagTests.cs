@@ -72,6 +72,18 @@ public class BagTests : IDisposable
     }
 
     [Fact]
+    public void A_hide_cannot_be_used_and_nothing_is_sent()
+    {
+        using (var run = OpenBag())
+        {
+            DoubleClick(run, Cell(6));
+            run.RunFor(0.5);
+            Assert.DoesNotContain("use_item", run.ServerLog);
+            Assert.Equal("3", Count(6));
+        }
+    }
+
+    [Fact]
     public void Quick_sell_sends_the_chosen_items_and_the_server_takes_them_for_money()
     {
         using (var run = OpenBag())
@@ -147,6 +159,23 @@ public class BagTests : IDisposable
             Assert.True(run.ServerLog.Contains("C->S pid 15 Equip {subid: 3, stars_request: {"), run.ServerLog);
             Assert.True(run.RunUntil(() => run.Screen.Contains("LevelUp/Content/EquipName: 新手长刀+1")), run.Screen);
             Assert.Equal(2, MainPlayer.Instance.Bag[6].count);
+        }
+    }
+
+    [Fact]
+    public void The_forge_sends_nothing_when_the_stars_would_pass_the_players_level()
+    {
+        const string LevelUp = "UIRoot/EquipEnchanceMain/LevelUp";
+        using (var run = Open("Equip", LevelUp + "/Content/EquipName"))
+        {
+            run.Click(LevelUp + "/LevelUpBtn");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[3].stars == 1), run.ServerLog);
+            run.RunFor(0.6); // one request in 500 ms
+            run.Click(LevelUp + "/LevelUpBtn");
+            run.RunFor(0.5);
+            // Level 1: a second star needs level 2.
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(run.ServerLog, "stars_request"));
+            Assert.Equal(1, MainPlayer.Instance.Bag[3].stars);
         }
     }
 }
