@@ -134,6 +134,29 @@ public class BagTests : IDisposable
     }
 
     [Fact]
+    public void The_equipment_tip_puts_the_sword_on_and_takes_it_off()
+    {
+        const string Tip = "UIRoot/EquipTip/TipPanel";
+        using (var run = OpenBag())
+        {
+            run.RunFor(0.4);
+            UICamera.SimulateClick(Cell(3));
+            Assert.True(run.RunUntil(() => run.Screen.Contains("TipPanel/Name: 新手长刀"), 5), run.Screen);
+            run.Click(Tip + "/FuncBtns/ItemBtn");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Equip[9] != null), run.ServerLog);
+            Assert.True(run.ServerLog.Contains("item_equip: {itemindex: [3], itemposition: [9]}"), run.ServerLog);
+
+            run.RunFor(0.4);
+            UICamera.SimulateClick(GameObject.Find("UIRoot/MianPlayerProperty/Equip/Slots/Equip9"));
+            Assert.True(run.RunUntil(() => GameObject.Find(Tip) != null), run.Screen);
+            run.Click(Tip + "/FuncBtns/ItemBtn");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Equip[9] == null), run.ServerLog);
+            Assert.True(run.ServerLog.Contains("unequip: {index: 9}"), run.ServerLog);
+            Assert.Equal(1001, MainPlayer.Instance.Bag[1].refid);
+        }
+    }
+
+    [Fact]
     public void Another_occupations_weapon_is_not_put_on()
     {
         using (var run = OpenBag())
