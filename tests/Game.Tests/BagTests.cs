@@ -15,22 +15,26 @@ public class BagTests : IDisposable
     /// <summary>In the world with the scenario's items, the window a HUD function button opens.</summary>
     static GameRun Open(string button, string window)
     {
+        WaitForTheSelectCooldown();
         var run = new GameRun(scenario: "bag.json");
         try { Enter(run); } catch { run.Dispose(); throw; }
-        lastEnter_ = DateTime.Now;
         if (!run.RunUntil(() => GameObject.Find("UIRoot/FuncUI/leftgrid/" + button) != null, 5)) { run.Dispose(); throw new TimeoutException("no " + button + "\n" + run.ServerLog); }
         run.Click("UIRoot/FuncUI/leftgrid/" + button);
         if (!run.RunUntil(() => GameObject.Find(window) != null)) { run.Dispose(); throw new TimeoutException("no " + window + "\n" + run.Screen); }
         return run;
     }
 
-    static DateTime lastEnter_;
+    /// <summary>The role selection sends one select in 5 s (OperateCD "StartGame"): a new login waits as a player would.</summary>
+    public void Dispose() { WaitForTheSelectCooldown(); } // for the next test's login, of any class
 
-    /// <summary>The role selection sends one select in 5 s (OperateCD "StartGame"): the next run's login waits as a player would.</summary>
-    public void Dispose()
+    static void WaitForTheSelectCooldown()
     {
-        double wait = 5.2 - (DateTime.Now - lastEnter_).TotalSeconds;
-        if (wait > 0) System.Threading.Thread.Sleep(TimeSpan.FromSeconds(wait));
+        var last = (System.Collections.Generic.Dictionary<string, long>)typeof(OperateCD)
+            .GetField("last_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+        long at;
+        if (!last.TryGetValue("StartGame", out at)) return;
+        long wait = at + 5100 - Environment.TickCount64;
+        if (wait > 0) System.Threading.Thread.Sleep((int)wait);
     }
 
     static void Enter(GameRun run)
