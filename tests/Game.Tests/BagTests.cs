@@ -140,20 +140,20 @@ public class BagTests : IDisposable
     [Fact]
     public void The_equipment_tip_puts_the_sword_on_and_takes_it_off()
     {
-        const string Tip = "UIRoot/EquipTip/TipPanel";
+        const string Tip = "UIRoot/EquipTip";
         using (var run = OpenBag())
         {
             run.RunFor(0.4);
             UICamera.SimulateClick(Cell(3));
-            Assert.True(run.RunUntil(() => run.Screen.Contains("TipPanel/Name: 新手长刀"), 5), run.Screen);
-            run.Click(Tip + "/FuncBtns/ItemBtn");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("EquipTip/Name: 新手长刀"), 5), run.Screen);
+            run.Click(Tip + "/FuncBtns/Equip");
             Assert.True(run.RunUntil(() => MainPlayer.Instance.Equip[9] != null), run.ServerLog);
             Assert.True(run.ServerLog.Contains("item_equip: {itemindex: [3], itemposition: [9]}"), run.ServerLog);
 
             run.RunFor(0.4);
             UICamera.SimulateClick(GameObject.Find("UIRoot/MianPlayerProperty/Equip/Slots/Equip9"));
             Assert.True(run.RunUntil(() => GameObject.Find(Tip) != null), run.Screen);
-            run.Click(Tip + "/FuncBtns/ItemBtn");
+            run.Click(Tip + "/FuncBtns/Equip");
             Assert.True(run.RunUntil(() => MainPlayer.Instance.Equip[9] == null), run.ServerLog);
             Assert.True(run.ServerLog.Contains("unequip: {index: 9}"), run.ServerLog);
             Assert.Equal(1001, MainPlayer.Instance.Bag[1].refid);
@@ -176,15 +176,15 @@ public class BagTests : IDisposable
     [Fact]
     public void The_forge_enhances_the_selected_sword_by_a_star()
     {
-        const string LevelUp = "UIRoot/EquipEnchanceMain/LevelUp";
-        using (var run = Open("Equip", LevelUp + "/Content/EquipName"))
+        const string LevelUp = "UIRoot/EquipEnchanceMain/Windows/Enchance";
+        using (var run = Open("Equip", LevelUp + "/EquipName"))
         {
-            Assert.Contains("LevelUp/Content/EquipName: 新手长刀", run.Screen);
-            Assert.Contains("Cost/NeedItem: 狼皮x1(3)", run.Screen);
+            Assert.Contains("Enchance/EquipName: 新手长刀", run.Screen);
+            Assert.Contains("Enchance/NeedItem: 狼皮x1(3)", run.Screen);
             run.Click(LevelUp + "/LevelUpBtn");
             Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[3].stars == 1), run.ServerLog);
             Assert.True(run.ServerLog.Contains("C->S pid 15 Equip {subid: 3, stars_request: {"), run.ServerLog);
-            Assert.True(run.RunUntil(() => run.Screen.Contains("LevelUp/Content/EquipName: 新手长刀+1")), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Enchance/EquipName: 新手长刀+1")), run.Screen);
             Assert.Equal(2, MainPlayer.Instance.Bag[6].count);
         }
     }
@@ -192,8 +192,8 @@ public class BagTests : IDisposable
     [Fact]
     public void The_forge_sends_nothing_when_the_stars_would_pass_the_players_level()
     {
-        const string LevelUp = "UIRoot/EquipEnchanceMain/LevelUp";
-        using (var run = Open("Equip", LevelUp + "/Content/EquipName"))
+        const string LevelUp = "UIRoot/EquipEnchanceMain/Windows/Enchance";
+        using (var run = Open("Equip", LevelUp + "/EquipName"))
         {
             run.Click(LevelUp + "/LevelUpBtn");
             Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[3].stars == 1), run.ServerLog);
