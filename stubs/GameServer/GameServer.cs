@@ -9,6 +9,7 @@
 //   "on_connect": [ action, ... ]               sent when a client connects
 //   "rules": [ { "pid": 1, "has": "login", "subid": 2, "send": [ action, ... ] } ]   when the client sends a match
 //                                                ("action": 7 instead of "subid" for messages keyed by action)
+//                                                ("where": { "action": 1 }: int fields of the message with these values)
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
 //   "include": "login.json"                     another scenario (beside this one) whose entries come first
 // An action is a message { "pid": 201, "class": "DBPlayer", "fields": { ... } } (fields as ProtoText.Fill takes
@@ -186,10 +187,19 @@ public class GameServerStandIn : IDisposable
                 if (rule.Keys.Contains("has") && !(bool)t.GetMethod("has_" + (string)rule["has"]).Invoke(null, new object[] { obj })) continue;
                 if (rule.Keys.Contains("subid") && Convert.ToInt32(t.GetMethod("get_subid").Invoke(null, new object[] { obj })) != (int)rule["subid"]) continue;
                 if (rule.Keys.Contains("action") && Convert.ToInt32(t.GetMethod("get_action").Invoke(null, new object[] { obj })) != (int)rule["action"]) continue;
+                if (rule.Keys.Contains("where") && !Where(t, obj, rule["where"])) continue;
                 Run(rule["send"], stream, sendLock, client);
             }
         }
         finally { t.GetMethod("Free").Invoke(null, new object[] { obj }); }
+    }
+
+    /// <summary>True if each named int field of the message has the given value.</summary>
+    static bool Where(Type t, IntPtr obj, JsonData where)
+    {
+        foreach (string k in where.Keys)
+            if (Convert.ToInt32(t.GetMethod("get_" + k).Invoke(null, new object[] { obj })) != (int)where[k]) return false;
+        return true;
     }
 
     void Run(JsonData actions, NetworkStream stream, object sendLock, TcpClient client)
