@@ -5,17 +5,16 @@ using Xunit;
 // The bag and the equipment, from the HUD's bag button (FuncUI -> window 2 MianPlayerProperty): the items the
 // server put in the bag (scenario bag.json: 5 pills at 0, the warrior's sword at 3, the archer's bow at 4, 3 hides
 // at 6), using one, sorting, putting the sword on and taking it off, with the server's replies.
-public class BagTests : IDisposable
+public class BagTests
 {
     const string Bag = "UIRoot/MianPlayerProperty/Bag";
 
-    /// <summary>Logs in, creates a role once its offered name is there, enters the world, opens the bag from the HUD.</summary>
+    /// <summary>In the world with the scenario's items, the bag opened from the HUD.</summary>
     static GameRun OpenBag() { return Open("Bag", Bag); }
 
     /// <summary>In the world with the scenario's items, the window a HUD function button opens.</summary>
     static GameRun Open(string button, string window)
     {
-        WaitForTheSelectCooldown();
         var run = new GameRun(scenario: "bag.json");
         try { Enter(run); } catch { run.Dispose(); throw; }
         if (!run.RunUntil(() => GameObject.Find("UIRoot/FuncUI/leftgrid/" + button) != null, 5)) { run.Dispose(); throw new TimeoutException("no " + button + "\n" + run.ServerLog); }
@@ -24,26 +23,10 @@ public class BagTests : IDisposable
         return run;
     }
 
-    /// <summary>The role selection sends one select in 5 s (OperateCD "StartGame"): a new login waits as a player would.</summary>
-    public void Dispose() { WaitForTheSelectCooldown(); } // for the next test's login, of any class
-
-    static void WaitForTheSelectCooldown()
-    {
-        var last = (System.Collections.Generic.Dictionary<string, long>)typeof(OperateCD)
-            .GetField("last_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
-        long at;
-        if (!last.TryGetValue("StartGame", out at)) return;
-        long wait = at + 5100 - Environment.TickCount64;
-        if (wait > 0) System.Threading.Thread.Sleep((int)wait);
-    }
-
     static void Enter(GameRun run)
     {
-        run.LogIn();
-        UILabel name = GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>();
-        run.RunUntil(() => !string.IsNullOrEmpty(name.text));
-        run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
-        if (!run.Level("city01") || !run.RunUntil(() => MainPlayer.Instance != null && MainPlayer.Instance.Bag[6] != null))
+        run.EnterWorld();
+        if (!run.RunUntil(() => MainPlayer.Instance.Bag[6] != null))
             throw new TimeoutException("not in the world with the items\n" + run.ServerLog);
     }
 
