@@ -10,7 +10,7 @@ public static class DataHandler
     public static void Init()
     {
         NetworkManager.RegisterProtocol((int)Command.Misc, OnMisc);
-        NetworkManager.RegisterProtocol((int)Command.Activity, ActivityData.Instance.OnActivity);
+        NetworkManager.RegisterProtocol((int)Command.Activity, ptr => ActivityData.Instance.OnActivity(ptr));
         NetworkManager.RegisterProtocol((int)Command.OfflineExp, ptr => WithPlayer(p => p.OfflineExpReadAll(ptr)));
         NetworkManager.RegisterProtocol((int)Command.Skill, ptr => WithPlayer(p => p.OnSkill(ptr)));
         NetworkManager.RegisterProtocol((int)Command.Vip, ptr => WithPlayer(p => p.OnVip(ptr)));
