@@ -35,7 +35,7 @@ namespace MsgPacket
 		public TrainHorseRquest()
 			:base()
 		{ 
-			subPtr_=C2SHorse.get_dismount_horse( Ptr );
+			subPtr_=C2SHorse.get_train_request( Ptr );
 		}
 	}
 	class TrainHorseAdvanceRequest : HorseMessage
