@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// The sky book window from the HUD (FuncUI leftgrid/SkyBook -> window 98, SealedBookUI), with scenario horse.json:
+// an equipped book (白虎天书 Lv3) at entry, and a learned book (青龙天书) put in the book bag when the client asks to learn.
+public class SkyBookTests
+{
+    const string Win = "UIRoot/SkyBook";
+
+    static string Label(string path) { return GameObject.Find(Win + "/" + path).GetComponent<UILabel>().text; }
+
+    [Fact]
+    public void Learning_a_book_puts_the_servers_book_in_the_book_bag()
+    {
+        using (var run = new GameRun(scenario: "horse.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.SkyBook[0].skybook != null), run.ServerLog);
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/FuncUI/leftgrid/SkyBook") != null, 5), run.Screen);
+            run.Click("UIRoot/FuncUI/leftgrid/SkyBook");
+            Assert.True(run.RunUntil(() => GameObject.Find(Win) != null), run.Screen);
+            Assert.Equal("白虎天书", Label("Equip/E0/Name"));
+            Assert.Equal("Lv3", Label("Equip/E0/Level"));
+            run.Click(Win + "/Study");
+            Assert.True(run.RunUntil(() => GameObject.Find(Win + "/Bag/B0/Name") != null && Label("Bag/B0/Name") == "青龙天书"), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 52 SkyBook {subid: 5", run.ServerLog);
+        }
+    }
+}
