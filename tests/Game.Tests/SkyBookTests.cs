@@ -10,21 +10,43 @@ public class SkyBookTests
 
     static string Label(string path) { return GameObject.Find(Win + "/" + path).GetComponent<UILabel>().text; }
 
-    [Fact]
-    public void Learning_a_book_puts_the_servers_book_in_the_book_bag()
+    /// <summary>In the world with the equipped book, the window opened from the HUD.</summary>
+    static GameRun Open()
     {
-        using (var run = new GameRun(scenario: "horse.json"))
+        var run = new GameRun(scenario: "horse.json");
+        try
         {
             run.EnterWorld();
             Assert.True(run.RunUntil(() => MainPlayer.Instance.SkyBook[0].skybook != null), run.ServerLog);
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/FuncUI/leftgrid/SkyBook") != null, 5), run.Screen);
             run.Click("UIRoot/FuncUI/leftgrid/SkyBook");
             Assert.True(run.RunUntil(() => GameObject.Find(Win) != null), run.Screen);
+        }
+        catch { run.Dispose(); throw; }
+        return run;
+    }
+
+    [Fact]
+    public void Learning_a_book_puts_the_servers_book_in_the_book_bag()
+    {
+        using (var run = Open())
+        {
             Assert.Equal("白虎天书", Label("Equip/E0/Name"));
             Assert.Equal("Lv3", Label("Equip/E0/Level"));
             run.Click(Win + "/Study");
             Assert.True(run.RunUntil(() => GameObject.Find(Win + "/Bag/B0/Name") != null && Label("Bag/B0/Name") == "青龙天书"), run.ServerLog + run.Screen);
             Assert.Contains("C->S pid 52 SkyBook {subid: 5", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void Auto_sale_with_no_book_in_the_bag_only_prompts()
+    {
+        using (var run = Open())
+        {
+            run.Click(Win + "/AutoSale");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("当前没有可卖出的天书"), 3), run.Screen);
+            Assert.DoesNotContain("C->S pid 52", run.ServerLog);
         }
     }
 }
