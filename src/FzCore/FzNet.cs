@@ -316,12 +316,20 @@ namespace FzCore
                 // A new state object for each receive keeps each callback's buffer separate.
                 StateObjectForRecvData kData = new StateObjectForRecvData();
                 kData.socket = m_kSocket;
-                m_kARRecv = m_kSocket.BeginReceive(kData.buffer, 0, kData.buffer.Length, SocketFlags.None, new AsyncCallback(this.ReceiveCallback), kData);
+                // The main thread may have released the socket while this receive finished.
+                if (kData.socket == null)
+                {
+                    return;
+                }
+                m_kARRecv = kData.socket.BeginReceive(kData.buffer, 0, kData.buffer.Length, SocketFlags.None, new AsyncCallback(this.ReceiveCallback), kData);
             }
             catch (SocketException e)
             {
                 Debug.Log(string.Format("***** network post recv error: {0}, msg: {1}", e.SocketErrorCode, e.ToString()));
                 OnDisconnect(ENetworkState.E_NWS_DISCONNECT_RECV_1);
+            }
+            catch (ObjectDisposedException)
+            {
             }
         }
 
