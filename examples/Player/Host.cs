@@ -1,7 +1,8 @@
 // The host's part of the engine player, and no more: sets the paths, creates the first scene's object, adds the UI
 // root view when the Login or RoleSelection level loads (engine scenes are not written), runs frames, and reads
 // typed commands:
-//   click PATH        click a GameObject by path, as NGUI's UICamera delivers it (OnPress, OnClick)
+//   click PATH        click a GameObject by path, as NGUI's UICamera delivers it (OnPress, OnClick); a segment
+//                     NAME#N names the N-th (from 1) of the objects named NAME there, as print shows where names repeat
 //   type PATH TEXT    type TEXT into the UIInput at PATH
 //   key NAME          press a key (a KeyCode name, e.g. Escape)
 //   wait SECONDS      let the game run
@@ -55,9 +56,30 @@ public static class Host
 
     public static GameObject Find(string path)
     {
-        GameObject go = GameObject.Find(path);
-        if (go == null) throw new ArgumentException("no object " + path);
+        GameObject go = path.Contains('#') ? FindNth(path.Split('/')) : GameObject.Find(path);
+        if (go == null || !go.activeInHierarchy) throw new ArgumentException("no object " + path);
         return go;
+    }
+
+    /// <summary>A path whose segments may be NAME#N: the N-th of the same-named roots or children (NAME alone is the first).</summary>
+    static GameObject FindNth(string[] segments)
+    {
+        Transform t = null;
+        foreach (string segment in segments)
+        {
+            int hash = segment.LastIndexOf('#'), n = 1;
+            string name = hash < 0 ? segment : segment.Substring(0, hash);
+            if (hash >= 0) n = int.Parse(segment.Substring(hash + 1));
+            List<Transform> named = (t == null ? Roots() : t.Cast<Transform>()).Where(c => c.name == name).ToList();
+            if (named.Count < n) return null;
+            t = named[n - 1];
+        }
+        return t != null ? t.gameObject : null;
+    }
+
+    static IEnumerable<Transform> Roots()
+    {
+        return UnityEngine.Object.FindObjectsOfType<GameObject>().Where(g => g.activeInHierarchy && g.transform.parent == null).Select(g => g.transform);
     }
 
     /// <summary>Runs one typed command; false for quit.</summary>
@@ -98,11 +120,11 @@ public static class Host
     {
         var sb = new StringBuilder();
         sb.AppendLine("level: " + Application.loadedLevelName);
-        foreach (GameObject root in UnityEngine.Object.FindObjectsOfType<GameObject>().Where(g => g.activeInHierarchy && g.transform.parent == null))
+        foreach (Transform root in Roots())
         {
             UILabel[] labels = root.GetComponentsInChildren<UILabel>(false);
             if (labels.Length == 0) continue;
-            sb.AppendLine("[" + root.name + "]");
+            sb.AppendLine("[" + Segment(root) + "]");
             foreach (UILabel l in labels)
                 if (!string.IsNullOrEmpty(l.text)) sb.AppendLine("  " + Path(l.transform) + ": " + l.text.Replace("\n", " | "));
         }
@@ -111,7 +133,14 @@ public static class Host
 
     static string Path(Transform t)
     {
-        return t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
+        return t.parent == null ? Segment(t) : Path(t.parent) + "/" + Segment(t);
+    }
+
+    /// <summary>The object's name, with #N when it is the N-th (N > 1) of the same-named roots or children.</summary>
+    static string Segment(Transform t)
+    {
+        int n = (t.parent == null ? Roots() : t.parent.Cast<Transform>()).TakeWhile(c => c != t).Count(c => c.name == t.name) + 1;
+        return n > 1 ? t.name + "#" + n : t.name;
     }
 }
 

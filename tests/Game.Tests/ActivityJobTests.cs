@@ -30,7 +30,7 @@ public class ActivityJobTests
             ServerClock(20, 0, 5); // 20:00 is the world boss hour
             Assert.True(run.RunUntil(() => run.Screen.Contains("Activityname: 世界首领")), run.Screen);
             run.Click("UIRoot/Mianface/ButtonActivity");
-            Assert.True(run.RunUntil(() => run.Screen.Contains("listGrid/Item(Clone)/Name: 世界首领")), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("/Name: 世界首领")), run.Screen);
             ClickActivityRow("世界首领");
             Assert.Contains("Content/Name: 世界首领", run.Screen);
             run.Click("UIRoot/ActivitysUI/PerActivity/Content/LetsGo");
@@ -47,7 +47,7 @@ public class ActivityJobTests
         {
             run.EnterWorld();        // the server counts 2 entries of the boat arrows (1 free, 1 paid) today
             run.Click("UIRoot/Mianface/ButtonActivity");
-            Assert.True(run.RunUntil(() => run.Screen.Contains("listGrid/Item(Clone)/Name: 草船借箭")), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("/Name: 草船借箭")), run.Screen);
             ClickActivityRow("草船借箭");
             run.Click("UIRoot/ActivitysUI/PerActivity/Content/LetsGo");
             run.RunFor(1);
@@ -102,7 +102,7 @@ public class ActivityJobTests
             run.EnterWorld();        // shortcut 0 holds the skill 横扫千军
             ServerClock(20, 10, 0);
             run.Click("UIRoot/Mianface/ButtonActivity");
-            Assert.True(run.RunUntil(() => run.Screen.Contains("listGrid/Item(Clone)/Name: 世界首领")), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("/Name: 世界首领")), run.Screen);
             ClickActivityRow("世界首领");
             run.Click("UIRoot/ActivitysUI/PerActivity/Content/LetsGo");
             Assert.True(run.Level("field01"), run.Screen);       // a wolf stands beside the player there

@@ -85,7 +85,7 @@ public class OfflineArenaTests
             DateTime at = DateTime.Today.AddHours(10);   // the arena is open 08:00-12:00
             XYTime.OnServerNotifyTime((uint)new DateTimeOffset(at).ToUnixTimeSeconds());
             run.Click("UIRoot/Mianface/ButtonActivity");
-            Assert.True(run.RunUntil(() => run.Screen.Contains("listGrid/Item(Clone)/Name: 竞技场")), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("/Name: 竞技场")), run.Screen);
             UILabel row = UnityEngine.Object.FindObjectsOfType<UILabel>().First(l => l.name == "Name" && l.text == "竞技场" && l.transform.parent.name == "Item(Clone)");
             UICamera.SimulateClick(row.transform.parent.gameObject);
             run.Click("UIRoot/ActivitysUI/PerActivity/Content/LetsGo");
