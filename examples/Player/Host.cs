@@ -3,6 +3,8 @@
 // typed commands:
 //   click PATH        click a GameObject by path, as NGUI's UICamera delivers it (OnPress, OnClick); a segment
 //                     NAME#N names the N-th (from 1) of the objects named NAME there, as print shows where names repeat
+//   drag FROM TO      drag the GameObject at FROM onto the one at TO, as NGUI's UICamera delivers it (OnPress on FROM,
+//                     OnDrag deltas to FROM, released over TO: OnPress(false) on FROM, OnDrop(FROM) on TO)
 //   type PATH TEXT    type TEXT into the UIInput at PATH
 //   key NAME          press a key (a KeyCode name, e.g. Escape)
 //   wait SECONDS      let the game run
@@ -61,6 +63,14 @@ public static class Host
         return go;
     }
 
+    /// <summary>Where the object is on screen, through the UI camera that draws its layer (its position without one).</summary>
+    static Vector2 ScreenPoint(GameObject go)
+    {
+        UICamera ui = UICamera.FindCameraForLayer(go.layer);
+        Vector3 p = go.transform.position;
+        return ui != null && ui.cachedCamera != null ? (Vector2)ui.cachedCamera.WorldToScreenPoint(p) : new Vector2(p.x, p.y);
+    }
+
     /// <summary>A path whose segments may be NAME#N: the N-th of the same-named roots or children (NAME alone is the first).</summary>
     static GameObject FindNth(string[] segments)
     {
@@ -90,6 +100,10 @@ public static class Host
         switch (parts[0])
         {
             case "click": UICamera.SimulateClick(Find(parts[1])); break;
+            case "drag":
+                GameObject from = Find(parts[1]), to = Find(parts[2]);
+                UICamera.SimulateDrag(from, ScreenPoint(to) - ScreenPoint(from), to, 5);
+                break;
             case "type":
                 UIInput input = Find(parts[1]).GetComponent<UIInput>();
                 input.text = parts.Length > 2 ? parts[2] : "";

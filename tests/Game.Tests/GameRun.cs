@@ -94,6 +94,9 @@ sealed class GameRun : IDisposable
 
     public void Click(string path) { Host.Command("click " + path, TextWriter.Null); }
 
+    /// <summary>Drags the object at one path onto the one at another, as the host's drag command does.</summary>
+    public void Drag(string from, string to) { Host.Command("drag " + from + " " + to, TextWriter.Null); }
+
     public string Screen { get { return Host.Screenshot(); } }
 
     static bool Shown(string path)
