@@ -121,7 +121,7 @@ public class ChatUI : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Sends the input to the channel shown: not all blank, not on the system page, not during the server's
+	/// Sends the input to the channel shown (a line that starts with a slash is a GM command): not all blank, not on the system page, not during the server's
 	/// cool-down, private lines to a named other player; the words of res/TXT/badword.txt are masked.
 	/// </summary>
 	void OnSend()
@@ -130,6 +130,14 @@ public class ChatUI : MonoBehaviour
 		if (text.Trim().Length == 0)
 		{
 			GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.CHAT_NOT_ALL_BLANK));
+			return;
+		}
+		if (text.StartsWith("/"))
+		{
+			// A GM command line: the text after the slash goes to the server as the command (Log, gmcmd).
+			Chat.Instance.SendGMMsg(text.Substring(1));
+			inputContent_ = string.Empty;
+			input_.text = string.Empty;
 			return;
 		}
 		if (channel_ == ChatChannelType.CHAT_CLIENTSYSTEM)
@@ -182,10 +190,10 @@ public class ChatUI : MonoBehaviour
 	/// </summary>
 	public static string InputContent
 	{
-		get { return inputContent_; }
+		get { return instance_ && instance_.input_ ? instance_.input_.text : inputContent_; }
 		set
 		{
-			inputContent_ = inputContent_ + value;
+			inputContent_ = InputContent + value;
 			if (instance_ && instance_.input_)
 				instance_.input_.text = inputContent_;
 		}
@@ -196,7 +204,7 @@ public class ChatUI : MonoBehaviour
 	/// </summary>
 	public static bool CheckInputLength(string text)
 	{
-		if (inputContent_.Length + (text == null ? 0 : text.Length) <= MaxInputLength)
+		if (InputContent.Length + (text == null ? 0 : text.Length) <= MaxInputLength)
 			return true;
 		GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.CHAT_WORD_OVER_FLOW));
 		return false;

@@ -52,6 +52,17 @@ public class FriendsUI : MonoBehaviour
 		FriendSubwndMgr.OpenGeneralWnd(FriendSubwndMgr.WndType.AddFrined);
 	}
 
+	void OnOpenLookUp()
+	{
+		FriendSubwndMgr.OpenGeneralWnd(FriendSubwndMgr.WndType.LookUp);
+	}
+
+	void OnOpenFindPlayer()
+	{
+		FindPlayerForRelation.ShowDialog();
+		FindPlayerForRelation.SetDlgInfo();
+	}
+
 	void ShowList()
 	{
 		Transform list = grid_.transform;

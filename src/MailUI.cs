@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Mail page of the social panel (InterActive): the mail list (asked for again after new mail arrived, else
 /// MainPlayer.mailBoxCache), a row opens the mail (its text once from the server, then MainPlayer.MailCache), and
-/// the take button takes the attachments of the mail open. The page shows while the panel's Mail tab is checked.
+/// the take button takes the attachments of the mail open, the delete button deletes it. The page shows while the panel's Mail tab is checked.
 /// </summary>
 public class MailUI : MonoBehaviour
 {
@@ -27,6 +27,7 @@ public class MailUI : MonoBehaviour
 		MainPlayer.MailDigestListResultEvent += OnDigestList;
 		MainPlayer.MailContentResultEvent += OnContent;
 		MainPlayer.MailTakeAttachResultEvent += OnTakeAttach;
+		MainPlayer.MailDropResultEvent += OnDrop;
 	}
 
 	void OnDestroy()
@@ -34,6 +35,7 @@ public class MailUI : MonoBehaviour
 		MainPlayer.MailDigestListResultEvent -= OnDigestList;
 		MainPlayer.MailContentResultEvent -= OnContent;
 		MainPlayer.MailTakeAttachResultEvent -= OnTakeAttach;
+		MainPlayer.MailDropResultEvent -= OnDrop;
 	}
 
 	/// <summary>
@@ -133,6 +135,24 @@ public class MailUI : MonoBehaviour
 	{
 		if (mailSN_ != 0)
 			Send(Proto.Mail.Action.TakeAttachment, mailSN_);
+	}
+
+	void OnDropMail()
+	{
+		if (mailSN_ != 0)
+			Send(Proto.Mail.Action.Drop, mailSN_);
+	}
+
+	/// <summary>
+	/// The mail open is gone from the caches: its text is cleared and the list shown again.
+	/// </summary>
+	void OnDrop(Mail.ErrorCode ec, int dropCount)
+	{
+		mailSN_ = 0;
+		content_.text = string.Empty;
+		attach_.text = string.Empty;
+		takeButton_.SetActive(false);
+		ShowList();
 	}
 
 	void OnTakeAttach(Mail.ErrorCode ec, long mailSN)

@@ -585,6 +585,17 @@ partial class MainPlayer : ClientRole
 							MailCacheItem mailObj = new MailCacheItem(content, attachList);
 							instance_.MailCache.Add(mailSN, mailObj);
 
+							// A mail read for the first time leaves one unread mail fewer on the HUD.
+							Mail.Digest digest;
+							if (instance_.mailBoxCache.Get(mailSN, out digest) && !digest.Readed && instance_.mail_unreadcount > 0)
+							{
+								instance_.mail_unreadcount--;
+								if (MailHavenoReadMailEvent != null)
+								{
+									MailHavenoReadMailEvent(instance_.mail_unreadcount);
+								}
+							}
+
 							if (MailContentResultEvent != null)
 							{
 								MailContentResultEvent(errorCode, mailSN, content, attachList);

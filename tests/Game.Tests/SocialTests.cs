@@ -1,0 +1,106 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Social jobs from the world: faces and GM commands typed in the chat, finding and viewing another player, the team
+// page, deleting mail and the rankings. The player acts through the views, the request goes out and the server's
+// reply (stubs/GameServer/scenarios/chat.json, team.json, social.json) shows.
+public class SocialTests
+{
+    static void Type(string path, string text)
+    {
+        Host.Command("type " + path + " " + text, System.IO.TextWriter.Null);
+    }
+
+    [Fact]
+    public void A_face_goes_after_the_typed_text_and_a_slash_line_goes_out_as_a_GM_command()
+    {
+        using (var run = new GameRun(scenario: "social.json"))
+        {
+            run.EnterWorld();
+            run.Click("UIRoot/Mianface/Buttons/OnChat");
+            Assert.True(run.RunUntil(() => ChatUI.Instance != null && ChatUI.Instance.gameObject.activeInHierarchy), run.Screen);
+            Type("UIRoot/Chat/Input", "守住北门");
+            run.Click("UIRoot/Chat/Faces/Face01");
+            Assert.Equal("守住北门#01", ChatUI.Instance.input_.text);
+            Type("UIRoot/Chat/Input", "/additem 1001 5");
+            run.Click("UIRoot/Chat/Send");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("GMCmd") || run.ServerLog.Contains("gmcmd")), run.ServerLog);
+            Assert.Contains("cmd: \"additem 1001 5\"", run.ServerLog);
+            Assert.DoesNotContain("C->S pid 60", run.ServerLog);
+            Assert.Equal(string.Empty, ChatUI.Instance.input_.text);
+        }
+    }
+
+    const string Friends = "UIRoot/InterActive/FriendsPage/";
+
+    static void OpenFriends(GameRun run)
+    {
+        run.Click("UIRoot/Mianface/Buttons/ShowInterActive");
+        Assert.True(run.RunUntil(() => run.Screen.Contains(Friends + "Grid/2002/Name: 张飞")), run.ServerLog + run.Screen);
+    }
+
+    [Fact]
+    public void A_player_found_by_name_shows_in_the_find_dialog_and_is_asked_for_friendship()
+    {
+        using (var run = new GameRun(scenario: "social.json"))
+        {
+            run.EnterWorld();
+            OpenFriends(run);
+            run.Click(Friends + "FindPlayer");
+            Type("UIRoot/FindPlayerForRelation/Panel/Input", "赵云");
+            run.Click("UIRoot/FindPlayerForRelation/Panel/Find");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/FindPlayerForRelation/Panel/Found/Name: 赵云")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 34 Relation {action: 7, name: \"赵云\"}", run.ServerLog);
+            run.Click("UIRoot/FindPlayerForRelation/Panel/Found/Add");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 34 Relation {action: 1, sn: 2004, rs: 1, name: \"赵云\"}")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void Another_player_is_viewed_from_the_HUD_target_menu_and_from_the_friends_look_up()
+    {
+        using (var run = new GameRun(scenario: "social.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => ClientRole.Find(2002) != null), run.ServerLog);
+            GameData.curSelected = ClientRole.Find(2002);     // the player taps 张飞 in the scene
+            GameObject.Find("UIRoot/Mianface").GetComponent<MianFaceUI>().ClickPlayerHead();   // the head opens the menu
+            run.Click("UIRoot/Mianface/LookButton");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/LookPlayerProperty/Panel/Property/MPname: 张飞")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 21 Misc {query_player_info: {sn: 2002}}", run.ServerLog);
+            Assert.Contains("UIRoot/LookPlayerProperty/Panel/Property/MPhp: 800/900", run.Screen);
+            run.Click("UIRoot/LookPlayerProperty/Close");
+            // The friends page's look-up: the name is found, then the player asked for.
+            OpenFriends(run);
+            run.Click(Friends + "LookUp");
+            Type(Friends + "SubWnd/Input", "赵云");
+            run.Click(Friends + "SubWnd/LookUp/Look");
+            // (the stand-in prints this second query with the reply's class, so the window's reopening tells it went out)
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/LookPlayerProperty/Panel/Equip/Name: 张飞")), run.ServerLog + run.Screen);
+            Assert.Equal(2, run.ServerLog.Split("C->S pid 21 Misc {query_player_info").Length - 1);
+        }
+    }
+
+    [Fact]
+    public void A_mail_read_counts_down_on_the_HUD_and_a_deleted_mail_leaves_the_list()
+    {
+        const string Page = "UIRoot/InterActive/MailPage/Page/";
+        using (var run = new GameRun(scenario: "social.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Mianface/MailCount/mailLabel_: 2")), run.ServerLog + run.Screen);
+            run.Click("UIRoot/Mianface/Buttons/OnOpenMail");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Page + "Grid/5002/Title: 约战")), run.ServerLog + run.Screen);
+            run.Click(Page + "Grid/5001");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Mianface/MailCount/mailLabel_: 1")), run.ServerLog + run.Screen);
+            // Read again from the cache: the count stays.
+            run.Click(Page + "Grid/5001");
+            run.Click(Page + "Delete");
+            Assert.True(run.RunUntil(() => !run.Screen.Contains(Page + "Grid/5001")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 36 Mail {action: 5, mail_sn: [5001]}", run.ServerLog);
+            Assert.Contains("UIRoot/Mianface/MailCount/mailLabel_: 1", run.Screen);
+            Assert.Contains(Page + "Grid/5002", run.Screen);
+        }
+    }
+}
