@@ -103,4 +103,31 @@ public class SocialTests
             Assert.Contains(Page + "Grid/5002", run.Screen);
         }
     }
+
+    [Fact]
+    public void The_rankings_open_from_the_city_HUD_list_the_level_ranking_and_filter_it_by_camp()
+    {
+        const string Charts = "UIRoot/chartsUI/";
+        using (var run = new GameRun(scenario: "social.json"))
+        {
+            run.EnterWorld();
+            run.Click("UIRoot/Mianface/skillCtrl__1");      // in the city the second slot opens the rankings
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Charts + "Items/Item2/Name: 夏侯超")), run.ServerLog + run.Screen);
+            Assert.Contains("C->S pid 21 Misc {query_rank_info: {type: Level}}", run.ServerLog);
+            Assert.Contains(Charts + "Head/Chart: 3", run.Screen);
+            Assert.Contains(Charts + "Items/Item0/Name: 张飞", run.Screen);
+            // Camp 2 (camp 1) leaves 孙权 out; the list is redrawn from the cache.
+            run.Click(Charts + "Filter/Camp");
+            run.RunFor(0.1);
+            run.Click(Charts + "Filter/SelectCamp/Camp2");
+            run.RunFor(0.3);
+            Assert.Contains(Charts + "Items/Item1/Name: 夏侯超", run.Screen);
+            Assert.DoesNotContain("孙权", run.Screen);
+            Assert.DoesNotContain(Charts + "Items/Item2/", run.Screen);
+            Assert.Equal(1, run.ServerLog.Split("C->S pid 21 Misc {query_rank_info").Length - 1);
+            // Another tab asks for its own ranking.
+            run.Click(Charts + "Tabs/Money");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 21 Misc {query_rank_info: {type: Money}}")), run.ServerLog);
+        }
+    }
 }
