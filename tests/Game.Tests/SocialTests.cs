@@ -130,4 +130,30 @@ public class SocialTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 21 Misc {query_rank_info: {type: Money}}")), run.ServerLog);
         }
     }
+
+    [Fact]
+    public void The_team_page_lists_the_room_invites_a_friend_kicks_a_member_and_leaves()
+    {
+        const string Team = "UIRoot/InterActive/TeamPage/";
+        using (var run = new GameRun(scenario: "teamview.json"))
+        {
+            run.EnterWorld();
+            run.Click("UIRoot/Mianface/Buttons/ShowInterActive");
+            run.Click("UIRoot/InterActive/Tabs/Team");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Team + "Members/2002/Name: 阿飞")), run.ServerLog + run.Screen);
+            Assert.Contains(Team + "Members/1001/Name: 夏侯超", run.Screen);
+            // The leader kicks others, not himself.
+            Assert.Null(GameObject.Find(Team + "Members/1001/Kick"));
+            Assert.NotNull(GameObject.Find(Team + "Members/2002/Kick"));
+            run.Click(Team + "Invite");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Team + "InviteView/Grid/2003/Name: 关羽")), run.Screen);
+            run.Click(Team + "InviteView/Grid/2003");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 61 TeamDungeon {client_message: {type: InviteFriend, dungeon_ref: 201, target_sn: 2003}}")), run.ServerLog);
+            Assert.DoesNotContain(Team + "InviteView/", run.Screen);
+            run.Click(Team + "Members/2002/Kick");
+            run.Click(Team + "Leave");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 61 TeamDungeon {client_message: {type: Exit, dungeon_ref: 201}}")), run.ServerLog);
+            Assert.Contains("C->S pid 61 TeamDungeon {client_message: {type: Kick, dungeon_ref: 201, target_sn: 2002}}", run.ServerLog);
+        }
+    }
 }
