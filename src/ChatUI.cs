@@ -121,8 +121,9 @@ public class ChatUI : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Sends the input to the channel shown (a line that starts with a slash is a GM command): not all blank, not on the system page, not during the server's
-	/// cool-down, private lines to a named other player; the words of res/TXT/badword.txt are masked.
+	/// Sends the input to the channel shown (a line that starts with a slash is a GM command): not all blank, not on
+	/// the system page, not during the server's cool-down, private lines to a named other player; the words of
+	/// res/TXT/badword.txt are masked.
 	/// </summary>
 	void OnSend()
 	{
