@@ -4,7 +4,7 @@ using Xunit;
 
 // Social jobs from the world: faces and GM commands typed in the chat, finding and viewing another player, the team
 // page, deleting mail and the rankings. The player acts through the views, the request goes out and the server's
-// reply (stubs/GameServer/scenarios/chat.json, team.json, social.json) shows.
+// reply (stubs/GameServer/scenarios/social.json, teamview.json) shows.
 public class SocialTests
 {
     static void Type(string path, string text)
