@@ -12,7 +12,8 @@
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
 //   "include": "login.json"                     another scenario (beside this one) whose entries come first
 // An action is a message { "pid": 201, "class": "DBPlayer", "fields": { ... } } (fields as ProtoText.Fill takes
-// them) or { "disconnect": true } (the connection drops: it is reset, as a lost link is).
+// them) or { "disconnect": true } (the connection drops: it is reset, as a lost link is). In a rule's answer a value
+// "$create.name" is that field of the request it answers.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -185,7 +186,7 @@ public class GameServerStandIn : IDisposable
                 if ((int)rule["pid"] != pid) continue;
                 if (rule.Keys.Contains("has") && !(bool)t.GetMethod("has_" + (string)rule["has"]).Invoke(null, new object[] { obj })) continue;
                 if (rule.Keys.Contains("where") && !Where(t, obj, rule["where"])) continue;
-                Run(rule["send"], stream, sendLock, client);
+                Run(rule["send"], stream, sendLock, client, t, obj);
             }
         }
         finally { t.GetMethod("Free").Invoke(null, new object[] { obj }); }
@@ -199,7 +200,7 @@ public class GameServerStandIn : IDisposable
         return true;
     }
 
-    void Run(JsonData actions, NetworkStream stream, object sendLock, TcpClient client)
+    void Run(JsonData actions, NetworkStream stream, object sendLock, TcpClient client, Type reqType = null, IntPtr req = default(IntPtr))
     {
         foreach (JsonData a in actions)
         {
@@ -215,7 +216,7 @@ public class GameServerStandIn : IDisposable
             IntPtr obj = (IntPtr)t.GetMethod("Create").Invoke(null, null);
             try
             {
-                if (a.Keys.Contains("fields")) ProtoText.Fill(t, obj, a["fields"]);
+                if (a.Keys.Contains("fields")) ProtoText.Fill(t, obj, reqType == null ? a["fields"] : ProtoText.Bind(a["fields"], reqType, req));
                 byte[] packet = new byte[0xFFFF];
                 GCHandle h = GCHandle.Alloc(packet, GCHandleType.Pinned);
                 int size;

@@ -122,6 +122,32 @@ public static class ProtoText
         }
     }
 
+    /// <summary>A copy of scenario values with each "$a.b" string put as field b of sub-message a of the request.</summary>
+    public static JsonData Bind(JsonData v, Type t, IntPtr obj)
+    {
+        if (v.IsString && ((string)v).StartsWith("$")) return Get(t, obj, ((string)v).Substring(1));
+        if (!v.IsArray && !v.IsObject) return v;
+        JsonData copy = new JsonData();
+        if (v.IsArray) { copy.SetJsonType(JsonType.Array); foreach (JsonData e in v) copy.Add(Bind(e, t, obj)); }
+        else { copy.SetJsonType(JsonType.Object); foreach (string k in v.Keys) copy[k] = Bind(v[k], t, obj); }
+        return copy;
+    }
+
+    static JsonData Get(Type t, IntPtr obj, string path)
+    {
+        string[] names = path.Split('.');
+        object v = obj;
+        for (int i = 0; i < names.Length; i++)
+        {
+            if (i > 0) t = SubClass(t, names[i - 1]);
+            if (t == null) throw new ArgumentException("no class for " + path);
+            v = Call(t, "get_" + names[i], (IntPtr)v, null);
+        }
+        if (v is string) return new JsonData((string)v);
+        if (v is bool) return new JsonData((bool)v);
+        return new JsonData(Convert.ToInt64(v));
+    }
+
     static void FillSub(Type t, string f, IntPtr sub, JsonData v)
     {
         if (v.Keys.Contains("@")) Hints[PathOf(t) + "." + f] = (string)v["@"];
