@@ -73,6 +73,9 @@ namespace UnityEngine
 
         public static void Frame()
         {
+            // What the host did between frames (a click) the engine does inside a frame: its deferred destroys
+            // take effect at that frame's end, before the next frame's Update.
+            RunDestroys();
             s_inFrame = true;
             try
             {
