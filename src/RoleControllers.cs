@@ -36,7 +36,8 @@ public abstract class IRoleController : MonoBehaviour
 
 /// <summary>
 /// The main player's control: owns the navigation agent, turns input into ControlState moves and
-/// runs the control state each frame. The server's teleports go through ControlState.
+/// runs the control state each frame. The server's teleports and the main player's death and relive go
+/// through ControlState.
 /// </summary>
 public class MainPlayControl : IRoleController
 {
@@ -57,10 +58,12 @@ public class MainPlayControl : IRoleController
         MoveSpeed = cr != null ? cr.Speed : ClientRole.DEFAULT_SPEED;
         nav.speed = MoveSpeed;
         ControlState.Reset();
+        MainPlayer.OnEvent_MainPlayerDeadStateChanged += ControlState.OnPlayerDead;
     }
 
     void OnDestroy()
     {
+        MainPlayer.OnEvent_MainPlayerDeadStateChanged -= ControlState.OnPlayerDead;
         if (Instance == this)
             Instance = null;
     }
