@@ -61,6 +61,10 @@ public partial class Proto
         [DllImport("libproto", EntryPoint="Proto_Misc_get_equip_title", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_equip_title(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_relive", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_relive(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_echo_relive_invite", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_echo_relive_invite(IntPtr obj);
+        [DllImport("libproto", EntryPoint="Proto_Misc_has_relive", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_relive(IntPtr obj);
+        public static bool has_relive(IntPtr obj) { return _has_relive(obj) == 1; }
+        [DllImport("libproto", EntryPoint="Proto_Misc_has_echo_relive_invite", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_echo_relive_invite(IntPtr obj);
+        public static bool has_echo_relive_invite(IntPtr obj) { return _has_echo_relive_invite(obj) == 1; }
         [DllImport("libproto", EntryPoint="Proto_Misc_get_supply_military_orders", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_supply_military_orders(IntPtr obj);
     }
 

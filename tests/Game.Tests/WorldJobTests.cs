@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// Session and world: the server's answer to a role creation names the typed role; a region of the server list lists
+// its servers; a role rises to a level the tables carry (the unlock rules' quests, the role row of its level, the
+// new-function popup); leaving the world for the login screen; the main player's death (the countdown, relive) and
+// the answer to another player's rescue.
+public class WorldJobTests
+{
+    static bool Shown(string path)
+    {
+        GameObject go = GameObject.Find(path);
+        return go != null && go.activeInHierarchy;
+    }
+
+    /// <summary>The exceptions the game logs from here on.</summary>
+    static List<string> Errors()
+    {
+        var errors = new List<string>();
+        Application.logMessageReceived += (text, stack, type) => { if (type == LogType.Exception) lock (errors) errors.Add(text + "\n" + stack); };
+        return errors;
+    }
+
+    [Fact]
+    public void A_created_role_is_listed_with_the_typed_name_and_occupation()
+    {
+        using (var run = new GameRun())
+        {
+            run.LogIn();
+            Assert.True(run.RunUntil(() => GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>().text != ""));
+            RoleSelectUI.OnActivate(2);
+            Host.Command("type RoleSelection/RoleSelectUI/create/nameInput 张三丰", System.IO.TextWriter.Null);
+            run.BeforeStartGame();
+            run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("S->C pid 203 DBPlayerList {time: 1765600000, sn: [1001], name: [\"张三丰\"], base_data: [{occupation: 2,")), run.ServerLog);
+            Assert.Contains("create: {name: \"张三丰\", occupation: 2}", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void A_region_lists_its_servers()
+    {
+        using (var run = new GameRun())
+        {
+            run.ToServerList();
+            run.RunFor(0.5);
+            Assert.DoesNotContain("severpanel/severgrid/severitem/name_", run.Screen);
+            run.Click("Login/GameLoginUI/sever/regionpanel/regiongrid/severregionitem");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Login/GameLoginUI/sever/severpanel/severgrid/severitem/name_: 洛阳")), run.Screen);
+            run.Click("Login/GameLoginUI/sever/severpanel/severgrid/severitem");
+            run.Click("Login/GameLoginUI/sever/EnterButton");
+            Assert.True(run.Level("RoleSelection"));
+        }
+    }
+
+    [Fact]
+    public void A_role_rises_to_level_12_and_the_unlocks_of_its_level_show()
+    {
+        using (var run = new GameRun(scenario: "level.json"))
+        {
+            List<string> errors = Errors();
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/FuncOpenSystemUI/static/desc: 在线抽奖开启")), run.Screen);
+            Assert.Contains("UIRoot/Mianface/MpLevel: 12", run.Screen);
+            run.Click("UIRoot/FuncOpenSystemUI");
+            Assert.True(run.RunUntil(() => !Shown("UIRoot/FuncOpenSystemUI/static")), run.Screen);
+            run.Click("UIRoot/Mianface/MPHeadobj");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/FuncUI/Expobj")), run.Screen);
+            Assert.Equal(12, MainPlayer.Instance.RoleRef.level);
+            Assert.Empty(errors);
+        }
+    }
+
+    [Fact]
+    public void Leaving_the_world_for_the_login_screen_updates_nothing_of_the_left_map()
+    {
+        using (var run = new GameRun())
+        {
+            run.EnterWorld();
+            List<string> errors = Errors();
+            run.Click("UIRoot/FuncUI/SettingButton");
+            run.Click("UIRoot/SettingUI/GotoLogin");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/CommonMsgBox/Panel/button1") != null), run.Screen);
+            run.Click("UIRoot/CommonMsgBox/Panel/button1");
+            Assert.True(run.Level("Login"), run.Screen);
+            Assert.Empty(errors);
+        }
+    }
+
+    [Fact]
+    public void A_dead_player_counts_down_and_relives_in_town()
+    {
+        using (var run = new GameRun(scenario: "death.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => ControlState.cs is ControlState.CStateDead), run.ServerLog);
+            Assert.True(run.RunUntil(() => Shown("UIRoot/GameMessge/CastingBarControl")), run.Screen);
+            ReliveDialog.openReliveDialog(DeadType.DeadType_TwoOptions);
+            Assert.True(run.RunUntil(() => Shown("UIRoot/ReliveDialog/Panel/SecondButton")), run.Screen);
+            run.Click("UIRoot/ReliveDialog/Panel/SecondButton");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("relive: {index: -1}")), run.ServerLog);
+            Assert.True(run.RunUntil(() => ControlState.cs is ControlState.CStateIdle && MainPlayer.Instance.Hp == 100), run.ServerLog);
+            Assert.False(Shown("UIRoot/GameMessge/CastingBarControl"));
+        }
+    }
+
+    [Fact]
+    public void The_answer_to_another_players_rescue_goes_out()
+    {
+        using (var run = new GameRun(scenario: "death.json"))
+        {
+            run.EnterWorld();
+            MainPlayer.Instance.AcceptPlayerRescue();
+            MainPlayer.Instance.RefusePlayerRescue();
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("echo_relive_invite: {value: False}")), run.ServerLog);
+            Assert.Contains("echo_relive_invite: {value: True}", run.ServerLog);
+        }
+    }
+}
