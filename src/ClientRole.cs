@@ -580,7 +580,8 @@ public class ClientRole
 
     /// <summary>
     /// Sync: enter_role adds the role (and its scene object once in game), enter_object a map
-    /// object, leave removes either, hp_change changes the role's HP.
+    /// object, leave removes either, cast is the main player's cast, skill_miss shows a dodge over the
+    /// target, hp_change changes the role's HP.
     /// </summary>
     public static void OnSync(IntPtr ptr)
     {
@@ -612,6 +613,24 @@ public class ClientRole
                         RemoveRole(sn);
                     else
                         MapObject.Remove(sn);
+                }
+                break;
+            case Proto.Sync.cast:
+                {
+                    // The main player's own cast: a timed one (item use, opening a box) shows the casting bar.
+                    IntPtr p = Proto.Sync.get_cast(ptr);
+                    if (Proto.Cast.get_begin(p) && Proto.Cast.get_casttime(p) > 0)
+                        GameMessgeUI.StartCasting(Proto.Cast.get_casttime(p));
+                    else
+                        GameMessgeUI.EndCasting();
+                }
+                break;
+            case Proto.Sync.skill_miss:
+                {
+                    RoleObject ro = RoleObject.GetBySN(Proto.Sync.SkillMiss.get_target_sn(Proto.Sync.get_skill_miss(ptr)));
+                    DamageInfo info = ro ? ro.GameObject.GetComponent<DamageInfo>() : null;
+                    if (info)
+                        info.Show(ErrorCodes.GetText(ErrorCodes.COMMON_DODGE));
                 }
                 break;
             case Proto.Sync.hp_change:

@@ -442,8 +442,8 @@ public static class OperateCD
 }
 
 /// <summary>
-/// Damage numbers over a role: each HP change shows the preloaded "DamageInfo" label with the amount
-/// for a second.
+/// Damage numbers over a role: each HP change (and a dodged skill) shows the preloaded "DamageInfo" label with
+/// the amount for a second.
 /// </summary>
 public class DamageInfo : MonoBehaviour
 {
@@ -474,8 +474,15 @@ public class DamageInfo : MonoBehaviour
     void OnHpChanged(ClientRole cr, int type, object oldValue)
     {
         int diff = cr.Hp - (int)oldValue;
+        if (diff != 0)
+            Show((diff > 0 ? "+" : "-") + getNumberString(Math.Abs(diff), diff > 0 ? NumberType.NumberType_Green : NumberType.NumberType_Red));
+    }
+
+    /// <summary>Shows a text (an amount, a dodge) over the role for SHOW_TIME.</summary>
+    public void Show(string text)
+    {
         GameObject prefab = DamageController.Prefab;
-        if (diff == 0 || prefab == null)
+        if (prefab == null)
             return;
         GameObject go = (GameObject)Instantiate(prefab);
         go.SetActive(true);
@@ -483,7 +490,7 @@ public class DamageInfo : MonoBehaviour
         go.transform.localPosition = Vector3.up * 2f;
         UILabel label = go.GetComponentInChildren<UILabel>();
         if (label != null)
-            label.text = (diff > 0 ? "+" : "-") + getNumberString(Math.Abs(diff), diff > 0 ? NumberType.NumberType_Green : NumberType.NumberType_Red);
+            label.text = text;
         shown_.Add(go);
         Destroy(go, SHOW_TIME);
     }

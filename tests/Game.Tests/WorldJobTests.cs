@@ -6,7 +6,7 @@ using Xunit;
 // Session and world: the server's answer to a role creation names the typed role; a region of the server list lists
 // its servers; a role rises to a level the tables carry (the unlock rules' quests, the role row of its level, the
 // new-function popup); leaving the world for the login screen; the main player's death (the countdown, relive) and
-// the answer to another player's rescue.
+// the answer to another player's rescue; combat (the cast, damage numbers and a dodge over a wolf in the field).
 public class WorldJobTests
 {
     static bool Shown(string path)
@@ -116,6 +116,25 @@ public class WorldJobTests
             MainPlayer.Instance.RefusePlayerRescue();
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("echo_relive_invite: {value: False}")), run.ServerLog);
             Assert.Contains("echo_relive_invite: {value: True}", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void A_skill_on_a_wolf_shows_the_cast_the_damage_and_the_dodge()
+    {
+        using (var run = new GameRun(scenario: "combat.json"))
+        {
+            run.EnterWorld();
+            MainPlayer.Instance.EnterDungeon(201, -1);
+            Assert.True(run.Level("field01"), run.ServerLog);
+            Assert.True(run.RunUntil(() => RoleObject.GetBySN(6001) && RoleObject.GetBySN(6001).GameObject.GetComponent<DamageInfo>()), run.ServerLog);
+            MainPlayer.Instance.UseSkillOnTarget(MainPlayer.Instance.SkillGetByRefid(101), 6001);
+            GameObject wolf = RoleObject.GetBySN(6001).GameObject;
+            Func<string, bool> over = text => Array.Exists(wolf.GetComponentsInChildren<UILabel>(), l => l.text == text);
+            Assert.True(run.RunUntil(() => over("-12") && over("闪避")), run.ServerLog);
+            Assert.Equal(38, ClientRole.Find(6001).Hp);
+            Assert.True(Shown("UIRoot/GameMessge/CastingBarControl"), run.Screen);
+            Assert.True(run.RunUntil(() => !over("-12")), run.Screen);
         }
     }
 }
