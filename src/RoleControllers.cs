@@ -36,7 +36,8 @@ public abstract class IRoleController : MonoBehaviour
 
 /// <summary>
 /// The main player's control: owns the navigation agent, turns input into ControlState moves and
-/// runs the control state each frame. The server's teleports go through ControlState.
+/// runs the control state each frame. The server's teleports and the main player's death and relive go
+/// through ControlState.
 /// </summary>
 public class MainPlayControl : IRoleController
 {
@@ -57,10 +58,12 @@ public class MainPlayControl : IRoleController
         MoveSpeed = cr != null ? cr.Speed : ClientRole.DEFAULT_SPEED;
         nav.speed = MoveSpeed;
         ControlState.Reset();
+        MainPlayer.OnEvent_MainPlayerDeadStateChanged += ControlState.OnPlayerDead;
     }
 
     void OnDestroy()
     {
+        MainPlayer.OnEvent_MainPlayerDeadStateChanged -= ControlState.OnPlayerDead;
         if (Instance == this)
             Instance = null;
     }
@@ -439,8 +442,8 @@ public static class OperateCD
 }
 
 /// <summary>
-/// Damage numbers over a role: each HP change shows the preloaded "DamageInfo" label with the amount
-/// for a second.
+/// Damage numbers over a role: each HP change (and a dodged skill) shows the preloaded "DamageInfo" label with
+/// the amount for a second.
 /// </summary>
 public class DamageInfo : MonoBehaviour
 {
@@ -471,8 +474,15 @@ public class DamageInfo : MonoBehaviour
     void OnHpChanged(ClientRole cr, int type, object oldValue)
     {
         int diff = cr.Hp - (int)oldValue;
+        if (diff != 0)
+            Show((diff > 0 ? "+" : "-") + getNumberString(Math.Abs(diff), diff > 0 ? NumberType.NumberType_Green : NumberType.NumberType_Red));
+    }
+
+    /// <summary>Shows a text (an amount, a dodge) over the role for SHOW_TIME.</summary>
+    public void Show(string text)
+    {
         GameObject prefab = DamageController.Prefab;
-        if (diff == 0 || prefab == null)
+        if (prefab == null)
             return;
         GameObject go = (GameObject)Instantiate(prefab);
         go.SetActive(true);
@@ -480,7 +490,7 @@ public class DamageInfo : MonoBehaviour
         go.transform.localPosition = Vector3.up * 2f;
         UILabel label = go.GetComponentInChildren<UILabel>();
         if (label != null)
-            label.text = (diff > 0 ? "+" : "-") + getNumberString(Math.Abs(diff), diff > 0 ? NumberType.NumberType_Green : NumberType.NumberType_Red);
+            label.text = text;
         shown_.Add(go);
         Destroy(go, SHOW_TIME);
     }
