@@ -89,6 +89,7 @@ public class SocialTests
         using (var run = new GameRun(scenario: "social.json"))
         {
             run.EnterWorld();
+            MainPlayer.Instance.MailCache.Clear();   // the read mails' bodies are a static cache, empty at a program's start
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Mianface/MailCount/mailLabel_: 2")), run.ServerLog + run.Screen);
             run.Click("UIRoot/Mianface/Buttons/OnOpenMail");
             Assert.True(run.RunUntil(() => run.Screen.Contains(Page + "Grid/5002/Title: 约战")), run.ServerLog + run.Screen);
