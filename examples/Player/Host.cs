@@ -5,6 +5,8 @@
 //                     NAME#N names the N-th (from 1) of the objects named NAME there, as print shows where names repeat
 //   drag FROM TO      drag the GameObject at FROM onto the one at TO, as NGUI's UICamera delivers it (OnPress on FROM,
 //                     OnDrag deltas to FROM, released over TO: OnPress(false) on FROM, OnDrop(FROM) on TO)
+//   tap PATH          a tap on a world object: the touch (and the mouse it stands for) pressed at the object's point
+//                     on the main camera's screen for one frame, released the next, over no UI
 //   type PATH TEXT    type TEXT into the UIInput at PATH
 //   key NAME          press a key (a KeyCode name, e.g. Escape)
 //   wait SECONDS      let the game run
@@ -63,6 +65,21 @@ public static class Host
         return go;
     }
 
+    /// <summary>Presses and releases a touch at the object's point on screen (its collider's centre), one frame each.</summary>
+    static void Tap(GameObject go)
+    {
+        Collider c = go.GetComponentInChildren<Collider>();
+        Vector3 p = Camera.main.WorldToScreenPoint(c != null ? c.bounds.center : go.transform.position);
+        UICamera.SimulatePress(null, true);     // NGUI's ray cast finds no widget there
+        Input.SetMousePosition(p);
+        foreach (TouchPhase phase in new[] { TouchPhase.Began, TouchPhase.Ended })
+        {
+            Input.SetTouches(new Touch(0, p, phase));
+            Input.SetMouseButton(0, phase == TouchPhase.Began);
+            UnityEngine.Player.Frame();
+        }
+    }
+
     /// <summary>Where the object is on screen, through the UI camera that draws its layer (its position without one).</summary>
     static Vector2 ScreenPoint(GameObject go)
     {
@@ -104,6 +121,7 @@ public static class Host
                 GameObject from = Find(parts[1]), to = Find(parts[2]);
                 UICamera.SimulateDrag(from, ScreenPoint(to) - ScreenPoint(from), to, 5);
                 break;
+            case "tap": Tap(Find(parts[1])); break;
             case "type":
                 UIInput input = Find(parts[1]).GetComponent<UIInput>();
                 input.text = parts.Length > 2 ? parts[2] : "";

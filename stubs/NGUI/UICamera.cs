@@ -13,7 +13,7 @@
 //   UICamera.SimulateKey(key)                        OnKey(key) to the selected object (UIInput: Return submits, Backspace erases)
 // Each returns false when nothing was delivered: the object is inactive, its collider is disabled, or it is a
 // disabled UIButton / UIImageButton (NGUI's ray cast would not hit it). A null object stands for a touch on
-// nothing, which goes to UICamera.fallThrough when that is set.
+// nothing, which goes to UICamera.fallThrough when that is set (else the press leaves no hovered object and no hit).
 // Every message also goes to genericEventHandler (as NGUI's Notify does). UICamera.lastHit.point is the touched
 // object's position.
 using System.Collections.Generic;
@@ -168,6 +168,7 @@ public class UICamera : MonoBehaviour
 		if (pressed)
 		{
 			if (go == null) go = fallThrough;   // a touch on nothing goes to fallThrough, as in NGUI
+			if (go == null) { hoveredObject = null; lastHit = new RaycastHit(); return false; }   // else nothing is hovered or hit
 			if (!CanTouch(go)) return false;
 			BeginTouch(go);
 			hoveredObject = go;

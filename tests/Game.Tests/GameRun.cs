@@ -97,6 +97,9 @@ sealed class GameRun : IDisposable
     /// <summary>Drags the object at one path onto the one at another, as the host's drag command does.</summary>
     public void Drag(string from, string to) { Host.Command("drag " + from + " " + to, TextWriter.Null); }
 
+    /// <summary>Taps the world object at the path, as the host's tap command does.</summary>
+    public void Tap(string path) { Host.Command("tap " + path, TextWriter.Null); }
+
     public string Screen { get { return Host.Screenshot(); } }
 
     static bool Shown(string path)

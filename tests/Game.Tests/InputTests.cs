@@ -1,0 +1,53 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The host's input as a player gives it: a click on the n-th of same-named rows (NAME#N), a drag from one widget onto
+// another (NGUI's OnPress, OnDrag, OnDrop), a tap on a world object that the game's own ray casts pick, and the
+// joystick's axes for a move.
+public class InputTests
+{
+    [Fact]
+    public void The_second_row_of_a_list_is_clicked_by_its_number()
+    {
+        using (var run = new GameRun(scenario: "activity.json"))
+        {
+            run.EnterWorld();
+            run.Click("UIRoot/Mianface/ButtonActivity");
+            const string Row2 = "UIRoot/ActivitysUI/PerActivity/List/listGrid/Item(Clone)#2";
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Row2 + "/Name: ")), run.Screen);
+            Transform second = GameObject.Find("UIRoot/ActivitysUI/PerActivity/List/listGrid").transform.Cast<Transform>().Where(t => t.name == "Item(Clone)").ElementAt(1);
+            string name = second.Find("Name").GetComponent<UILabel>().text;
+            run.Click(Row2);
+            Assert.Contains("PerActivity/Content/Name: " + name, run.Screen);
+        }
+    }
+
+    [Fact]
+    public void A_book_dragged_from_its_equip_slot_onto_an_empty_bag_cell_is_taken_off()
+    {
+        using (var run = new GameRun(scenario: "horse.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.SkyBook[0].skybook != null && GameObject.Find("UIRoot/FuncUI/leftgrid/SkyBook") != null), run.ServerLog);
+            run.Click("UIRoot/FuncUI/leftgrid/SkyBook");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/SkyBook") != null), run.Screen);
+            run.Drag("UIRoot/SkyBook/Equip/E0", "UIRoot/SkyBook/Bag/B1");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 52 SkyBook {subid: 4, unequip_request"), 5), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void Tapping_the_third_model_on_role_creation_creates_a_role_of_that_occupation()
+    {
+        using (var run = new GameRun())
+        {
+            run.LogIn();
+            Assert.True(run.RunUntil(() => GameObject.Find("RoleSelection/RoleSelectUI/CreateControllers_2/parent/player_2") != null), run.Screen);
+            run.Tap("RoleSelection/RoleSelectUI/CreateControllers_2/parent/player_2");
+            run.BeforeStartGame();
+            run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("occupation: 2}")), run.ServerLog);
+        }
+    }
+}
