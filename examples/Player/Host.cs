@@ -7,6 +7,7 @@
 //                     OnDrag deltas to FROM, released over TO: OnPress(false) on FROM, OnDrop(FROM) on TO)
 //   tap PATH          a tap on a world object: the touch (and the mouse it stands for) pressed at the object's point
 //                     on the main camera's screen for one frame, released the next, over no UI
+//   move X Y SECONDS  hold the joystick at X (Horizontal) and Y (Vertical), each -1..1, for the given seconds
 //   type PATH TEXT    type TEXT into the UIInput at PATH
 //   key NAME          press a key (a KeyCode name, e.g. Escape)
 //   wait SECONDS      let the game run
@@ -122,18 +123,28 @@ public static class Host
                 UICamera.SimulateDrag(from, ScreenPoint(to) - ScreenPoint(from), to, 5);
                 break;
             case "tap": Tap(Find(parts[1])); break;
+            case "move":
+                string[] xys = parts.Skip(1).SelectMany(p => p.Split(' ')).ToArray();
+                Input.SetAxis("Horizontal", Number(xys[0]));
+                Input.SetAxis("Vertical", Number(xys[1]));
+                RunFor(Number(xys[2]));
+                Input.SetAxis("Horizontal", 0f);
+                Input.SetAxis("Vertical", 0f);
+                break;
             case "type":
                 UIInput input = Find(parts[1]).GetComponent<UIInput>();
                 input.text = parts.Length > 2 ? parts[2] : "";
                 break;
             case "key": Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), parts[1], true)); break;
-            case "wait": RunFor(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture)); break;
+            case "wait": RunFor(Number(parts[1])); break;
             case "print": output.Write(Screenshot()); break;
             case "quit": Application.Quit(); return false;
             default: output.WriteLine("unknown command: " + parts[0]); break;
         }
         return !Application.quitRequested;
     }
+
+    static float Number(string s) { return float.Parse(s, System.Globalization.CultureInfo.InvariantCulture); }
 
     /// <summary>Runs frames in step with the wall clock for the given seconds.</summary>
     public static void RunFor(float seconds)

@@ -100,6 +100,9 @@ sealed class GameRun : IDisposable
     /// <summary>Taps the world object at the path, as the host's tap command does.</summary>
     public void Tap(string path) { Host.Command("tap " + path, TextWriter.Null); }
 
+    /// <summary>Holds the joystick at (x, y) for the given seconds, as the host's move command does.</summary>
+    public void Move(float x, float y, float seconds) { Host.Command(FormattableString.Invariant($"move {x} {y} {seconds}"), TextWriter.Null); }
+
     public string Screen { get { return Host.Screenshot(); } }
 
     static bool Shown(string path)

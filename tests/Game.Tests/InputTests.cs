@@ -50,4 +50,17 @@ public class InputTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("occupation: 2}")), run.ServerLog);
         }
     }
+
+    [Fact]
+    public void Holding_the_joystick_right_runs_the_player_east_and_the_server_hears_of_it()
+    {
+        using (var run = new GameRun())
+        {
+            run.EnterWorld();
+            float x = RoleObject.mainPlayer.Transform.position.x;
+            run.Move(1, 0, 1);
+            Assert.True(RoleObject.mainPlayer.Transform.position.x > x + 2, RoleObject.mainPlayer.Transform.position.ToString());
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 68 Move {type: Run"), 5), run.ServerLog);
+        }
+    }
 }
