@@ -12,6 +12,8 @@
 //   .anim -> AnimationClip    .ttf .otf .fontsettings -> Font    .fbx .obj .asset -> Mesh (or an empty GameObject)
 // Missing art asked for by type (Texture, AudioClip, Material, Shader, Mesh, Font, AnimationClip…) is a blank
 // placeholder object, never an error; a missing TextAsset/GameObject/untyped asset is null, as in Unity.
+// A local file that WWW can't find but whose extension is in WWW.ArtBundles (the game's art bundles: .tex, .audio,
+// .go) is no error: its assetBundle's main asset is a blank placeholder of that type, as missing art is elsewhere.
 // An asset bundle file is a zip archive or a folder of asset files (Load by name, with or without extension or
 // folder), or any single asset file (then that asset is its mainAsset).
 using System;
@@ -267,6 +269,17 @@ namespace UnityEngine
             b.PickMain(name);
             return b;
         }
+        /// <summary>A bundle whose main asset is a blank placeholder of the type (an empty template for a GameObject).</summary>
+        internal static AssetBundle Placeholder(Type type, string fileName)
+        {
+            string name = Path.GetFileNameWithoutExtension(fileName);
+            var b = new AssetBundle { name = name };
+            b.Add(fileName, () => new byte[0]);
+            b.m_main = Key(fileName);
+            b.m_loaded[b.m_main + "|"] = type == typeof(GameObject) ? new GameObject(name, false) : AssetFiles.Placeholder(type, name);
+            return b;
+        }
+
         void PickMain(string bundleName)
         {
             if (m_entries.Count == 1) m_main = m_entries.Keys.First();
@@ -355,6 +368,12 @@ namespace UnityEngine
     public class WWW : IDisposable
     {
         static readonly HttpClient s_http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+        /// <summary>Extensions of art bundles: a missing local file of these is a bundle of a blank placeholder of the type.</summary>
+        public static readonly Dictionary<string, Type> ArtBundles = new Dictionary<string, Type>
+        {
+            { ".tex", typeof(Texture2D) }, { ".audio", typeof(AudioClip) }, { ".go", typeof(GameObject) },
+        };
+        Type m_placeholder;
         readonly Task m_task;
         volatile bool m_done;
         byte[] m_bytes = new byte[0];
@@ -401,7 +420,7 @@ namespace UnityEngine
                         if (path.Length > 2 && path[0] == '/' && path[2] == ':') path = path.Substring(1);
                     }
                     if (File.Exists(path)) m_bytes = File.ReadAllBytes(path);
-                    else m_error = "Couldn't open file " + path;
+                    else if (!ArtBundles.TryGetValue(Path.GetExtension(path).ToLowerInvariant(), out m_placeholder)) m_error = "Couldn't open file " + path;
                 }
             }
             catch (Exception e) { m_error = e is TaskCanceledException ? "Request timeout" : (e.InnerException ?? e).Message; }
@@ -429,6 +448,7 @@ namespace UnityEngine
             get
             {
                 if (!m_done || m_error != null) return null;
+                if (m_bundle == null && m_placeholder != null) m_bundle = AssetBundle.Placeholder(m_placeholder, Path.GetFileName(url));
                 if (m_bundle == null) m_bundle = AssetBundle.CreateFromMemoryImmediate(m_bytes, Path.GetFileName(new Uri(url, UriKind.RelativeOrAbsolute).IsAbsoluteUri ? new Uri(url).AbsolutePath : url));
                 return m_bundle;
             }

@@ -4,7 +4,7 @@ using Xunit;
 
 // The host's input as a player gives it: a click on the n-th of same-named rows (NAME#N), a drag from one widget onto
 // another (NGUI's OnPress, OnDrag, OnDrop), a tap on a world object that the game's own ray casts pick, and the
-// joystick's axes for a move.
+// joystick's axes for a move; and missing art (a bundle that isn't shipped) loads as a blank placeholder.
 public class InputTests
 {
     [Fact]
@@ -61,6 +61,17 @@ public class InputTests
             run.Move(1, 0, 1);
             Assert.True(RoleObject.mainPlayer.Transform.position.x > x + 2, RoleObject.mainPlayer.Transform.position.ToString());
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 68 Move {type: Run"), 5), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void Missing_art_is_a_blank_placeholder_so_the_city_music_plays()
+    {
+        using (var run = new GameRun())
+        {
+            run.EnterWorld();         // res/audio/city.audio is not shipped
+            Assert.True(run.RunUntil(() => GameObject.FindGameObjectWithTag("music") != null, 5));
+            Assert.Equal("city", GameObject.FindGameObjectWithTag("music").GetComponent<AudioSource>().clip.name);
         }
     }
 }
