@@ -1,6 +1,6 @@
-// The host's part of the engine player, and no more: sets the paths, creates the first scene's object, adds the UI
-// root view when the Login or RoleSelection level loads (engine scenes are not written), runs frames, and reads
-// typed commands:
+// The host's part of the engine player, and no more: sets the paths and the platform (PLAYER_PLATFORM, default
+// Android), creates the first scene's object, adds the UI root view when the Login or RoleSelection level loads
+// (engine scenes are not written), runs frames, and reads typed commands:
 //   click PATH        click a GameObject by path, as NGUI's UICamera delivers it (OnPress, OnClick); a segment
 //                     NAME#N names the N-th (from 1) of the objects named NAME there, as print shows where names repeat
 //   drag FROM TO      drag the GameObject at FROM onto the one at TO, as NGUI's UICamera delivers it (OnPress on FROM,
@@ -31,13 +31,13 @@ public static class Host
     };
 
     /// <summary>Sets up the player as the engine would before the first scene: paths, platform, the SDK's Java side.</summary>
-    public static void Setup(string assets, string data)
+    public static void Setup(string assets, string data, RuntimePlatform platform = RuntimePlatform.Android)
     {
         UnityEngine.Player.AssetsRoot = assets;
         Application.persistentDataPath = data;
         Application.dataPath = assets;
         Application.streamingAssetsPath = assets;
-        Application.platform = RuntimePlatform.Android;
+        Application.platform = platform;
         PlatformSdkStandIn.Install();
         Application.levelBuilt += level =>
         {
@@ -193,7 +193,10 @@ static class Program
     {
         string assets = args.Length > 0 ? args[0] : "assets";
         string data = args.Length > 1 ? args[1] : System.IO.Path.Combine(System.IO.Path.GetTempPath(), "player-data");
-        Host.Setup(System.IO.Path.GetFullPath(assets), data);
+        // The device the player stands for: PLAYER_PLATFORM names a RuntimePlatform (e.g. WindowsPlayer, where F1 opens
+        // the log window); Android when unset.
+        string platform = Environment.GetEnvironmentVariable("PLAYER_PLATFORM");
+        Host.Setup(System.IO.Path.GetFullPath(assets), data, string.IsNullOrEmpty(platform) ? RuntimePlatform.Android : (RuntimePlatform)Enum.Parse(typeof(RuntimePlatform), platform, true));
         Host.StartFirstScene();
         var commands = new BlockingCollection<string>();
         new Thread(() => { string l; while ((l = Console.ReadLine()) != null) commands.Add(l); commands.Add("quit"); }) { IsBackground = true }.Start();

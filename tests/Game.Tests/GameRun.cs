@@ -52,15 +52,15 @@ sealed class GameRun : IDisposable
 
     readonly string scenario_;
 
-    /// <summary>A run whose server plays the given scenario of stubs/GameServer/scenarios.</summary>
-    public GameRun(bool updateFolder = true, string scenario = "login.json")
+    /// <summary>A run whose server plays the given scenario of stubs/GameServer/scenarios, on the given platform.</summary>
+    public GameRun(bool updateFolder = true, string scenario = "login.json", RuntimePlatform platform = RuntimePlatform.Android)
     {
         scenario_ = scenario;
         UnityEngine.Player.Reset();
         // A run is a new start of the program: the click throttles (wall-clock, e.g. StartGame's 5 s) start afresh.
         ((System.Collections.IDictionary)typeof(OperateCD).GetField("last_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).Clear();
         UnityEngine.Player.LogToConsole = System.Environment.GetEnvironmentVariable("GAME_LOG") == "1";
-        Host.Setup(Assets, Data);
+        Host.Setup(Assets, Data, platform);
         StartServer();
         if (updateFolder) Server.ServeUpdateFolder(Path.Combine(Assets, "update"), HttpPort);
         Host.StartFirstScene();
