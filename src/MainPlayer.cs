@@ -288,6 +288,7 @@ internal partial class MainPlayer : ClientRole
         NetworkManager.RegisterProtocol(51, new Action<IntPtr>(OnGroup));
         NetworkManager.RegisterProtocol(19, new Action<IntPtr>(OnGroupSync));
         NetworkManager.RegisterProtocol(52, new Action<IntPtr>(OnSkyBook));
+        NetworkManager.RegisterProtocol(16, new Action<IntPtr>(NpcQuestUI.OnNPCChat));
     }
     /// <summary>
     /// 处理充值七档次进度

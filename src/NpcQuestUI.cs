@@ -20,6 +20,14 @@ public class NpcQuestUI : MonoBehaviour
 	public UILabel award;
 	public GameObject acceptBtn;
 	public GameObject submitBtn;
+	/// <summary>
+	/// Template of an NPC function button (its Label shows the function's title), cloned into funcGrid
+	/// for each function of the NPC's role row.
+	/// </summary>
+	public GameObject funcItem;
+	public UIGrid funcGrid;
+
+	System.Collections.Generic.List<GameObject> funcs_ = new System.Collections.Generic.List<GameObject>();
 
 	QuestReference quest_;
 
@@ -67,6 +75,80 @@ public class NpcQuestUI : MonoBehaviour
 		questName.text = quest_ == null ? string.Empty : string.Format("[{0}]{1}", Quest.QuestGroupToString.Execute(quest_), quest_.Name);
 		questDesc.text = quest_ == null ? string.Empty : quest_.TaskDesc;
 		award.text = quest_ == null ? string.Empty : AwardText(quest_);
+		ShowFuncs(chat);
+	}
+
+	void ShowFuncs(NPCChatConfig[] chat)
+	{
+		funcItem.SetActive(false);
+		int count = chat == null ? 0 : chat.Length;
+		for (int i = 0; i < count; i++)
+		{
+			if (i >= funcs_.Count)
+			{
+				GameObject go = (GameObject)Object.Instantiate(funcItem);
+				go.name = "Func_" + i;
+				go.transform.parent = funcGrid.transform;
+				go.transform.localScale = Vector3.one;
+				funcs_.Add(go);
+			}
+			funcs_[i].SetActive(true);
+			funcs_[i].transform.Find("Label").GetComponent<UILabel>().text = chat[i].label;
+		}
+		for (int i = count; i < funcs_.Count; i++)
+			funcs_[i].SetActive(false);
+		funcGrid.Reposition();
+	}
+
+	/// <summary>
+	/// A function of the NPC: the server is asked for it by its place in the NPC's list, and answers
+	/// with the function to open (OnNPCChat).
+	/// </summary>
+	void OnFunc(GameObject go)
+	{
+		int index = funcs_.IndexOf(go);
+		if (index < 0)
+			return;
+		using (MsgPacket.NPCChat_Chat msg = new MsgPacket.NPCChat_Chat())
+		{
+			msg.SetNpcSn(NpcSn);
+			msg.SetIndex(index);
+			msg.Send();
+		}
+	}
+
+	/// <summary>
+	/// The server's NPCChat (protocol 16): a chat answered with an NPC function opens that function's
+	/// window; the talk is over.
+	/// </summary>
+	public static void OnNPCChat(System.IntPtr ptr)
+	{
+		if (!Proto.NPCChat.has_chat_msg(ptr))
+			return;
+		System.IntPtr chat = Proto.NPCChat.get_chat_msg(ptr);
+		int npcSn = Proto.NPCChat.ChatMsg.get_npc_sn(chat);
+		close();
+		switch ((NPCChatType)Proto.NPCChat.ChatMsg.get_func_id(chat))
+		{
+			case NPCChatType.StoreHouse:
+				StoreHouseWndUI.OpenWindow();
+				break;
+			case NPCChatType.ChooseCamp:
+				SelectCampUI.OpenSelectCampUI();
+				break;
+			case NPCChatType.StoryDungeon:
+				StoryDumplicate.OpenStoryDumplicate(npcSn);
+				break;
+			case NPCChatType.OnlineHook:
+				MainPlayer.Instance.RequestOnlineHook();
+				break;
+			case NPCChatType.EmperorTask:
+				EmperorTaskUI.OpenEmperorTaskUI();
+				break;
+			case NPCChatType.GroupTask:
+				GroupView.OpenGroupWindow();
+				break;
+		}
 	}
 
 	static string AwardText(QuestReference q)

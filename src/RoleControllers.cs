@@ -325,7 +325,7 @@ public class XYRoleBound : XYSelectableBound
     {
         if (!npc || npc.cr == null)
             return;
-        using (MsgPacket.NPCChat_Chat msg = new MsgPacket.NPCChat_Chat())
+        using (MsgPacket.NPCChat_Client msg = new MsgPacket.NPCChat_Client())
         {
             msg.SetNpcSn(npc.cr.Sn);
             msg.Send();

@@ -18,6 +18,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using LitJson;
@@ -191,11 +192,24 @@ public class GameServerStandIn : IDisposable
         finally { t.GetMethod("Free").Invoke(null, new object[] { obj }); }
     }
 
-    /// <summary>True if each named int field of the message has the given value.</summary>
+    /// <summary>True if each named int field of the message has the given value ("sub.field": a field of a sub-message).</summary>
     static bool Where(Type t, IntPtr obj, JsonData where)
     {
         foreach (string k in where.Keys)
-            if (Convert.ToInt32(t.GetMethod("get_" + k).Invoke(null, new object[] { obj })) != (int)where[k]) return false;
+        {
+            Type mt = t;
+            IntPtr m = obj;
+            string[] path = k.Split('.');
+            for (int i = 0; i < path.Length - 1; i++)
+            {
+                if (!(bool)mt.GetMethod("has_" + path[i]).Invoke(null, new object[] { m })) return false;
+                m = (IntPtr)mt.GetMethod("get_" + path[i]).Invoke(null, new object[] { m });
+                mt = ProtoText.SubClass(mt, path[i]);
+            }
+            MethodInfo has = mt.GetMethod("has_" + path[path.Length - 1]);
+            if (path.Length > 1 && has != null && !(bool)has.Invoke(null, new object[] { m })) return false;
+            if (Convert.ToInt32(mt.GetMethod("get_" + path[path.Length - 1]).Invoke(null, new object[] { m })) != (int)where[k]) return false;
+        }
         return true;
     }
 

@@ -1,0 +1,54 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// NPC functions, guides and dungeons as a player reaches them (stubs/GameServer/scenarios/npc.json): an NPC's
+// dialogue lists the functions of its role row (npc_chat); choosing one asks the server (NPCChat), whose answer opens
+// the function's window (choose camp, storehouse, story dungeons, emperor tasks, guild quests) or its request (online hook).
+public class NpcDungeonTests
+{
+    const string Npc = "UIRoot/npcQuest/";
+
+    static void Enter(GameRun run)
+    {
+        run.EnterWorld();
+        Assert.True(run.RunUntil(() => ClientRole.Find(5002) != null && run.Screen.Contains("questTypes_0: [主线]初入洛阳")), run.Screen);
+    }
+
+    static void Talk(GameRun run, int sn)
+    {
+        RoleObject npc = RoleObject.Getrole(ClientRole.Find(sn));
+        NpcQuestUI.OnArriveNpc(npc);
+        Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "Funcs/Func_0/Label")), run.Screen);
+    }
+
+    static bool Shown(string path)
+    {
+        GameObject go = GameObject.Find(path);
+        return go != null && go.activeInHierarchy;
+    }
+
+    [Fact]
+    public void An_NPC_function_chosen_in_its_dialogue_opens_the_window_the_server_names()
+    {
+        using (var run = new GameRun(scenario: "npc.json"))
+        {
+            Enter(run);
+            Talk(run, 5002);
+            Assert.Contains(Npc + "Funcs/Func_0/Label: 选择阵营", run.Screen);
+            Assert.Contains(Npc + "Funcs/Func_3/Label: 帮会任务", run.Screen);
+            run.Click(Npc + "Funcs/Func_0");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/camp")), run.ServerLog);
+            Assert.Contains("C->S pid 16 NPCChat {client_message: {type: Chat, npc_sn: 5002, index: 0}}", run.ServerLog);
+            Assert.DoesNotContain(Npc, run.Screen);
+            Talk(run, 5001);
+            Assert.Contains(Npc + "Funcs/Func_1/Label: 在线挂机", run.Screen);
+            Assert.DoesNotContain(Npc + "Funcs/Func_2", run.Screen);
+            run.Click(Npc + "Funcs/Func_0");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/StoreHouse")), run.ServerLog);
+            Talk(run, 5001);
+            run.Click(Npc + "Funcs/Func_1");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {online_hook")), run.ServerLog);
+        }
+    }
+}
