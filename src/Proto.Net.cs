@@ -44,6 +44,12 @@ public partial class Proto
         [DllImport("libproto", EntryPoint="Proto_Misc_get_query_rank_info_result", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_query_rank_info_result(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_rank_digest_list", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_rank_digest_list(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_shortcut", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_shortcut(IntPtr obj);
+        [DllImport("libproto", EntryPoint="Proto_Misc_has_guide_set", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_guide_set(IntPtr obj);
+        public static bool has_guide_set(IntPtr obj) { return _has_guide_set(obj) == 1; }
+        [DllImport("libproto", EntryPoint="Proto_Misc_has_guide_reset", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_guide_reset(IntPtr obj);
+        public static bool has_guide_reset(IntPtr obj) { return _has_guide_reset(obj) == 1; }
+        [DllImport("libproto", EntryPoint="Proto_Misc_has_shortcut", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_shortcut(IntPtr obj);
+        public static bool has_shortcut(IntPtr obj) { return _has_shortcut(obj) == 1; }
         [DllImport("libproto", EntryPoint="Proto_Misc_get_add_title", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_add_title(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_remove_title", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_remove_title(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_hour_tip", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_hour_tip(IntPtr obj);

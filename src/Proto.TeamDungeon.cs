@@ -46,6 +46,7 @@ public partial class Proto
             Create = 6,
             Start = 7,
             Kick = 8,
+            Refuse = 9,
         }
 
         public class RoomMember

@@ -93,15 +93,13 @@ namespace MsgPacket
 	}
 
 	/// <summary>
-	/// Declines a room invitation: a room request of the type after the eight ClientMessageType
-	/// names, naming the inviting room's owner.
+	/// Declines a room invitation (the server's invite part, TeamDungeon.invite): a Refuse room request
+	/// naming the inviting room's owner.
 	/// </summary>
 	public class RefuseInvite : TeamDungeon
 	{
-		public const Proto.TeamDungeon.ClientMessageType Refuse = (Proto.TeamDungeon.ClientMessageType)9;
-
 		public RefuseInvite()
-			: base(Refuse)
+			: base(Proto.TeamDungeon.ClientMessageType.Refuse)
 		{
 		}
 		public void SetOwnerSn(int sn) { SetTargetSn(sn); }

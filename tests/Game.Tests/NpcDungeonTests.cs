@@ -51,4 +51,23 @@ public class NpcDungeonTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {online_hook")), run.ServerLog);
         }
     }
+
+    [Fact]
+    public void Guide_flags_shortcuts_and_a_refused_room_invite_go_out_with_their_values()
+    {
+        using (var run = new GameRun(scenario: "npc.json"))
+        {
+            Enter(run);
+            MainPlayer p = MainPlayer.Instance;
+            p.SetGuidFlag(13);
+            // Set once: not sent again.
+            p.SetGuidFlag(13);
+            p.ShortcutSet(2, 1, 4001);
+            p.RefuseInvite(7001);
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("TeamDungeon")), run.ServerLog);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(run.ServerLog, "C->S pid 21 Misc \\{guide_set: \\{gat: 13\\}\\}"));
+            Assert.Contains("C->S pid 21 Misc {shortcut: {index: 2, type: 1, id: 4001}}", run.ServerLog);
+            Assert.Contains("TeamDungeon {client_message: {type: Refuse, target_sn: 7001}}", run.ServerLog);
+        }
+    }
 }
