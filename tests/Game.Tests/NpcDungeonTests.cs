@@ -70,4 +70,34 @@ public class NpcDungeonTests
             Assert.Contains("TeamDungeon {client_message: {type: Refuse, target_sn: 7001}}", run.ServerLog);
         }
     }
+
+    [Fact]
+    public void Story_dungeons_from_their_NPC_show_the_chapter_a_dungeon_and_enter_it_with_military_orders()
+    {
+        const string W = "UIRoot/storyDumplicate/";
+        using (var run = new GameRun(scenario: "npc.json"))
+        {
+            Enter(run);
+            Talk(run, 5002);
+            run.Click(Npc + "Funcs/Func_1");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(W + "ChapterView/ChapterName: 第一章 黄巾之乱")), run.Screen);
+            Assert.Contains(W + "ChapterView/Container/Chapter0/Dungeon1/Name: 黄巾大营", run.Screen);
+            run.Click(W + "ChapterView/Container/Chapter0/Dungeon0");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(W + "DungeonInfo/DungeonName: 黄巾前哨")), run.Screen);
+            Assert.Contains(W + "OperateButtons/Enter/Cost: 5", run.Screen);
+            // No military orders: the quick buy shows instead.
+            run.Click(W + "OperateButtons/Enter");
+            Assert.True(run.RunUntil(() => Shown(W + "military")), run.Screen);
+            Assert.Contains(W + "military/Tally/Num: 非VIP不能购买军令", run.Screen);
+            run.Click(W + "military/Close");
+            MainPlayer.Instance.military_orders = 10;
+            run.Click(W + "OperateButtons/Enter");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 69 Dungeon")), run.ServerLog);
+            Assert.Contains("C->S pid 69 Dungeon {type: Enter, dungeon_ref: 301, npc_sn: 5002}", run.ServerLog);
+            Assert.False(Shown("UIRoot/storyDumplicate"));
+            // A sweep under way is finished at once by this request (no window of the client shows a sweep).
+            MainPlayer.Instance.ImmediateWipeDungeon(301);
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 69 Dungeon {type: ImmediateWipe, dungeon_ref: 301}")), run.ServerLog);
+        }
+    }
 }
