@@ -100,4 +100,26 @@ public class NpcDungeonTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 69 Dungeon {type: ImmediateWipe, dungeon_ref: 301}")), run.ServerLog);
         }
     }
+
+    [Fact]
+    public void A_function_opened_flies_to_the_HUD_and_its_novice_guide_points_at_the_button()
+    {
+        using (var run = new GameRun(scenario: "npc.json"))
+        {
+            Enter(run);
+            // The soul temple (function 136, level 15) opens: its popup, then its guide on the HUD.
+            MainPlayer.Instance.SetGuidFlag(136);
+            FuncOpenSystemUI.StartOpenSystemEffect(136, new FuncOpenDefine.FuncValue { Icon = "icon_zhanhundian", Desc_ = "战魂殿开启", Level = 15, QuestID = -1,
+                Accept = true, Receiver = typeof(MianFaceUI), Method = "NoviceFirstSoulTemple_static", te = FuncOpenDefine.TargetType.SOULTEMPLE });
+            Assert.Contains("UIRoot/FuncOpenSystemUI/Static/Desc: 战魂殿开启", run.Screen);
+            Assert.True(FuncOpenSystemUI.IsDoOpenSystem());
+            run.Click("UIRoot/FuncOpenSystemUI");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/NoviceGuide/UpAndDown/Label: 单击战魂殿")), run.Screen);
+            Assert.False(Shown("UIRoot/FuncOpenSystemUI"));
+            Assert.True(Shown("UIRoot/NoviceGuide/Mask"));
+            run.Click("UIRoot/NoviceGuide/Notice");
+            Assert.True(run.RunUntil(() => !Shown("UIRoot/NoviceGuide/Notice")), run.Screen);
+            Assert.Contains("C->S pid 21 Misc {guide_set: {gat: 136}}", run.ServerLog);
+        }
+    }
 }
