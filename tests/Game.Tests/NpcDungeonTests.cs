@@ -122,4 +122,30 @@ public class NpcDungeonTests
             Assert.Contains("C->S pid 21 Misc {guide_set: {gat: 136}}", run.ServerLog);
         }
     }
+
+    [Fact]
+    public void Emperor_tasks_and_guild_quests_open_from_their_NPC()
+    {
+        using (var run = new GameRun(scenario: "npc.json"))
+        {
+            Enter(run);
+            Talk(run, 5002);
+            run.Click(Npc + "Funcs/Func_2");
+            // Emperor tasks want level 30.
+            string prompt = string.Format(ErrorCodes.GetText(ErrorCodes.EMPEROR_LEVEL_NOT_ENOUGH), 30);
+            Assert.True(run.RunUntil(() => run.Screen.Contains(prompt)), run.Screen);
+            Assert.False(Shown("UIRoot/EmperorTaskUI"));
+            // (Without the function-open checks of a level-up, whose quests this scenario's tables lack.)
+            FuncOpenDefine.RemoveEvent();
+            MainPlayer.Instance.Level = 30;
+            Talk(run, 5002);
+            run.Click(Npc + "Funcs/Func_2");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/EmperorTaskUI/AccpectTimesLabel: 10/10")), run.Screen);
+            Assert.Contains("UIRoot/EmperorTaskUI/UnAccpetBtns/RefreshLevel/Money: 5", run.Screen);
+            run.Click("UIRoot/EmperorTaskUI/Close");
+            Talk(run, 5002);
+            run.Click(Npc + "Funcs/Func_3");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Group/Task/AccpetBtns/CompleteNow/Money: 20")), run.Screen);
+        }
+    }
 }
