@@ -148,4 +148,26 @@ public class NpcDungeonTests
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Group/Task/AccpetBtns/CompleteNow/Money: 20")), run.Screen);
         }
     }
+
+    [Fact]
+    public void An_elite_dungeon_shows_its_exit_and_the_result_the_server_sends_and_leaves()
+    {
+        const string R = "UIRoot/EliteDungeonResult/";
+        using (var run = new GameRun(scenario: "npc.json"))
+        {
+            Enter(run);
+            Assert.False(Shown("UIRoot/Mianface/ButtonExitDungeon"));
+            MainPlayer.Instance.EnterDungeon(201, -1);
+            Assert.True(run.RunUntil(() => World.currentMap != null && World.currentMap.ID == 201 && Shown("UIRoot/Mianface/ButtonExitDungeon")), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains(R + "LabelExp: 300")), run.Screen);
+            Assert.Contains(R + "LabelMoney: 120", run.Screen);
+            Assert.Contains(R + "Items/ItemOne/Num: 2", run.Screen);
+            Assert.Contains(R + "BtnMid/Label: 确 定", run.Screen);
+            Assert.False(Shown(R + "BtnLeft"));
+            run.Click(R + "BtnMid");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 8 World {exit_dungeon")), run.ServerLog);
+            Assert.True(run.RunUntil(() => World.currentMap.ID == 101 && !Shown("UIRoot/Mianface/ButtonExitDungeon")), run.Screen);
+            Assert.False(Shown("UIRoot/EliteDungeonResult"));
+        }
+    }
 }
