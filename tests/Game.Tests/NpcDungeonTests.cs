@@ -53,7 +53,7 @@ public class NpcDungeonTests
     }
 
     [Fact]
-    public void Guide_flags_shortcuts_and_a_refused_room_invite_go_out_with_their_values()
+    public void Guide_flags_shortcuts_a_refused_room_invite_and_a_quest_answer_go_out_with_their_values()
     {
         using (var run = new GameRun(scenario: "npc.json"))
         {
@@ -64,10 +64,14 @@ public class NpcDungeonTests
             p.SetGuidFlag(13);
             p.ShortcutSet(2, 1, 4001);
             p.RefuseInvite(7001);
+            // A quest question's answer (no window of the client shows a question).
+            p.RequestQuestAnswer(5002, 1, 7, 2);
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("TeamDungeon")), run.ServerLog);
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(run.ServerLog, "C->S pid 21 Misc \\{guide_set: \\{gat: 13\\}\\}"));
             Assert.Contains("C->S pid 21 Misc {shortcut: {index: 2, type: 1, id: 4001}}", run.ServerLog);
             Assert.Contains("TeamDungeon {client_message: {type: Refuse, target_sn: 7001}}", run.ServerLog);
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 64 C2SQuest {action: 14")), run.ServerLog);
+            Assert.Contains("C->S pid 64 C2SQuest {action: 14, npc_sn: 5002, quest_id: 1, question_id: 7", run.ServerLog);
         }
     }
 
