@@ -31,6 +31,11 @@ public class CDKeyUI : MonoBehaviour
 		if (KeyInput && !string.IsNullOrEmpty(KeyInput.text))
 			MainPlayer.Instance.ChangeCDKeyCard(KeyInput.text);
 	}
+
+	void OnClose()
+	{
+		gameObject.SetActive(false);
+	}
 }
 
 /// <summary>

@@ -1,0 +1,76 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Rewards, gifts and VIP from the HUD's icons (Mianface/TopLeftParent_): the gift key window (102) and its exchange
+// request; the recharge window's VIP progress and the accumulated-recharge award claim; the VIP window (45): raising
+// the VIP level with ingots, the daily VIP reward, the VIP cards. The scenario (reward.json) gives the player 500
+// ingots and 100 recharged in all, no VIP level.
+public class RewardTests
+{
+    const string Icons = "UIRoot/Mianface/TopLeftParent_/Grid/";
+
+    static bool Shown(string path)
+    {
+        GameObject go = GameObject.Find(path);
+        return go != null && go.activeInHierarchy;
+    }
+
+    [Fact]
+    public void The_gift_key_icon_opens_its_window_and_a_typed_key_is_sent_for_exchange_but_an_empty_one_is_not()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icons + "GiftKeyIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/ActivityGiftKey")), run.Screen);
+            run.Click("UIRoot/ActivityGiftKey/Exchange");
+            run.RunFor(0.5);
+            Assert.DoesNotContain("card:", run.ServerLog);
+            Host.Command("type UIRoot/ActivityGiftKey/Input GIFT2026", System.IO.TextWriter.Null);
+            run.Click("UIRoot/ActivityGiftKey/Exchange");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 21 Misc {card: {card: \"GIFT2026\"}}")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_recharge_window_shows_the_ingots_lacking_for_VIP1_and_claims_a_reached_accumulated_award()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.AccumulatePay == 100), run.ServerLog);
+            run.Click("UIRoot/Mianface/Buttons/OnHanleReharge");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Recharge/LackGold: 还差[0efc02]1000[-]元宝成为VIP1")), run.Screen);
+            Assert.Contains("UIRoot/Recharge/Rewards/Grid/00/Amount: 100", run.Screen);
+            run.Click("UIRoot/Recharge/Rewards/Grid/00");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {pay_amount: {index: 100}}")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_VIP_window_raises_the_VIP_level_for_ingots_then_takes_the_daily_reward_and_buys_a_VIP_card()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.amount == 500), run.ServerLog);
+            run.Click("UIRoot/Mianface/Buttons/OnHanleReharge");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/Recharge")), run.Screen);
+            run.Click("UIRoot/Recharge/VIP");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/VIP/Vip/LackGold: 还差[0efc02]1000[-]元宝成为VIP1")), run.Screen);
+            run.Click("UIRoot/VIP/Vip/LevelUp");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/VIP/LevelUpDialog/Description")), run.Screen);
+            run.Click("UIRoot/VIP/LevelUpDialog/OK");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.vipLevel == 1), run.ServerLog);
+            Assert.Contains("C->S pid 66 Vip {subid: 6, levelup:", run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/VIP/Vip/LackGold: 还差[0efc02]3000[-]元宝成为VIP2")), run.Screen);
+            run.Click("UIRoot/VIP/Tabs/Box/Award");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.VipGiftCount == 1), run.ServerLog);
+            Assert.Contains("get_reward:", run.ServerLog);
+            run.Click("UIRoot/VIP/Vip/BecomeVip");
+            run.Click("UIRoot/VIP/BuyVipCard/Card1/Button");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("quick_vip_card: {vip_card_type: 1}")), run.ServerLog);
+        }
+    }
+}
