@@ -73,4 +73,22 @@ public class RewardTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("quick_vip_card: {vip_card_type: 1}")), run.ServerLog);
         }
     }
+
+    [Fact]
+    public void The_money_tree_icon_in_the_reward_panel_opens_the_tree_and_a_free_shake_is_requested()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => FuncOpenDefine.IsOpen(FuncOpenDefine.MoneyTreeIcon)), run.ServerLog);
+            run.Click(Icons + "TotalClientReWardIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "TotalClientReWardIcon/Child/MoneyTreeIcon")), run.Screen);
+            Assert.Contains("TotalClientReWardIcon/Child/MoneyTreeIcon/Times: 3", run.Screen);   // 1 free and 2 paid shakes a day
+            run.Click(Icons + "TotalClientReWardIcon/Child/MoneyTreeIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/MoneyTree")), run.Screen);
+            run.Click("UIRoot/MoneyTree/Shake");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {money_tree: {index: 0}}")), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("MoneyTreeIcon/Times: 2")), run.Screen);   // the server counts one shake
+        }
+    }
 }
