@@ -91,4 +91,21 @@ public class RewardTests
             Assert.True(run.RunUntil(() => run.Screen.Contains("MoneyTreeIcon/Times: 2")), run.Screen);   // the server counts one shake
         }
     }
+
+    [Fact]
+    public void The_level_gift_icon_opens_the_gifts_of_the_levels_and_a_reached_one_is_taken()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icons + "TotalClientReWardIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "TotalClientReWardIcon/Child/LevelGiftIcon")), run.Screen);
+            run.Click(Icons + "TotalClientReWardIcon/Child/LevelGiftIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/ActivityLevelGift")), run.Screen);
+            Assert.Contains("UIRoot/ActivityLevelGift/Panel/Grid/0001/Condition: 10级", run.Screen);
+            run.Click("UIRoot/ActivityLevelGift/Panel/Grid/0000/Receive");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("level_giftbag: {level: 1}")), run.ServerLog);
+            Assert.False(Shown("UIRoot/ActivityLevelGift/Panel/Grid/0000/Receive"));
+        }
+    }
 }
