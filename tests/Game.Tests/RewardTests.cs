@@ -108,4 +108,22 @@ public class RewardTests
             Assert.False(Shown("UIRoot/ActivityLevelGift/Panel/Grid/0000/Receive"));
         }
     }
+
+    [Fact]
+    public void The_offline_experience_icon_opens_the_hours_gathered_and_the_free_single_experience_is_taken()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.offline_data.AvailHours == 2), run.ServerLog);
+            run.Click(Icons + "TotalClientReWardIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "TotalClientReWardIcon/Child/OfflineAwardIcon")), run.Screen);
+            run.Click(Icons + "TotalClientReWardIcon/Child/OfflineAwardIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/OffLineExp")), run.Screen);
+            Assert.Contains("UIRoot/OffLineExp/Item1/Exp: 180", run.Screen);   // 2 hours of 60 at level 1, 1.5 times for 20 ingots
+            run.Click("UIRoot/OffLineExp/Item0/Award");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 41 OfflineExp {action: 2, doublerate: 10000}")), run.ServerLog);
+            Assert.True(run.RunUntil(() => Shown("UIRoot/OffLineExp/Item0/Seal")), run.Screen);
+        }
+    }
 }
