@@ -985,6 +985,11 @@ public class ActivityData
 		onlineGiftCount_ = Proto.Index.get_index(ExtData.get_online_gift_data(extObj));
 	}
 
+	public int OnlineGiftCount
+	{
+		get { return onlineGiftCount_; }
+	}
+
 	/// <summary>
 	/// All the online gifts of the activity have been received, or it has closed.
 	/// </summary>
@@ -1025,6 +1030,14 @@ public class ActivityData
 				C2SActivity.CostAmount.FlagInfo.get_flag(flagInfo, i);
 		}
 		Raise(OnEventConsumeIngotAward);
+	}
+
+	/// <summary>
+	/// The rebate tiers reached (by index), each with whether its award was taken.
+	/// </summary>
+	public IEnumerable<KeyValuePair<int, bool>> ConsumeIngotFlags
+	{
+		get { return consumeIngotFlags_; }
 	}
 
 	/// <summary>

@@ -43,6 +43,61 @@ public class CDKeyUI : MonoBehaviour
 /// </summary>
 public class ConsumeView : MonoBehaviour
 {
+	public UILabel ConsumeLabel;
+	public GameObject ItemContainer;
+	public GameObject ItemTemplate;
+
+	/// <summary>
+	/// One tier per row of cost_amount: its tip, the ingots to spend, and a take button while the
+	/// spending is reached and the award not taken.
+	/// </summary>
+	void OnEnable()
+	{
+		MainPlayer player = MainPlayer.Instance;
+		ConsumeLabel.text = player.AccumulateConsume.ToString();
+		ClearRows(ItemContainer);
+		TLCostAmountArrayConfig oc = Global.config.cost_amount;
+		for (int i = 0; oc != null && oc.config != null && i < oc.config.Length; i++)
+		{
+			int index = i;
+			TLCostAmountConfig tier = oc.config[i];
+			AddRow(ItemContainer, ItemTemplate, i, tier.tip + " " + tier.value, player.GetConsumeAwardStatus(i, tier.value),
+				go => { MainPlayer.Instance.RcvConsumeAward(index, tier.value); go.SetActive(false); });
+		}
+	}
+
+	void OnClose()
+	{
+		gameObject.SetActive(false);
+	}
+
+	/// <summary>Removes the rows a previous opening added.</summary>
+	internal static void ClearRows(GameObject container)
+	{
+		foreach (Transform row in container.transform)
+			Destroy(row.gameObject);
+	}
+
+	/// <summary>
+	/// Clones the template ("Text" label, "Receive" button) under the container, named by index
+	/// ("00", "01" …, in order); the button shows only when the award can be taken.
+	/// </summary>
+	internal static GameObject AddRow(GameObject container, GameObject template, int index, string text, ChargeAwardStatus status, UIEventListener.VoidDelegate onReceive)
+	{
+		GameObject row = NGUITools.AddChild(container, template);
+		row.name = index.ToString("00");
+		row.SetActive(true);
+		row.transform.Find("Text").GetComponent<UILabel>().text = text;
+		GameObject button = row.transform.Find("Receive").gameObject;
+		button.SetActive(status == ChargeAwardStatus.CAN_RECEIVE);
+		UIEventListener.Get(button).onClick = onReceive;
+		row.transform.Find("Received").gameObject.SetActive(status == ChargeAwardStatus.RECEIVED);
+		UIGrid grid = container.GetComponent<UIGrid>();
+		if (grid != null)
+			grid.repositionNow = true;
+		return row;
+	}
+
 	public static void OpenConsumeView()
 	{
 		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.CONSUME_UI);
@@ -54,6 +109,59 @@ public class ConsumeView : MonoBehaviour
 /// </summary>
 public class ConsumeIngotUI : MonoBehaviour
 {
+	public UILabel PayLabel;
+	public GameObject ItemContainer;
+	public GameObject ItemTemplate;
+
+	void Awake()
+	{
+		ActivityData.OnEventConsumeIngotAward += Refresh;
+	}
+
+	void OnDestroy()
+	{
+		ActivityData.OnEventConsumeIngotAward -= Refresh;
+	}
+
+	void OnEnable()
+	{
+		Refresh();
+	}
+
+	/// <summary>
+	/// The ingots recharged during the activity, and a row for each rebate tier reached: taken, or
+	/// a take button that sends its index.
+	/// </summary>
+	void Refresh()
+	{
+		PayLabel.text = MainPlayer.Instance.TLAccumulatePay.ToString();
+		ConsumeView.ClearRows(ItemContainer);
+		foreach (var tier in ActivityData.Instance.ConsumeIngotFlags)
+		{
+			int index = tier.Key;
+			ConsumeView.AddRow(ItemContainer, ItemTemplate, index, index.ToString(), tier.Value ? ChargeAwardStatus.RECEIVED : ChargeAwardStatus.CAN_RECEIVE,
+				go =>
+				{
+					using (MsgPacket.ConsumeIngotAwardMsg msg = new MsgPacket.ConsumeIngotAwardMsg())
+					{
+						msg.SetIndex(index);
+						msg.Send();
+					}
+					go.SetActive(false);
+				});
+		}
+	}
+
+	void OnRecharge()
+	{
+		RechargeView.OpenRechargeView();
+	}
+
+	void OnClose()
+	{
+		gameObject.SetActive(false);
+	}
+
 	public static void OpenUI()
 	{
 		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.CONSUME_INGOT_AWARD);
@@ -65,6 +173,37 @@ public class ConsumeIngotUI : MonoBehaviour
 /// </summary>
 public class FirstPayUI : MonoBehaviour
 {
+	public GameObject ReceiveButton;
+
+	/// <summary>
+	/// The first-recharge gift can be taken once something was recharged and it was not taken yet;
+	/// before that the window offers the recharge (whose window holds the accumulated-recharge
+	/// awards).
+	/// </summary>
+	void OnEnable()
+	{
+		ReceiveButton.SetActive(MainPlayer.Instance.AccumulatePay > 0 && !MainPlayer.Instance.firstPayAward);
+	}
+
+	void OnReceive()
+	{
+		using (MsgPacket.FirstPayMsg msg = new MsgPacket.FirstPayMsg())
+		{
+			msg.Send();
+		}
+		ReceiveButton.SetActive(false);
+	}
+
+	void OnRecharge()
+	{
+		RechargeView.OpenRechargeView();
+	}
+
+	void OnClose()
+	{
+		gameObject.SetActive(false);
+	}
+
 	public static void ShowUI()
 	{
 		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.FIRST_PAY_UI);
@@ -76,6 +215,57 @@ public class FirstPayUI : MonoBehaviour
 /// </summary>
 public class OnlineGiftUI : MonoBehaviour
 {
+	public UILabel CountLabel;
+	public UILabel CDLabel;
+	public GameObject ReceiveButton;
+
+	void Awake()
+	{
+		ActivityData.OnEventOlineGiftCountChanged += Refresh;
+	}
+
+	void OnDestroy()
+	{
+		ActivityData.OnEventOlineGiftCountChanged -= Refresh;
+	}
+
+	void OnEnable()
+	{
+		Refresh();
+	}
+
+	void Update()
+	{
+		Refresh();
+	}
+
+	/// <summary>
+	/// The gifts taken so far and the time left until the next (its CD, as the HUD icon counts
+	/// it); the next gift can be taken when the time has run out.
+	/// </summary>
+	void Refresh()
+	{
+		CountLabel.text = ActivityData.Instance.OnlineGiftCount.ToString();
+		CDObject co = MainPlayer.Instance.CDGetOnlineGift();
+		int cd = co != null ? co.remain / 1000 : 0;
+		CDLabel.text = cd > 0 ? GameTimer.GetTimeString(cd) : ErrorCodes.GetText(ErrorCodes.ONLINE_GIFT_CAN_AWARD);
+		ReceiveButton.SetActive(cd <= 0 && !ActivityData.Instance.IsEndOnlineGift());
+	}
+
+	/// <summary>Takes the next gift (gift numbers start at 1).</summary>
+	void OnReceive()
+	{
+		using (MsgPacket.OnlineGiftAwardMsg msg = new MsgPacket.OnlineGiftAwardMsg(ActivityData.Instance.OnlineGiftCount + 1))
+		{
+			msg.Send();
+		}
+	}
+
+	void OnClose()
+	{
+		gameObject.SetActive(false);
+	}
+
 	public static void ShowUI()
 	{
 		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ONLINE_GIFT_UI);
@@ -98,6 +288,36 @@ public class WorldBossRankListUI : MonoBehaviour
 /// </summary>
 public class HotContainer : MonoBehaviour
 {
+	public GameObject ItemContainer;
+	public GameObject ItemTemplate;
+
+	/// <summary>
+	/// A row ("Name", "Time", "Comment" labels) for each hot activity that is not switched off and
+	/// is within the player's level, as the HUD icon counts them.
+	/// </summary>
+	void OnEnable()
+	{
+		ConsumeView.ClearRows(ItemContainer);
+		int index = 0;
+		Global.activity_mgr.ForEach(ar =>
+		{
+			GameObject row = NGUITools.AddChild(ItemContainer, ItemTemplate);
+			row.name = (index++).ToString("00");
+			row.SetActive(true);
+			row.transform.Find("Name").GetComponent<UILabel>().text = ar.Name;
+			row.transform.Find("Time").GetComponent<UILabel>().text = ar.TimeString;
+			row.transform.Find("Comment").GetComponent<UILabel>().text = ar.Comment;
+		}, ar => ar.IsHot && !ar.Close && MainPlayer.Instance.Level >= ar.MinLevel);
+		UIGrid grid = ItemContainer.GetComponent<UIGrid>();
+		if (grid != null)
+			grid.repositionNow = true;
+	}
+
+	void OnClose()
+	{
+		gameObject.SetActive(false);
+	}
+
 	public static void ShowUI()
 	{
 		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.HOT_ACTIVITY);

@@ -126,4 +126,49 @@ public class RewardTests
             Assert.True(run.RunUntil(() => Shown("UIRoot/OffLineExp/Item0/Seal")), run.Screen);
         }
     }
+
+    [Fact]
+    public void The_first_recharge_icon_opens_its_window_and_a_recharged_player_takes_the_gift()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.AccumulatePay == 100), run.ServerLog);
+            run.Click(Icons + "NewSeverActivityIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "NewSeverActivityIcon/Child/FirstPayIcon")), run.Screen);
+            run.Click(Icons + "NewSeverActivityIcon/Child/FirstPayIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/FirstPayUI/Receive")), run.Screen);
+            run.Click("UIRoot/FirstPayUI/Receive");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {first_pay:")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_online_gift_icon_opens_its_window_and_the_first_gift_is_taken_when_its_time_has_run_out()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icons + "OnlineGiftIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/OnlineGiftUI/Receive")), run.Screen);
+            Assert.Contains("UIRoot/OnlineGiftUI/Count: 0", run.Screen);
+            run.Click("UIRoot/OnlineGiftUI/Receive");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {online_gift: {index: 1}}")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_hot_activities_icon_lists_the_hot_activities()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icons + "NewSeverActivityIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "NewSeverActivityIcon/Child/HotActivityIcon")), run.Screen);
+            run.Click(Icons + "NewSeverActivityIcon/Child/HotActivityIcon");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/HotActivity/Items/00/Name: 世界首领")), run.Screen);
+            Assert.Contains("UIRoot/HotActivity/Items/00/Time: 20:00-20:30", run.Screen);
+            Assert.DoesNotContain("Items/01", run.Screen);
+        }
+    }
 }
