@@ -171,4 +171,40 @@ public class RewardTests
             Assert.DoesNotContain("Items/01", run.Screen);
         }
     }
+
+    [Fact]
+    public void The_consumption_icon_lists_the_spending_tiers_and_takes_a_reached_one()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.AccumulateConsume == 200), run.ServerLog);
+            run.Click(Icons + "NewSeverActivityIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "NewSeverActivityIcon/Child/RebateActivityIcon")), run.Screen);
+            run.Click(Icons + "NewSeverActivityIcon/Child/RebateActivityIcon");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/ConsumeAward/Items/01/Text: 累计消费 500")), run.Screen);
+            Assert.Contains("UIRoot/ConsumeAward/Consume: 200", run.Screen);
+            Assert.False(Shown("UIRoot/ConsumeAward/Items/01/Receive"));   // 500 not spent
+            run.Click("UIRoot/ConsumeAward/Items/00/Receive");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {cost_amount: {get_award: {index: 0}}}")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_recharge_rebate_icon_lists_the_tiers_reached_and_takes_the_one_not_taken()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => ActivityData.Instance.HasConsumeIngotAward()), run.ServerLog);
+            run.Click(Icons + "NewSeverActivityIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "NewSeverActivityIcon/Child/RebateActivityIngotIcon")), run.Screen);
+            run.Click(Icons + "NewSeverActivityIcon/Child/RebateActivityIngotIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/ConsumeIngotAward/Items/01/Receive")), run.Screen);
+            Assert.True(Shown("UIRoot/ConsumeIngotAward/Items/00/Received"));
+            Assert.Contains("UIRoot/ConsumeIngotAward/Pay: 100", run.Screen);
+            run.Click("UIRoot/ConsumeIngotAward/Items/01/Receive");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {tl_pay_amount: {get_award: {index: 1}}}")), run.ServerLog);
+        }
+    }
 }
