@@ -69,7 +69,7 @@ public class WorldJobTests
             run.Click("UIRoot/Mianface/MPHeadobj");
             Assert.True(run.RunUntil(() => Shown("UIRoot/FuncUI/Expobj")), run.Screen);
             Assert.Equal(12, MainPlayer.Instance.RoleRef.level);
-            Assert.Empty(errors);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     }
 
@@ -79,13 +79,14 @@ public class WorldJobTests
         using (var run = new GameRun())
         {
             run.EnterWorld();
+            run.RunFor(1);
             List<string> errors = Errors();
             run.Click("UIRoot/FuncUI/SettingButton");
             run.Click("UIRoot/SettingUI/GotoLogin");
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/CommonMsgBox/Panel/button1") != null), run.Screen);
             run.Click("UIRoot/CommonMsgBox/Panel/button1");
             Assert.True(run.Level("Login"), run.Screen);
-            Assert.Empty(errors);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     }
 
