@@ -116,8 +116,7 @@ public class ActivityData
 			d.ReadMazeFindGem(C2SActivity.get_mazefindgem(msg));
 			break;
 		case C2SActivity.world_boss:
-			if (OnWorldBoss != null)
-				OnWorldBoss(d.mWorldBossData);
+			d.ReadWorldBoss(C2SActivity.get_world_boss(msg));
 			break;
 		case C2SActivity.riding_alone:
 			d.ReadRidingAloneMsg(C2SActivity.get_riding_alone(msg));
@@ -201,6 +200,46 @@ public class ActivityData
 
 	#region world boss
 	public WorldBossData mWorldBossData = new WorldBossData();
+	/// <summary>
+	/// The world boss's damage ranks, best first (the reply to query_rank).
+	/// </summary>
+	public List<WarlordRankData> WorldBossRanksData = new List<WarlordRankData>();
+
+	/// <summary>
+	/// The world-boss part: the reply to query_rank holds the damage ranks; any other one the time
+	/// left, the boss's blood and the player's score.
+	/// </summary>
+	void ReadWorldBoss(IntPtr ptr)
+	{
+		if (C2SActivity.WorldBoss.has_query_rank(ptr))
+		{
+			WorldBossRanksData.Clear();
+			int n = C2SActivity.WorldBoss.rank_size(ptr);
+			for (int i = 0; i < n; ++i)
+			{
+				IntPtr p = C2SActivity.WorldBoss.get_rank(ptr, i);
+				WarlordRankData r = new WarlordRankData();
+				r.Sn = C2SActivity.WorldBoss.RankInfo.get_player_sn(p);
+				r.Name = C2SActivity.WorldBoss.RankInfo.get_player_name(p);
+				r.Rank = i + 1;
+				r.Score = C2SActivity.WorldBoss.RankInfo.get_score(p);
+				WorldBossRanksData.Add(r);
+			}
+			Raise(OnWorldBossRank);
+			return;
+		}
+		if (C2SActivity.WorldBoss.has_remain_time(ptr))
+			mWorldBossData.mTimeLeft = C2SActivity.WorldBoss.RemainTime.get_time(C2SActivity.WorldBoss.get_remain_time(ptr));
+		if (C2SActivity.WorldBoss.has_boss_hp(ptr))
+		{
+			mWorldBossData.mWorldBossHp = C2SActivity.WorldBoss.get_boss_hp(ptr);
+			mWorldBossData.mWorldBossMaxHp = C2SActivity.WorldBoss.get_boss_maxhp(ptr);
+		}
+		if (C2SActivity.WorldBoss.has_my_score(ptr))
+			mWorldBossData.mMyScore = C2SActivity.WorldBoss.get_my_score(ptr);
+		if (OnWorldBoss != null)
+			OnWorldBoss(mWorldBossData);
+	}
 	#endregion
 
 	#region battlefield (online arena)

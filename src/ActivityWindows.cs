@@ -78,13 +78,47 @@ public class OnlineGiftUI : MonoBehaviour
 }
 
 /// <summary>
-/// World boss damage ranking window.
+/// World boss damage ranking window: one row (rank, name, score) per entry of the server's ranks,
+/// coloured as the warlord ranks are.
 /// </summary>
 public class WorldBossRankListUI : MonoBehaviour
 {
+	public GameObject ItemTemplate;
+	public GameObject ItemContainer;
+
 	public static void OpenUI()
 	{
 		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.WORLD_BOSS_CHARTS_UI);
+	}
+
+	void OnEnable()
+	{
+		while (ItemContainer.transform.GetChildCount() > 0)
+			NGUITools.Destroy(ItemContainer.transform.GetChild(0).gameObject);
+		var ranks = ActivityData.Instance.WorldBossRanksData;
+		for (int i = 0; i < ranks.Count; i++)
+		{
+			GameObject item = NGUITools.AddChild(ItemContainer, ItemTemplate);
+			item.SetActive(true);
+			item.transform.localPosition = new Vector3(0, -35f * i, 0);
+			Color color = ranks[i].Rank == 1 ? WorldBossRankListItem.red : ranks[i].Rank == 2 ? WorldBossRankListItem.green
+				: ranks[i].Rank == 3 ? WorldBossRankListItem.blue : MainPlayer.Instance.Sn == ranks[i].Sn ? WorldBossRankListItem.orange : WorldBossRankListItem.white;
+			SetLabel(item, "Rank", ranks[i].Rank.ToString(), color);
+			SetLabel(item, "Name", ranks[i].Name, color);
+			SetLabel(item, "Score", ranks[i].Score.ToString(), color);
+		}
+	}
+
+	static void SetLabel(GameObject item, string name, string text, Color color)
+	{
+		UILabel label = item.transform.Find(name).GetComponent<UILabel>();
+		label.text = text;
+		label.color = color;
+	}
+
+	void OnClose()
+	{
+		gameObject.SetActive(false);
 	}
 }
 

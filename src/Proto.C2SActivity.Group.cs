@@ -86,6 +86,41 @@ public partial class Proto
             [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_has_query_rank", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_query_rank(IntPtr obj);
             public static bool has_query_rank(IntPtr obj) { return _has_query_rank(obj) == 1; }
             [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_get_query_rank", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_query_rank(IntPtr obj);
+            // The server's world-boss part: time left, the boss's blood, the player's score; the damage ranks answer query_rank.
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_has_remain_time", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_remain_time(IntPtr obj);
+            public static bool has_remain_time(IntPtr obj) { return _has_remain_time(obj) == 1; }
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_get_remain_time", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_remain_time(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_has_boss_hp", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_boss_hp(IntPtr obj);
+            public static bool has_boss_hp(IntPtr obj) { return _has_boss_hp(obj) == 1; }
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_set_boss_hp", CallingConvention=CallingConvention.Cdecl)] public static extern void set_boss_hp(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_get_boss_hp", CallingConvention=CallingConvention.Cdecl)] public static extern int get_boss_hp(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_set_boss_maxhp", CallingConvention=CallingConvention.Cdecl)] public static extern void set_boss_maxhp(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_get_boss_maxhp", CallingConvention=CallingConvention.Cdecl)] public static extern int get_boss_maxhp(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_has_my_score", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_my_score(IntPtr obj);
+            public static bool has_my_score(IntPtr obj) { return _has_my_score(obj) == 1; }
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_set_my_score", CallingConvention=CallingConvention.Cdecl)] public static extern void set_my_score(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_get_my_score", CallingConvention=CallingConvention.Cdecl)] public static extern int get_my_score(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_size_rank", CallingConvention=CallingConvention.Cdecl)] public static extern int rank_size(IntPtr obj);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_get_rank", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_rank(IntPtr obj, int index);
+            [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_add_rank", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr add_rank(IntPtr obj);
+
+            /// <summary>One row of the world boss's damage ranks.</summary>
+            public class RankInfo
+            {
+                [DllImport("libproto", EntryPoint="create_Proto_C2SActivity_WorldBoss_RankInfo", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr Create();
+                [DllImport("libproto", EntryPoint="free_Proto_C2SActivity_WorldBoss_RankInfo", CallingConvention=CallingConvention.Cdecl)] public static extern void Free(IntPtr obj);
+                [DllImport("libproto", EntryPoint="clear_Proto_C2SActivity_WorldBoss_RankInfo", CallingConvention=CallingConvention.Cdecl)] public static extern void Clear(IntPtr obj);
+                [DllImport("libproto", EntryPoint="copyfrom_Proto_C2SActivity_WorldBoss_RankInfo", CallingConvention=CallingConvention.Cdecl)] public static extern void CopyFrom(IntPtr obj, IntPtr from);
+                [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_RankInfo_parse_from_buf", CallingConvention=CallingConvention.Cdecl)] public static extern int Parse(IntPtr obj, IntPtr buf, int size);
+                [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_RankInfo_serialize_to_buf", CallingConvention=CallingConvention.Cdecl)] public static extern int Serialize(IntPtr obj, IntPtr buf, int size);
+                [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_RankInfo_set_player_sn", CallingConvention=CallingConvention.Cdecl)] public static extern void set_player_sn(IntPtr obj, int val);
+                [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_RankInfo_get_player_sn", CallingConvention=CallingConvention.Cdecl)] public static extern int get_player_sn(IntPtr obj);
+                [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_RankInfo_set_player_name", CallingConvention=CallingConvention.Cdecl)] public static extern void set_player_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string val);
+                [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_RankInfo_get_player_name", CallingConvention=CallingConvention.Cdecl)] static extern IntPtr _get_player_name(IntPtr obj, ref int size);
+                public static string get_player_name(IntPtr obj) { int size = 0; IntPtr p = _get_player_name(obj, ref size); return Marshal.PtrToStringUTF8(p, size); }
+                [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_RankInfo_set_score", CallingConvention=CallingConvention.Cdecl)] public static extern void set_score(IntPtr obj, int val);
+                [DllImport("libproto", EntryPoint="Proto_C2SActivity_WorldBoss_RankInfo_get_score", CallingConvention=CallingConvention.Cdecl)] public static extern int get_score(IntPtr obj);
+            }
         }
     }
 }

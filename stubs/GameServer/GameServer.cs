@@ -8,7 +8,7 @@
 //   "classes": { "Login.login": "Login.AccountLogin" }   class of a sub-message whose field name does not tell it
 //   "on_connect": [ action, ... ]               sent when a client connects
 //   "rules": [ { "pid": 1, "has": "login", "where": { "subid": 2 }, "send": [ action, ... ] } ]   when the client
-//                                                sends pid 1 with that sub-message present and those int fields
+//                                                sends pid 1 with that sub-message present ("a.b": b inside a) and those int fields
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
 //   "include": "login.json"                     another scenario (beside this one) whose entries come first
 // An action is a message { "pid": 201, "class": "DBPlayer", "fields": { ... } } (fields as ProtoText.Fill takes
@@ -183,12 +183,24 @@ public class GameServerStandIn : IDisposable
             foreach (JsonData rule in scenario_["rules"])
             {
                 if ((int)rule["pid"] != pid) continue;
-                if (rule.Keys.Contains("has") && !(bool)t.GetMethod("has_" + (string)rule["has"]).Invoke(null, new object[] { obj })) continue;
+                if (rule.Keys.Contains("has") && !Has(t, obj, (string)rule["has"])) continue;
                 if (rule.Keys.Contains("where") && !Where(t, obj, rule["where"])) continue;
                 Run(rule["send"], stream, sendLock, client);
             }
         }
         finally { t.GetMethod("Free").Invoke(null, new object[] { obj }); }
+    }
+
+    /// <summary>True if the sub-message is present; "a.b" names b inside a.</summary>
+    static bool Has(Type t, IntPtr obj, string path)
+    {
+        foreach (string f in path.Split('.'))
+        {
+            if (t == null || !(bool)t.GetMethod("has_" + f).Invoke(null, new object[] { obj })) return false;
+            obj = (IntPtr)t.GetMethod("get_" + f).Invoke(null, new object[] { obj });
+            t = ProtoText.SubClass(t, f);
+        }
+        return true;
     }
 
     /// <summary>True if each named int field of the message has the given value.</summary>

@@ -1,0 +1,50 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// Guild and activity jobs from the player's start (scenario activities.json): the world boss's blood HUD and its
+// damage ranks (window 43) ...
+public class ActivityWindowTests
+{
+    /// <summary>The server's clock at the given local time of today (as the role list's time sets it).</summary>
+    static void ServerClock(int hour, int minute)
+    {
+        DateTime at = DateTime.Today.AddHours(hour).AddMinutes(minute);
+        XYTime.OnServerNotifyTime((uint)new DateTimeOffset(at).ToUnixTimeSeconds());
+    }
+
+    /// <summary>Enters the world at the given hour and goes to the activity of the daily activity window.</summary>
+    static GameRun Go(string activity, int hour, int minute)
+    {
+        var run = new GameRun(scenario: "activities.json");
+        try
+        {
+            run.EnterWorld();
+            ServerClock(hour, minute);
+            run.Click("UIRoot/Mianface/ButtonActivity");
+            if (!run.RunUntil(() => run.Screen.Contains("listGrid/Item(Clone)/Name: " + activity)))
+                throw new TimeoutException(run.Screen);
+            UILabel label = UnityEngine.Object.FindObjectsOfType<UILabel>().First(l => l.name == "Name" && l.text == activity && l.transform.parent.name == "Item(Clone)");
+            UICamera.SimulateClick(label.transform.parent.gameObject);
+            run.Click("UIRoot/ActivitysUI/PerActivity/Content/LetsGo");
+            return run;
+        }
+        catch { run.Dispose(); throw; }
+    }
+
+    [Fact]
+    public void The_world_boss_HUD_shows_the_servers_blood_and_score_and_the_record_button_its_ranks()
+    {
+        using (var run = Go("世界首领", 20, 5))
+        {
+            Assert.True(run.Level("worldboss01"), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("WorldBossBloodNumLbl: 7500/10000")), run.Screen);
+            Assert.Contains("WorldBossScoreLbl: 我的战绩：320", run.Screen);
+            run.Click("UIRoot/Mianface/BtnRecord");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("world_boss: {query_rank:")), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("WorldBossChartsUI/Items/ItemTemplate(Clone)/Name: 燕南天")), run.Screen);
+            Assert.Contains("ItemTemplate(Clone)/Score: 320", run.Screen);
+        }
+    }
+}
