@@ -592,15 +592,18 @@ public class CastingBar : MonoBehaviour
     }
 }
 
-/// <summary>One battlefield row of the warlords window: the map name and the two sides' counts.</summary>
+/// <summary>One battlefield row of the warlords window: the map name and the two sides' counts; a click enters
+/// that field.</summary>
 public class FieldItem : MonoBehaviour
 {
     public UILabel MapName;
     public UILabel CountA;
     public UILabel CountB;
+    int mapId_;
 
     public void setItemInfo(int mapId, int countA, int countB)
     {
+        mapId_ = mapId;
         MapReference map = Global.mapr_mgr.GetReference(mapId);
         if (MapName != null)
             MapName.text = map != null ? map.Name : mapId.ToString();
@@ -608,5 +611,11 @@ public class FieldItem : MonoBehaviour
             CountA.text = countA.ToString();
         if (CountB != null)
             CountB.text = countB.ToString();
+    }
+
+    void OnClick()
+    {
+        MainPlayer.Instance.EnterWarlord(mapId_);
+        HeroFightView.Instance.OnClose();
     }
 }

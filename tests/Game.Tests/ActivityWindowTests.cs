@@ -47,4 +47,18 @@ public class ActivityWindowTests
             Assert.Contains("ItemTemplate(Clone)/Score: 320", run.Screen);
         }
     }
+
+    [Fact]
+    public void The_warlords_window_shows_the_bands_fields_and_a_pressed_field_is_entered()
+    {
+        using (var run = Go("群雄逐鹿", 21, 5))
+        {
+            Assert.True(run.RunUntil(() => run.Screen.Contains("HeroFight/Field1/MapName: 汜水关")), run.Screen + run.ServerLog);
+            Assert.Contains("C->S pid 48 C2SActivity {warlords: {open_act_req:", run.ServerLog);
+            run.Click("UIRoot/HeroFight/Field1");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("enter_req: {refid: 303}")), run.ServerLog);
+            Assert.True(run.Level("warlord01"), run.Screen);
+            Assert.Equal(1, ActivityData.Instance.WarlordCamp);
+        }
+    }
 }
