@@ -1,13 +1,68 @@
 using UnityEngine;
 
 /// <summary>
-/// Activity degree (daily activeness) rewards window.
+/// Activity degree (daily activeness) rewards window: the player's active value, each option's
+/// count today (named by its activity), the award tiers (need and award; an empty tier, 0, is
+/// hidden, a tier at or below the used value is claimed) and the claim button while an award waits.
 /// </summary>
 public class ActivityDegreeUI : MonoBehaviour
 {
+	public UILabel ActiveValueLabel;
+	public GameObject OptionContainer;
+	public GameObject OptionTemplate;
+	public UILabel[] TierLabels = new UILabel[3];
+	public GameObject ReceiveButton;
+
 	public static void ShowUI()
 	{
 		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITY_DEGREE_UI);
+	}
+
+	void OnEnable()
+	{
+		MainPlayer.OnActiveDegreeChanged += Refresh;
+		Refresh();
+	}
+
+	void OnDisable()
+	{
+		MainPlayer.OnActiveDegreeChanged -= Refresh;
+	}
+
+	void Refresh()
+	{
+		MainPlayer player = MainPlayer.Instance;
+		bool canReceive = player.hasReward();
+		ActiveValueLabel.text = player.has_active_value.ToString();
+		while (OptionContainer.transform.GetChildCount() > 0)
+			NGUITools.Destroy(OptionContainer.transform.GetChild(0).gameObject);
+		ActiveOption[] options = Global.config.active.activeOption;
+		for (int i = 0; i < options.Length && i < player.active_data.Length; i++)
+		{
+			GameObject item = NGUITools.AddChild(OptionContainer, OptionTemplate);
+			item.SetActive(true);
+			item.transform.localPosition = new Vector3(0, -30f * i, 0);
+			ActivityReference act = Global.activity_mgr.GetReference(options[i].activeOptionID);
+			item.GetComponentInChildren<UILabel>().text = (act != null ? act.Name : options[i].activeOptionID.ToString())
+				+ " " + player.active_data[i] + "/" + options[i].activeGetMax;
+		}
+		int[] tiers = player.getNeedActiveValue();
+		for (int i = 0; i < TierLabels.Length; i++)
+		{
+			TierLabels[i].gameObject.SetActive(tiers[i] > 0);
+			TierLabels[i].text = tiers[i] + (tiers[i] <= player.used_active_value ? " " + ErrorCodes.GetText(ErrorCodes.COMMON_RECEIVED) : "") + "\n" + player.GetActiveRewardDes(i);
+		}
+		ReceiveButton.SetActive(canReceive);
+	}
+
+	void OnReceive()
+	{
+		MainPlayer.Instance.RequestActiveReward();
+	}
+
+	void OnClose()
+	{
+		gameObject.SetActive(false);
 	}
 }
 
