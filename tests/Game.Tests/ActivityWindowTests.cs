@@ -79,4 +79,16 @@ public class ActivityWindowTests
             Assert.False(UnityEngine.Object.FindObjectOfType<ActivityDegreeUI>().ReceiveButton.activeSelf);
         }
     }
+
+    [Fact]
+    public void The_arena_rank_button_lists_the_servers_top_ranks()
+    {
+        using (var run = Go("竞技场", 10, 0))
+        {
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/OfflineArena/Self/Rank: 120")), run.Screen + run.ServerLog);
+            run.Click("UIRoot/OfflineArena/Rank");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("OfflineArenaRank/Ranks/RankTemplate(Clone)/Name: 怜星")), run.Screen + run.ServerLog);
+            Assert.Contains("RankTemplate(Clone)/FightValue: 52000", run.Screen);
+        }
+    }
 }
