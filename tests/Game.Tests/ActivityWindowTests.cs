@@ -91,4 +91,18 @@ public class ActivityWindowTests
             Assert.Contains("RankTemplate(Clone)/FightValue: 52000", run.Screen);
         }
     }
+
+    [Fact]
+    public void Riding_alone_shows_the_own_rank_and_the_rank_page_the_servers_ranks()
+    {
+        using (var run = Go("千里走单骑", 12, 30))
+        {
+            Assert.True(run.RunUntil(() => run.Screen.Contains("RidingAlone/InfoView/Rank: 7")), run.Screen + run.ServerLog);
+            Assert.Contains("riding_alone: {query_self: {type: 0}}", run.ServerLog);
+            run.Click("UIRoot/RidingAlone/InfoView/RankButton");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("RankPannel/Grid/Template(Clone)/Name: 关羽")), run.Screen + run.ServerLog);
+            Assert.Contains("Template(Clone)/ChallengeTime:", run.Screen);
+            Assert.False(GameObject.Find("UIRoot/RidingAlone/InfoView/Rank"));
+        }
+    }
 }
