@@ -105,4 +105,19 @@ public class ActivityWindowTests
             Assert.False(GameObject.Find("UIRoot/RidingAlone/InfoView/Rank"));
         }
     }
+
+    [Fact]
+    public void The_maze_die_asks_the_server_and_the_marker_walks_its_step()
+    {
+        using (var run = Go("迷宫寻宝", 10, 30))
+        {
+            Assert.True(run.RunUntil(() => run.Screen.Contains("MAZEUI/FreeTimes:")), run.Screen + run.ServerLog);
+            Assert.True(GameObject.Find("UIRoot/MAZEUI/Item0/Mark"));       // the player's cell
+            run.Click("UIRoot/MAZEUI/Die/Button");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("mazefindgem: {request:")), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("MAZEUI/Reward: 获得: 经验x400、铜钱x200")), run.Screen);
+            Assert.True(GameObject.Find("UIRoot/MAZEUI/Item3/Mark"));
+            Assert.False(GameObject.Find("UIRoot/MAZEUI/Item0/Mark"));
+        }
+    }
 }
