@@ -120,4 +120,22 @@ public class ActivityWindowTests
             Assert.False(GameObject.Find("UIRoot/MAZEUI/Item0/Mark"));
         }
     }
+
+    [Fact]
+    public void The_king_defence_shop_lists_its_items_and_a_pressed_one_is_bought_and_cools_down()
+    {
+        using (var run = new GameRun(scenario: "activities.json"))
+        {
+            run.EnterWorld();
+            run.Click("UIRoot/Mianface/Buttons/OnEnterKingDefenceShop");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("KingDefenceShop/Items/ItemTemplate(Clone)/Name: 小还丹")), run.Screen);
+            Assert.Contains("ItemTemplate(Clone)/Money: 20", run.Screen);
+            run.Click("UIRoot/KingDefenceShop/Items/ItemTemplate(Clone)");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("king_defence: {use_item: {index: 0}}")), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("ItemTemplate(Clone)/Time:")), run.Screen);
+            run.Click("UIRoot/KingDefenceShop/Items/ItemTemplate(Clone)");      // cooling down: not bought again
+            run.RunFor(0.5);
+            Assert.Single(run.ServerLog.Split('\n').Where(l => l.Contains("use_item")));
+        }
+    }
 }
