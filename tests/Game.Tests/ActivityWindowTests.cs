@@ -93,6 +93,23 @@ public class ActivityWindowTests
     }
 
     [Fact]
+    public void A_won_arena_fight_shows_its_award()
+    {
+        using (var run = Go("竞技场", 10, 0))
+        {
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/OfflineArena/Match0/Name: 燕南天")), run.Screen + run.ServerLog);
+            run.Click("UIRoot/OfflineArena/Match0");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/CommonMsgBox/Panel/button1") != null), run.Screen);
+            run.Click("UIRoot/CommonMsgBox/Panel/button1");
+            Assert.True(run.Level("arena01"), run.Screen + run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("BattleFieldResult/Exp: 1000")), run.Screen);
+            Assert.Contains("BattleFieldResult/Money: 400", run.Screen);
+            Assert.True(GameObject.Find("UIRoot/BattleFieldResult/Win"));
+            Assert.False(GameObject.Find("UIRoot/BattleFieldResult/Fail"));
+        }
+    }
+
+    [Fact]
     public void Riding_alone_shows_the_own_rank_and_the_rank_page_the_servers_ranks()
     {
         using (var run = Go("千里走单骑", 12, 30))
