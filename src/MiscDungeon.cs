@@ -12,7 +12,7 @@ public class MiscDungeon : MiscProxyT<DungeonTypeConfig>
     public const int TYPE_OFFLINE_ARENA = DungeonType.eOfflineArenaCopy;
     public const int TYPE_WARLORDS = ActivityCategory.WARLORDS;
     public const int TYPE_WORLD_BOSS = (int)ActivityDefine.ActTypeEnum.ActType_WorldBoss;
-    public const int TYPE_GROUP_TERRITORY = ActitvityTpye.GroupTerritory;
+    public const int TYPE_GROUP_TERRITORY = 33;      // the type TerritoryResult registers its result window for
     public const int TYPE_RIDING = (int)ActivityDefine.ActTypeEnum.ActType_Riding;
     public const int TYPE_BORROW_ARROW = ActitvityTpye.BorrowchangjianSystem;
     public const int TYPE_KING_DEFENCE = 8;

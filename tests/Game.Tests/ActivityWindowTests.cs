@@ -155,4 +155,26 @@ public class ActivityWindowTests
             Assert.Single(run.ServerLog.Split('\n').Where(l => l.Contains("use_item")));
         }
     }
+
+    [Fact]
+    public void The_territory_war_result_shows_its_four_awards_and_its_requests_go_out()
+    {
+        using (var run = new GameRun(scenario: "activities.json"))
+        {
+            run.EnterWorld();
+            // No window of the first commit holds the territory list: entering and the daily award stay public calls.
+            MainPlayer.Instance.GetGroupTerritoryAward();
+            MainPlayer.Instance.EnterGroupTerritory(307);
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("group_territory: {enter_req: {refid: 307}}")), run.ServerLog);
+            Assert.Contains("group_territory: {award_req:", run.ServerLog);
+            Assert.True(run.Level("territory01"), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("TerritoryResult/DungeonAward/Award/Money: 300")), run.Screen);
+            string screen = run.Screen;
+            Assert.Contains("TerritoryResult/RankAward/Prompt: " + ErrorCodes.GetText(ErrorCodes.GROUP_TERRITORY_RESULT_NO_RANK), screen);
+            Assert.Contains("TerritoryResult/GroupAward/Award/Exp: 800", screen);
+            Assert.Contains("TerritoryResult/GroupLeaderAward/Award/Money: 1000", screen);
+            run.Click("UIRoot/TerritoryResult/Confirm");
+            Assert.True(run.RunUntil(() => !run.Screen.Contains("TerritoryResult/")), run.Screen);
+        }
+    }
 }
