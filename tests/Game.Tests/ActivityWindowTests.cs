@@ -177,4 +177,22 @@ public class ActivityWindowTests
             Assert.True(run.RunUntil(() => !run.Screen.Contains("TerritoryResult/")), run.Screen);
         }
     }
+
+    [Fact]
+    public void Escort_refreshes_the_road_picks_the_servers_cart_and_starts()
+    {
+        using (var run = Go("押运粮草", 16, 30))
+        {
+            Assert.True(run.RunUntil(() => run.Screen.Contains("EscortForageUI/CanEscort:")), run.Screen + run.ServerLog);
+            run.Click("UIRoot/EscortForageUI/RefreshPlayer");       // the carts on the road: the list to rob, asked for the player
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("provender: {intercept_req: {index: 1001}}")), run.ServerLog);
+            run.Click("UIRoot/EscortForageUI/Escort");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("SelectCar/Horses/Horse4/Name: [ff8200]金马车")), run.Screen);
+            run.Click("UIRoot/EscortForageUI/SelectCar/Refresh");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("provender: {refresh_req:")), run.ServerLog);
+            Assert.True(run.RunUntil(() => ActivityData.Instance.IsSelectedHorse && GameObject.Find("UIRoot/EscortForageUI/SelectCar/Horses/Horse2/Border")), run.Screen);   // the roulette stops on the server's cart
+            run.Click("UIRoot/EscortForageUI/SelectCar/Start");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("provender: {escort_req:")), run.ServerLog);
+        }
+    }
 }
