@@ -130,6 +130,7 @@ public class ActivityWindowTests
         {
             Assert.True(run.RunUntil(() => run.Screen.Contains("MAZEUI/FreeTimes:")), run.Screen + run.ServerLog);
             Assert.True(GameObject.Find("UIRoot/MAZEUI/Item0/Mark"));       // the player's cell
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/MAZEUI/Die").transform.childCount == 2));      // the die's effect is in
             run.Click("UIRoot/MAZEUI/Die/Button");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("mazefindgem: {request:")), run.ServerLog);
             Assert.True(run.RunUntil(() => run.Screen.Contains("MAZEUI/Reward: 获得: 经验x400、铜钱x200")), run.Screen);
@@ -194,5 +195,99 @@ public class ActivityWindowTests
             run.Click("UIRoot/EscortForageUI/SelectCar/Start");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("provender: {escort_req:")), run.ServerLog);
         }
+    }
+
+    // Jobs whose windows no file of the first commit holds a class for: their requests stay public calls.
+
+    /// <summary>Enters the world, makes the calls and gives the server's log once the last request is in.</summary>
+    static string Requests(Action calls, string last)
+    {
+        using (var run = new GameRun(scenario: "activities.json"))
+        {
+            run.EnterWorld();
+            calls();
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains(last), 3), run.ServerLog);
+            return run.ServerLog;
+        }
+    }
+
+    [Fact]
+    public void Guild_management_requests_go_out_with_their_values()
+    {
+        MainPlayer p = null;
+        string log = Requests(() =>
+        {
+            p = MainPlayer.Instance;
+            p.CreateGroup("金钱帮", "千秋万载");
+            p.GetGroupRequestList();
+            p.HandleGroupReuqest(2002, true);
+            p.UpgradeGroup();
+            p.GroupContributeMoney(500);
+            p.GroupKickMember(2003);
+            p.GroupChangeNoice("一统江湖");
+            p.GroupAppointment(2004, 2);
+            p.ReceiveGroupWalfare();
+            p.OpenGroupActivity(26);
+        }, "C->S pid 51 Group {open_act");
+        Assert.Contains("C->S pid 51 Group {create_group: {name: \"金钱帮\", notice: \"千秋万载\"}}", log);
+        Assert.Contains("C->S pid 51 Group {request_list:", log);
+        Assert.Contains("C->S pid 51 Group {request_result: {sn: 2002, result_flag: True}}", log);
+        Assert.Contains("C->S pid 51 Group {levelup:", log);
+        Assert.Contains("C->S pid 51 Group {contribution_value: {type: Normal, money: 500}}", log);
+        Assert.Contains("C->S pid 51 Group {kick_member: {sn: 2003}}", log);
+        Assert.Contains("C->S pid 51 Group {set_group_notice: {notice: \"一统江湖\"}}", log);
+        Assert.Contains("C->S pid 51 Group {set_member_type: {type: 2, player_sn: 2004}}", log);
+        Assert.Contains("C->S pid 51 Group {group_weal: {}}", log);
+        Assert.Contains("C->S pid 51 Group {open_act: {index: 26}}", log);
+    }
+
+    [Fact]
+    public void Guild_fete_requests_go_out_with_their_values()
+    {
+        string log = Requests(() =>
+        {
+            MainPlayer.Instance.GroupFeteDataReq();
+            MainPlayer.Instance.GroupFeteBeginFete(1);
+            MainPlayer.Instance.GroupFeteGetBlessing();
+        }, "group_fete: {wish_req:");
+        Assert.Contains("C->S pid 48 C2SActivity {group_fete: {click_fete_req:", log);
+        Assert.Contains("C->S pid 48 C2SActivity {group_fete: {begin_fete_req: {index: 1}}}", log);
+        Assert.Contains("C->S pid 48 C2SActivity {group_fete: {wish_req: {index: 1}}}", log);     // the fete just done counted
+    }
+
+    [Fact]
+    public void Guild_tree_requests_go_out()
+    {
+        string log = Requests(() =>
+        {
+            MainPlayer.Instance.GroupTreeWater();
+            MainPlayer.Instance.GroupTreeHarvest();
+            MainPlayer.Instance.GroupTreeAmountHarvest();
+        }, "group_tree: {subid: 4}");
+        Assert.Contains("C->S pid 48 C2SActivity {group_tree: {subid: 2}}", log);
+        Assert.Contains("C->S pid 48 C2SActivity {group_tree: {subid: 3}}", log);
+    }
+
+    [Fact]
+    public void Online_arena_match_requests_go_out()
+    {
+        string log = Requests(() =>
+        {
+            MainPlayer.Instance.StartBattleFieldMatch();
+            MainPlayer.Instance.CancelBattleFieldMatch();
+        }, "{online_arena_cancel_match:");
+        Assert.Contains("C->S pid 48 C2SActivity {online_arena_start_match:", log);
+    }
+
+    [Fact]
+    public void Boat_arrow_start_and_exchange_go_out_with_their_values()
+    {
+        string log = Requests(() =>
+        {
+            MainPlayer.Instance.StartBorrowArrow();
+            MainPlayer.Instance.ExchangeArrow(120, Proto.C2SActivity.BoatArrow.ScoreToMoney.Type.amount);
+        }, "boat_arrow: {score_money_req:");
+        Assert.Contains("C->S pid 48 C2SActivity {boat_arrow: {begin_req:", log);
+        Assert.Contains("score_money_req: {type: amount, score: 120}", log);
     }
 }
