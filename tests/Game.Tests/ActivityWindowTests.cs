@@ -197,6 +197,18 @@ public class ActivityWindowTests
         }
     }
 
+    [Fact]
+    public void The_palace_treasure_opens_the_bottle_game_when_the_server_sets_its_countdown()
+    {
+        using (var run = Go("皇宫夺宝", 18, 10))
+        {
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("palace_treasure: {enter_dungeon:")), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("SlideBottleUI/Game/Cd: ")), run.Screen + run.ServerLog);
+            Assert.Contains("SlideBottleUI/Game/SlideText: 滑动罐子获得奖励", run.Screen);
+            Assert.False(GameObject.Find("UIRoot/SlideBottleUI/Result"));
+        }
+    }
+
     // Jobs whose windows no file of the first commit holds a class for: their requests stay public calls.
 
     /// <summary>Enters the world, makes the calls and gives the server's log once the last request is in.</summary>
