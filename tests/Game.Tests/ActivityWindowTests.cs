@@ -3,8 +3,12 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Guild and activity jobs from the player's start (scenario activities.json): the world boss's blood HUD and its
-// damage ranks (window 43) ...
+// Guild and activity jobs from the player's start (scenario activities.json), most entered from the daily activity
+// window at their hour: the world boss's blood HUD and its damage ranks (window 43), the warlords' fields (64), the
+// activity degree and its award (99), the offline arena's ranks (41) and a won fight's award (38), riding alone (26),
+// the maze (42), the king defence shop (39), the territory war's result (82), escort and forage (74), the palace
+// treasure's bottle game (63); the requests of the jobs whose windows have no class (guild management, fete, tree,
+// online arena, boat arrows) going out with their values.
 public class ActivityWindowTests
 {
     /// <summary>The server's clock at the given local time of today (as the role list's time sets it).</summary>
