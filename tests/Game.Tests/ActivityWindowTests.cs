@@ -8,7 +8,7 @@ using Xunit;
 // activity degree and its award (99), the offline arena's ranks (41) and a won fight's award (38), riding alone (26),
 // the maze (42), the king defence shop (39), the territory war's result (82), escort and forage (74), the palace
 // treasure's bottle game (63); the requests of the jobs whose windows have no class (guild management, fete, tree,
-// online arena, boat arrows) going out with their values.
+// online arena, boat arrows, online hook) going out with their values.
 public class ActivityWindowTests
 {
     /// <summary>The server's clock at the given local time of today (as the role list's time sets it).</summary>
@@ -305,5 +305,12 @@ public class ActivityWindowTests
         }, "boat_arrow: {score_money_req:");
         Assert.Contains("C->S pid 48 C2SActivity {boat_arrow: {begin_req:", log);
         Assert.Contains("score_money_req: {type: amount, score: 120}", log);
+    }
+
+    [Fact]
+    public void The_online_hook_request_goes_out()
+    {
+        string log = Requests(() => MainPlayer.Instance.RequestOnlineHook(), "C->S pid 48 C2SActivity {online_hook:");
+        Assert.Single(log.Split('\n').Where(l => l.StartsWith("C->S pid 48")));
     }
 }
