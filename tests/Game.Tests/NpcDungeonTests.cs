@@ -97,11 +97,11 @@ public class NpcDungeonTests
             MainPlayer.Instance.military_orders = 10;
             run.Click(W + "OperateButtons/Enter");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 69 Dungeon")), run.ServerLog);
-            Assert.Contains("C->S pid 69 Dungeon {type: Enter, dungeon_ref: 301, npc_sn: 5002}", run.ServerLog);
+            Assert.Contains("C->S pid 69 Dungeon {type: Enter, dungeon_ref: 311, npc_sn: 5002}", run.ServerLog);
             Assert.False(Shown("UIRoot/storyDumplicate"));
             // A sweep under way is finished at once by this request (no window of the client shows a sweep).
-            MainPlayer.Instance.ImmediateWipeDungeon(301);
-            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 69 Dungeon {type: ImmediateWipe, dungeon_ref: 301}")), run.ServerLog);
+            MainPlayer.Instance.ImmediateWipeDungeon(311);
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 69 Dungeon {type: ImmediateWipe, dungeon_ref: 311}")), run.ServerLog);
         }
     }
 
