@@ -27,9 +27,10 @@ public class ActivityWindowTests
             run.EnterWorld();
             ServerClock(hour, minute);
             run.Click("UIRoot/Mianface/ButtonActivity");
-            if (!run.RunUntil(() => run.Screen.Contains("listGrid/Item(Clone)/Name: " + activity)))
+            Func<UILabel> row = () => UnityEngine.Object.FindObjectsOfType<UILabel>().FirstOrDefault(l => l.name == "Name" && l.text == activity && l.transform.parent.name == "Item(Clone)");
+            if (!run.RunUntil(() => row() != null))
                 throw new TimeoutException(run.Screen);
-            UILabel label = UnityEngine.Object.FindObjectsOfType<UILabel>().First(l => l.name == "Name" && l.text == activity && l.transform.parent.name == "Item(Clone)");
+            UILabel label = row();
             UICamera.SimulateClick(label.transform.parent.gameObject);
             run.Click("UIRoot/ActivitysUI/PerActivity/Content/LetsGo");
             return run;
