@@ -137,4 +137,35 @@ public class WorldJobTests
             Assert.True(run.RunUntil(() => !over("-12")), run.Screen);
         }
     }
+
+    [Fact]
+    public void The_hp_bottle_window_buys_a_suit()
+    {
+        using (var run = new GameRun(scenario: "shop.json"))
+        {
+            run.EnterWorld();
+            run.Click("UIRoot/Mianface/Buttons/AddHpBtnClick");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/bloodBottle/BuyTen/Price: 90")), run.Screen);
+            Assert.Contains("UIRoot/bloodBottle/BuyOne/Price: 10", run.Screen);
+            run.RunFor(0.2);
+            run.Click("UIRoot/bloodBottle/BuyOne");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("buy_hp_bottle: {suit: 10}")), run.ServerLog);
+            Assert.False(Shown("UIRoot/bloodBottle"));
+        }
+    }
+
+    [Fact]
+    public void F1_on_a_desktop_opens_the_log_window_with_the_kept_records()
+    {
+        using (var run = new GameRun())
+        {
+            run.EnterWorld();
+            Application.platform = RuntimePlatform.WindowsPlayer;
+            Debug.LogError("world test error");
+            Host.Command("key F1", System.IO.TextWriter.Null);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("[Error]>")), run.Screen);
+            run.Click("UIRoot/LogWindow/Tabs/Error");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("world test error") && !run.Screen.Contains("[Log]>")), run.Screen);
+        }
+    }
 }
