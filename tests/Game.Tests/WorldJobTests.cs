@@ -168,4 +168,20 @@ public class WorldJobTests
             Assert.True(run.RunUntil(() => run.Screen.Contains("world test error") && !run.Screen.Contains("[Log]>")), run.Screen);
         }
     }
+
+    [Fact]
+    public void The_map_lists_the_npcs_and_a_row_walks_to_one()
+    {
+        using (var run = new GameRun(scenario: "quest.json"))
+        {
+            run.EnterWorld();
+            run.Click("UIRoot/Mianface/Buttons/OpenWorldMap");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/WorldMap/List/Grid/Item(Clone)/Label: 武器商人")), run.Screen);
+            Assert.Contains("UIRoot/WorldMap/List/Grid/Item/Label: 城门(往城外野地)", run.Screen);
+            Assert.Contains("UIRoot/WorldMap/Pos: 10,10", run.Screen);
+            run.RunFor(0.2);
+            run.Click("UIRoot/WorldMap/List/Grid/Item(Clone)");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 68")), run.ServerLog);
+        }
+    }
 }
