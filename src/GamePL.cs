@@ -10,6 +10,12 @@ static class GamePL
 	static event SetupCallback setup_callback;
 	static long	SCurrentPayOrderId;
 	static int	SCurrentPayAmount;
+
+	static GamePL()
+	{
+		// The open-game report goes out as the game world is first entered (the close-game one as it is left).
+		GameManager.GameLevelLoaded += first => { if (first) StatisticsGettingGameWorld(MainPlayer.Instance.Name, MainPlayer.Instance.Level, Global.server_id, Global.server_name); };
+	}
 	public static bool OnInit(SetupCallback callback)
 	{
 		OnSetupPlatfrom();

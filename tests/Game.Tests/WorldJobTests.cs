@@ -6,7 +6,9 @@ using Xunit;
 // Session and world: the server's answer to a role creation names the typed role; a region of the server list lists
 // its servers; a role rises to a level the tables carry (the unlock rules' quests, the role row of its level, the
 // new-function popup); leaving the world for the login screen; the main player's death (the countdown, relive) and
-// the answer to another player's rescue; combat (the cast, damage numbers and a dodge over a wolf in the field).
+// the answer to another player's rescue; combat (the cast, damage numbers and a dodge over a wolf in the field); the
+// windows of the HP bottles, the log (F1) and the map; the open-game report as the world is entered and the
+// close-game one as the game is quit.
 public class WorldJobTests
 {
     static bool Shown(string path)
@@ -182,6 +184,20 @@ public class WorldJobTests
             run.RunFor(0.2);
             run.Click("UIRoot/WorldMap/List/Grid/Item(Clone)");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 68")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void Entering_the_world_reports_the_open_game_and_quitting_the_close()
+    {
+        using (var run = new GameRun())
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("client_action: {player_sn: 1001, action: OpenGame}")), run.ServerLog);
+            Host.Command("key Escape", System.IO.TextWriter.Null);
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/CommonMsgBox/Panel/button1") != null), run.Screen);
+            run.Click("UIRoot/CommonMsgBox/Panel/button1");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("client_action: {player_sn: 1001, action: CloseGame}")), run.ServerLog);
         }
     }
 }
