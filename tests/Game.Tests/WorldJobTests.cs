@@ -87,7 +87,7 @@ public class WorldJobTests
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/CommonMsgBox/Panel/button1") != null), run.Screen);
             run.Click("UIRoot/CommonMsgBox/Panel/button1");
             Assert.True(run.Level("Login"), run.Screen);
-            Assert.Empty(errors);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     }
 
@@ -133,9 +133,9 @@ public class WorldJobTests
             MainPlayer.Instance.UseSkillOnTarget(MainPlayer.Instance.SkillGetByRefid(101), 6001);
             GameObject wolf = RoleObject.GetBySN(6001).GameObject;
             Func<string, bool> over = text => Array.Exists(wolf.GetComponentsInChildren<UILabel>(), l => l.text == text);
+            Assert.True(run.RunUntil(() => Shown("UIRoot/GameMessge/CastingBarControl")), run.Screen);
             Assert.True(run.RunUntil(() => over("-12") && over("闪避")), run.ServerLog);
             Assert.Equal(38, ClientRole.Find(6001).Hp);
-            Assert.True(Shown("UIRoot/GameMessge/CastingBarControl"), run.Screen);
             Assert.True(run.RunUntil(() => !over("-12")), run.Screen);
         }
     }
