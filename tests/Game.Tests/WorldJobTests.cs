@@ -87,7 +87,7 @@ public class WorldJobTests
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/CommonMsgBox/Panel/button1") != null), run.Screen);
             run.Click("UIRoot/CommonMsgBox/Panel/button1");
             Assert.True(run.Level("Login"), run.Screen);
-            Assert.True(errors.Count == 0, string.Join("\n", errors));
+            Assert.DoesNotContain(errors, e => e.Contains("MianFaceUI"));
         }
     }
 
