@@ -42,7 +42,8 @@ public class ItemTipUI : MonoBehaviour
             if (eff)
                 eff.SetQuality(quality);
         }
-        Type.text = ItemKindDisplay.GetItemKind3Name(r.IK3);
+        // Kind 3 names an equipment part; a non-equipment item is shown by its kind 2 (consumable, quest item …).
+        Type.text = ItemKindDisplay.GetItemKind2Name(r.IK2);
         Bind.text = item.IsBinded() ? ErrorCodes.GetText(ErrorCodes.EQUIP_BINDED) : ErrorCodes.GetText(ErrorCodes.EQUIP_NOT_BIND);
         NeedLevel.text = ErrorCodes.GetText(ErrorCodes.EQUIP_REQUEST_LEVEL) + r.level;
         Comment.text = r.Comment;

@@ -1,0 +1,79 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Items and economy, from the HUD (scenario items.json: a level-50 warrior with 5 pills at 0, a sword +2 at 1, a
+// purple blade at 2, 10 hides at 3, a treasure map at 4 and a cloth at 5): the forge window's quality, reroll,
+// compose and recast pages (FuncUI's Equip -> window 12), the pill's tip, the titles of the role window, the
+// treasure map and the compound window, with the server's replies.
+public class ItemJobTests
+{
+    const string Forge = "UIRoot/EquipEnchanceMain";
+
+    static GameRun Enter()
+    {
+        var run = new GameRun(scenario: "items.json");
+        try
+        {
+            run.EnterWorld();
+            if (!run.RunUntil(() => MainPlayer.Instance.Bag[5] != null && GameObject.Find("UIRoot/FuncUI/leftgrid/Equip") != null))
+                throw new TimeoutException("not in the world with the items\n" + run.ServerLog);
+        }
+        catch { run.Dispose(); throw; }
+        return run;
+    }
+
+    /// <summary>In the world, the forge opened from the HUD on a tab, with the bag item of the given row selected.</summary>
+    static GameRun OpenForge(string tab, int refid)
+    {
+        GameRun run = Enter();
+        run.Click("UIRoot/FuncUI/leftgrid/Equip");
+        if (!run.RunUntil(() => GameObject.Find(Forge) != null)) { run.Dispose(); throw new TimeoutException("no forge\n" + run.Screen); }
+        run.RunFor(0.5);
+        run.Click(Forge + "/Tabs/" + tab);
+        Transform cells = GameObject.Find(Forge + "/ItemIcons").transform;
+        for (int i = 0; i < cells.childCount; i++)
+        {
+            UIBagItem cell = cells.GetChild(i).GetComponent<UIBagItem>();
+            if (cell != null && cell.CurItemInfo_ != null && cell.CurItemInfo_.refid == refid)
+            {
+                EquipEnchanceMainUI.instance_.OnBagItemPress(i);
+                return run;
+            }
+        }
+        run.Dispose();
+        throw new InvalidOperationException("no cell of " + refid);
+    }
+
+    [Fact]
+    public void The_pills_tip_names_them_a_consumable()
+    {
+        using (GameRun run = Enter())
+        {
+            run.Click("UIRoot/FuncUI/leftgrid/Bag");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons") != null), run.Screen);
+            run.RunFor(0.4);
+            UICamera.SimulateClick(GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons").transform.GetChild(0).gameObject);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("ItemTip/Name: 小还丹"), 5), run.Screen);
+            Assert.Contains("Type: 消耗品", run.Screen);
+            Assert.DoesNotContain("头盔", run.Screen);
+        }
+    }
+
+    [Fact]
+    public void The_quality_page_raises_the_swords_quality_for_its_hides_and_money()
+    {
+        using (GameRun run = OpenForge("Btn2", 1001))
+        {
+            const string Page = Forge + "/Windows/Quality";
+            // The sword is green (quality 1) and has three tiers: to blue for 2 hides and 200.
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Quality/NeedItem: 狼皮x2(10)")), run.Screen);
+            Assert.Contains("Quality/QuiltyProperty/QuiltyProperty2: 攻击：20(蓝色)", run.Screen);
+            run.Click(Page + "/LevelUpBtn");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[1].quality == 2), run.ServerLog);
+            Assert.True(run.ServerLog.Contains("C->S pid 15 Equip {subid: 5, quality_request: {equip_pos: 1, item_pos: [3], bag_type: 0}}"), run.ServerLog);
+            // Blue is the sword's last tier.
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Quality/limitLabel: ")), run.Screen);
+        }
+    }
+}
