@@ -16,8 +16,10 @@ public class ItemJobTests
         try
         {
             run.EnterWorld();
-            if (!run.RunUntil(() => MainPlayer.Instance.Bag[5] != null && GameObject.Find("UIRoot/FuncUI/leftgrid/Equip") != null))
+            if (!run.RunUntil(() => MainPlayer.Instance.Bag[5] != null))
                 throw new TimeoutException("not in the world with the items\n" + run.ServerLog);
+            if (!run.RunUntil(() => GameObject.Find("UIRoot/FuncUI/leftgrid/Equip") != null, 5))
+                throw new TimeoutException("no forge button\n" + run.Screen);
         }
         catch { run.Dispose(); throw; }
         return run;
@@ -74,6 +76,34 @@ public class ItemJobTests
             Assert.True(run.ServerLog.Contains("C->S pid 15 Equip {subid: 5, quality_request: {equip_pos: 1, item_pos: [3], bag_type: 0}}"), run.ServerLog);
             // Blue is the sword's last tier.
             Assert.True(run.RunUntil(() => run.Screen.Contains("Quality/limitLabel: ")), run.Screen);
+        }
+    }
+
+    [Fact]
+    public void The_reroll_page_sends_the_purple_blade_and_shows_the_servers_new_property()
+    {
+        using (GameRun run = OpenForge("Btn3", 1004))
+        {
+            const string Page = Forge + "/Windows/Random";
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Random/NeedItem: 狼皮x1(10)")), run.Screen);
+            run.Click(Page + "/RandomBtn");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("random_result")), run.ServerLog);
+            Assert.True(run.ServerLog.Contains("C->S pid 15 Equip {subid: 8, random_request: {equip_pos: 2, item_pos: [3], bag_type: 0}}"), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("NewPropertyTip0: 攻击")), run.Screen);
+        }
+    }
+
+    [Fact]
+    public void The_compose_page_turns_the_sword_into_the_next_one()
+    {
+        using (GameRun run = OpenForge("Btn4", 1001))
+        {
+            const string Page = Forge + "/Windows/Compose";
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Compose/nextEquipNameLabel: 精钢长刀")), run.Screen);
+            Assert.Contains("Compose/useMaterialLabel0: 狼皮x2(10)", run.Screen);
+            run.Click(Page + "/ComposeBtn");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[1].refid == 1004), run.ServerLog);
+            Assert.True(run.ServerLog.Contains("C->S pid 15 Equip {subid: 13, convert_request: {equip_pos: 1, bag_type: 0}}"), run.ServerLog);
         }
     }
 }
