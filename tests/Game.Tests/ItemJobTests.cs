@@ -106,4 +106,23 @@ public class ItemJobTests
             Assert.True(run.ServerLog.Contains("C->S pid 15 Equip {subid: 13, convert_request: {equip_pos: 1, bag_type: 0}}"), run.ServerLog);
         }
     }
+
+    [Fact]
+    public void The_recast_page_asks_first_and_then_recasts_the_enhanced_sword()
+    {
+        using (GameRun run = OpenForge("Btn1", 1001))
+        {
+            run.Click(Forge + "/Tabs/Btn5");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Recast/EquipName: 新手长刀")), run.Screen);
+            Assert.Contains("Recast/EnchanceLevel: 2/10", run.Screen);
+            Assert.Contains("Recast/NeedItem: 狼皮x2", run.Screen);
+            run.Click(Forge + "/Windows/Recast/RecastBtn");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/ModalDlg1/Panel/OKBtn") != null), run.Screen);
+            Assert.DoesNotContain("recast_request", run.ServerLog);
+            run.Click("UIRoot/ModalDlg1/Panel/OKBtn");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[1] == null && MainPlayer.Instance.Bag[3].count == 11), run.ServerLog);
+            Assert.True(run.ServerLog.Contains("C->S pid 15 Equip {subid: 12, recast_request: {equip_pos: 1, bag_type: 0}}"), run.ServerLog);
+            Assert.Null(GameObject.Find("UIRoot/ModalDlg1/Panel/OKBtn"));
+        }
+    }
 }
