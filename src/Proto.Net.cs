@@ -58,6 +58,8 @@ public partial class Proto
         [DllImport("libproto", EntryPoint="Proto_Misc_get_notify_compensate", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_notify_compensate(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_response_compensate", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_response_compensate(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_order_result", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_order_result(IntPtr obj);
+        [DllImport("libproto", EntryPoint="Proto_Misc_has_equip_title", CallingConvention=CallingConvention.Cdecl)] private static extern int _has_equip_title(IntPtr obj);
+        public static bool has_equip_title(IntPtr obj) { return _has_equip_title(obj) == 1; }
         [DllImport("libproto", EntryPoint="Proto_Misc_get_equip_title", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_equip_title(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_relive", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_relive(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_Misc_get_echo_relive_invite", CallingConvention=CallingConvention.Cdecl)] public static extern IntPtr get_echo_relive_invite(IntPtr obj);

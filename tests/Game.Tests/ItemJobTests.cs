@@ -125,4 +125,42 @@ public class ItemJobTests
             Assert.Null(GameObject.Find("UIRoot/ModalDlg1/Panel/OKBtn"));
         }
     }
+
+    /// <summary>Two clicks at once, a while after any click before (which would make the first a double click too).</summary>
+    static void DoubleClick(GameRun run, GameObject go)
+    {
+        run.RunFor(0.4);
+        UICamera.SimulateClick(go);
+        UICamera.SimulateClick(go);
+        run.RunFor(0.2);
+    }
+
+    [Fact]
+    public void The_treasure_map_used_at_its_place_shows_the_treasure_box_which_uses_it_again()
+    {
+        using (GameRun run = Enter())
+        {
+            run.Click("UIRoot/FuncUI/leftgrid/Bag");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons") != null), run.Screen);
+            DoubleClick(run, GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons").transform.GetChild(4).gameObject);
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("use_item: {index: 4, quest_index: -1}")), run.ServerLog);
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Mianface/treasure_obj_") != null), run.Screen);
+            run.Click("UIRoot/MianPlayerProperty/Close");
+            run.Click("UIRoot/Mianface/treasure_obj_");
+            Assert.True(run.RunUntil(() => System.Text.RegularExpressions.Regex.Matches(run.ServerLog, "use_item: \\{index: 4,").Count == 2), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_worn_title_is_named_from_the_title_table_and_a_title_is_put_on_and_taken_off()
+    {
+        using (GameRun run = Enter())
+        {
+            Assert.True(run.RunUntil(() => run.Screen.Contains("HeadUI/TitleName_UI: 初出茅庐")), run.Screen);
+            MainPlayer.Instance.EquipTitle(1);
+            MainPlayer.Instance.UnEquipTitle();
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("equip_title: {index: 0}")), run.ServerLog);
+            Assert.True(run.ServerLog.Contains("C->S pid 21 Misc {equip_title: {index: 1}}"), run.ServerLog);
+        }
+    }
 }
