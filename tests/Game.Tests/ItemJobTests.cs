@@ -163,4 +163,21 @@ public class ItemJobTests
             Assert.True(run.ServerLog.Contains("C->S pid 21 Misc {equip_title: {index: 1}}"), run.ServerLog);
         }
     }
+
+    [Fact]
+    public void Two_pieces_of_a_suit_worn_show_its_effect_in_the_equipment_tip()
+    {
+        using (GameRun run = Enter())
+        {
+            run.Click("UIRoot/FuncUI/leftgrid/Bag");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons") != null), run.Screen);
+            // The server puts on the sword and the cloth of the novice suit.
+            DoubleClick(run, GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons").transform.GetChild(1).gameObject);
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Equip[9] != null && MainPlayer.Instance.Equip[1] != null), run.ServerLog);
+            run.RunFor(0.4);
+            UICamera.SimulateClick(GameObject.Find("UIRoot/MianPlayerProperty/Equip/Slots/Equip9"));
+            Assert.True(run.RunUntil(() => run.Screen.Contains("EquipTip/Name: 新手长刀")), run.Screen);
+            Assert.Contains("生命上限：50", run.Screen);
+        }
+    }
 }
