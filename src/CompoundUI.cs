@@ -2,11 +2,16 @@ using UnityEngine;
 
 /// <summary>
 /// Item compound window (CompoundUI): bag items listed as CompoundItem rows; one is selected, and
-/// a double click puts it into the compound slot.
+/// a double click puts it into the compound slot; the compound button asks the server to compound
+/// the slot's item by its Product row.
 /// </summary>
 public class CompoundUI : MonoBehaviour
 {
 	public UILabel SlotName;
+	public GameObject ItemGrid;
+	public GameObject ItemTemplate;
+
+	readonly System.Collections.Generic.List<GameObject> rows_ = new System.Collections.Generic.List<GameObject>();
 
 	static CompoundUI instance_;
 	static CompoundItem selected_;
@@ -15,6 +20,57 @@ public class CompoundUI : MonoBehaviour
 	void Awake()
 	{
 		instance_ = this;
+	}
+
+	/// <summary>
+	/// One row a bag item, in bag order; the slot starts empty.
+	/// </summary>
+	void OnEnable()
+	{
+		foreach (GameObject row in rows_)
+			Destroy(row);
+		rows_.Clear();
+		SetItemToCompound(null);
+		ClientItem[] bag = MainPlayer.Instance.Bag;
+		for (int i = 0; i < bag.Length; i++)
+		{
+			if (bag[i] == null)
+				continue;
+			GameObject row = NGUITools.AddChild(ItemGrid, ItemTemplate);
+			row.SetActive(true);
+			CompoundItem ci = row.GetComponent<CompoundItem>();
+			ci.BagIndex = i;
+			ci.SetCompoundItem(bag[i]);
+			rows_.Add(row);
+		}
+	}
+
+	/// <summary>
+	/// Compound button: the slot's item must be the product of a Product row.
+	/// </summary>
+	void OnCompound()
+	{
+		if (toCompound_ == null)
+		{
+			GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.PRODUCT_COMPOUND_NEED), false);
+			return;
+		}
+		int productId = Global.product_mgr.GetProductReferenceIdByItemID(toCompound_.refid);
+		if (productId == -1)
+		{
+			GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.PRODUCT_COMPOUND_NOT), false);
+			return;
+		}
+		using (var msg = new MsgPacket.CompoundMessage())
+		{
+			msg.SetCompoundData(Proto.Product.ItemCompound.Type.Compound, productId);
+			msg.Send();
+		}
+	}
+
+	void Close()
+	{
+		gameObject.SetActive(false);
 	}
 
 	void OnDestroy()

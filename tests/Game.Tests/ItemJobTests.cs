@@ -180,4 +180,22 @@ public class ItemJobTests
             Assert.Contains("生命上限：50", run.Screen);
         }
     }
+
+    [Fact]
+    public void The_compound_window_sends_the_product_of_the_item_put_into_its_slot()
+    {
+        using (GameRun run = Enter())
+        {
+            // No line of the game opens window 57; it is shown as WindowControl shows any window.
+            WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.PRODUCT_COMPOUND_UI, false, true, true);
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/CompoundUI/ItemGrid") != null), run.Screen);
+            run.Click("UIRoot/CompoundUI/CompoundBtn");
+            Assert.DoesNotContain("item_compound", run.ServerLog);
+            // Row 3 holds the hides (bag index 3).
+            DoubleClick(run, GameObject.Find("UIRoot/CompoundUI/ItemGrid").transform.GetChild(3).gameObject);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("CompoundUI/Slot/Name: 狼皮")), run.Screen);
+            run.Click("UIRoot/CompoundUI/CompoundBtn");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 24 Product {item_compound: {id: 1, type: Compound}}")), run.ServerLog);
+        }
+    }
 }
