@@ -150,12 +150,13 @@ public partial class Proto
         public bool isCompose { get { return isEquip && reference.ConvertEquipId > 0; } }
         public bool isRandomEquip { get { return isEquip && reference.ItemLevel >= (int)ItemQualityType.purple; } }
 
-        /// <summary>The equipment this one composes into, keeping quality and stars.</summary>
+        /// <summary>
+        /// The equipment this one composes into, keeping quality and stars; at the top level (or for a
+        /// non-equipment item) the same row again, which the compose page shows without arrows.
+        /// </summary>
         public ClientItem GetComposeEquip()
         {
-            if (!isCompose)
-                return null;
-            ClientItem item = Create(reference.ConvertEquipId, 1);
+            ClientItem item = Create(isCompose ? reference.ConvertEquipId : refid, 1);
             if (item != null)
             {
                 item.quality = quality;

@@ -104,6 +104,8 @@ public class ItemJobTests
             run.Click(Page + "/ComposeBtn");
             Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[1].refid == 1004), run.ServerLog);
             Assert.True(run.ServerLog.Contains("C->S pid 15 Equip {subid: 13, convert_request: {equip_pos: 1, bag_type: 0}}"), run.ServerLog);
+            // The blade is the top level: the page shows its own fight value, without an arrow.
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Compose/fightValueLabel: 750\n")), run.Screen);
         }
     }
 
