@@ -3,9 +3,10 @@ using UnityEngine;
 using Xunit;
 
 // Items and economy, from the HUD (scenario items.json: a level-50 warrior with 5 pills at 0, a sword +2 at 1, a
-// purple blade at 2, 10 hides at 3, a treasure map at 4 and a cloth at 5): the forge window's quality, reroll,
-// compose and recast pages (FuncUI's Equip -> window 12), the pill's tip, the titles of the role window, the
-// treasure map and the compound window, with the server's replies.
+// purple blade at 2, 10 hides at 3, a treasure map at 4 and a cloth at 5, and the title 1): the forge window's
+// quality, reroll, compose and recast pages (FuncUI's Equip -> window 12; recast confirmed in window 22), the pill's
+// tip, the suit of the sword and the cloth in the equipment tip, the treasure map and the HUD's treasure box, the
+// worn title and its request, and the compound window (57), with the server's replies.
 public class ItemJobTests
 {
     const string Forge = "UIRoot/EquipEnchanceMain";
