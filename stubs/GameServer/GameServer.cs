@@ -10,7 +10,8 @@
 //   "rules": [ { "pid": 1, "has": "login", "where": { "subid": 2 }, "send": [ action, ... ] } ]   when the client
 //                                                sends pid 1 with that sub-message present ("a.b": b inside a) and those int fields
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
-//   "include": "login.json"                     another scenario (beside this one) whose entries come first
+//   "include": "login.json"                     another scenario (beside this one) whose entries come first; a rule
+//                                                with "replace": true takes the place of its rule of the same pid and "has"
 // An action is a message { "pid": 201, "class": "DBPlayer", "fields": { ... } } (fields as ProtoText.Fill takes
 // them) or { "disconnect": true } (the connection drops: it is reset, as a lost link is). In a rule's answer a value
 // "$create.name" is that field of the request it answers.
@@ -58,10 +59,23 @@ public class GameServerStandIn : IDisposable
             JsonData v = s[key];
             if (key == "include") continue;
             if (!merged.Keys.Contains(key) || !(v.IsArray || v.IsObject) || key == "ping") merged[key] = v;
-            else if (v.IsArray) foreach (JsonData e in v) merged[key].Add(e);
+            else if (v.IsArray) foreach (JsonData e in v) Add(merged[key], e);
             else foreach (string k in v.Keys) merged[key][k] = v[k];
         }
         return merged;
+    }
+
+    /// <summary>Adds a rule; one marked "replace" takes the place of the included rules of its pid and sub-message.</summary>
+    static void Add(JsonData rules, JsonData rule)
+    {
+        if (rule.Keys.Contains("replace"))
+            for (int i = 0; i < rules.Count; i++)
+                if ((int)rules[i]["pid"] == (int)rule["pid"] && rules[i].Keys.Contains("has") && (string)rules[i]["has"] == (string)rule["has"])
+                {
+                    rules[i] = rule;
+                    return;
+                }
+        rules.Add(rule);
     }
 
     public void Start()
