@@ -11,6 +11,8 @@ public class NpcDungeonTests
 
     static void Enter(GameRun run)
     {
+        // A run is a new start: no guide step left from an earlier run in this process.
+        NoviceGuideUI.CurrentNoviceAction_ = -1;
         run.EnterWorld();
         Assert.True(run.RunUntil(() => ClientRole.Find(5002) != null && run.Screen.Contains("questTypes_0: [主线]初入洛阳")), run.Screen);
     }
@@ -172,6 +174,29 @@ public class NpcDungeonTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 8 World {exit_dungeon")), run.ServerLog);
             Assert.True(run.RunUntil(() => World.currentMap.ID == 101 && !Shown("UIRoot/Mianface/ButtonExitDungeon")), run.Screen);
             Assert.False(Shown("UIRoot/EliteDungeonResult"));
+        }
+    }
+
+    [Fact]
+    public void The_little_assistant_lists_its_categories_and_entries_and_goes_to_the_online_hook_NPC()
+    {
+        const string W = "UIRoot/LittleAssistant/";
+        using (var run = new GameRun(scenario: "npc.json"))
+        {
+            Enter(run);
+            // In the city the HUD's fourth skill button is the assistant.
+            run.Click("UIRoot/Mianface/skillCtrl__3");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(W + "Tabs/Tab0/Label: 我要经验")), run.Screen);
+            Assert.Contains(W + "Tabs/Tab4/Label: 我要材料", run.Screen);
+            Assert.Contains(W + "Entries/Entry_0/Name: 在线挂机", run.Screen);
+            Assert.DoesNotContain(W + "Entries/Entry_1", run.Screen);
+            run.Click(W + "Tabs/Tab3");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(W + "Entries/Entry_0/Name: 剧情副本")), run.Screen);
+            run.Click(W + "Tabs/Tab0");
+            run.Click(W + "Entries/Entry_0/Go");
+            // The online hook's NPC (function 6) is the weapon merchant: the player walks there and talks.
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "NpcName: 武器商人")), run.Screen);
+            Assert.False(Shown("UIRoot/LittleAssistant"));
         }
     }
 }
