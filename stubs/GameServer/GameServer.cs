@@ -8,7 +8,7 @@
 //   "classes": { "Login.login": "Login.AccountLogin" }   class of a sub-message whose field name does not tell it
 //   "on_connect": [ action, ... ]               sent when a client connects
 //   "rules": [ { "pid": 1, "has": "login", "where": { "subid": 2 }, "send": [ action, ... ] } ]   when the client
-//                                                sends pid 1 with that sub-message present and those int fields
+//                                                sends pid 1 with that sub-message present ("a.b": b inside a) and those int fields
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
 //   "include": "login.json"                     another scenario (beside this one) whose entries come first
 // An action is a message { "pid": 201, "class": "DBPlayer", "fields": { ... } } (fields as ProtoText.Fill takes
@@ -185,12 +185,31 @@ public class GameServerStandIn : IDisposable
             foreach (JsonData rule in scenario_["rules"])
             {
                 if ((int)rule["pid"] != pid) continue;
-                if (rule.Keys.Contains("has") && !(bool)t.GetMethod("has_" + (string)rule["has"]).Invoke(null, new object[] { obj })) continue;
+                if (rule.Keys.Contains("has") && !Has(t, obj, (string)rule["has"])) continue;
                 if (rule.Keys.Contains("where") && !Where(t, obj, rule["where"])) continue;
                 Run(rule["send"], stream, sendLock, client, t, obj);
             }
         }
         finally { t.GetMethod("Free").Invoke(null, new object[] { obj }); }
+    }
+
+    /// <summary>True if the sub-message is present; "a.b" names b inside a.</summary>
+    static bool Has(Type t, IntPtr obj, string path)
+    {
+        string[] parts = path.Split('.');
+        return Walk(ref t, ref obj, parts, parts.Length);
+    }
+
+    /// <summary>Steps into the first count sub-messages of the path; false where one is absent.</summary>
+    static bool Walk(ref Type t, ref IntPtr obj, string[] path, int count)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            if (t == null || !(bool)t.GetMethod("has_" + path[i]).Invoke(null, new object[] { obj })) return false;
+            obj = (IntPtr)t.GetMethod("get_" + path[i]).Invoke(null, new object[] { obj });
+            t = ProtoText.SubClass(t, path[i]);
+        }
+        return true;
     }
 
     /// <summary>True if each named int field of the message has the given value ("sub.field": a field of a sub-message).</summary>
@@ -201,12 +220,7 @@ public class GameServerStandIn : IDisposable
             Type mt = t;
             IntPtr m = obj;
             string[] path = k.Split('.');
-            for (int i = 0; i < path.Length - 1; i++)
-            {
-                if (!(bool)mt.GetMethod("has_" + path[i]).Invoke(null, new object[] { m })) return false;
-                m = (IntPtr)mt.GetMethod("get_" + path[i]).Invoke(null, new object[] { m });
-                mt = ProtoText.SubClass(mt, path[i]);
-            }
+            if (!Walk(ref mt, ref m, path, path.Length - 1)) return false;
             MethodInfo has = mt.GetMethod("has_" + path[path.Length - 1]);
             if (path.Length > 1 && has != null && !(bool)has.Invoke(null, new object[] { m })) return false;
             if (Convert.ToInt32(mt.GetMethod("get_" + path[path.Length - 1]).Invoke(null, new object[] { m })) != (int)where[k]) return false;
