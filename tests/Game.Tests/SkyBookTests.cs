@@ -11,7 +11,7 @@ public class SkyBookTests
     static string Label(string path) { return GameObject.Find(Win + "/" + path).GetComponent<UILabel>().text; }
 
     /// <summary>In the world with the equipped book, the window opened from the HUD.</summary>
-    static GameRun Open()
+    internal static GameRun Open()
     {
         var run = new GameRun(scenario: "horse.json");
         try
