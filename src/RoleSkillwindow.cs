@@ -45,6 +45,9 @@ public class RoleSkillwindow : MonoBehaviour
             item.SetIcon(UIManager.GetUISprintname(skill.reference.IconFile));
             item.IsCanLevelup = !skill.IsMaxLevel() && MainPlayer.Instance.Level >= skill.GetUpgradeRoleLevelNeed();
         }
+        // The details follow the list: a skill info or a reset of points changes the selected skill's level.
+        if (instance_.selected_ >= 0)
+            ShowSkillInformation(instance_.selected_);
     }
 
     /// <summary>Selects the slot at position and shows its skill's name, level and description.</summary>
@@ -82,5 +85,17 @@ public class RoleSkillwindow : MonoBehaviour
             GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.SKILL_NEED_ROLE_LEVEL) + skill.GetUpgradeRoleLevelNeed());
         else
             MainPlayer.Instance.SkillUpgrade(skill.refid, skill.level);
+    }
+
+    /// <summary>
+    /// The learn button: asks the server to learn the selected skill, one it listed at level 0 (in the table but not
+    /// yet on the role, see ClientSkill.ProcessEffect); the reply is a C2SSkill skill info.
+    /// </summary>
+    void OnLearn()
+    {
+        ClientSkill skill = SkillAt(selected_);
+        if (skill == null || skill.reference == null || skill.level > 0 || !MainPlayer.Instance.CanLearnSkill(skill.refid))
+            return;
+        MainPlayer.Instance.LearnSkill(skill.refid, skill.reference);
     }
 }

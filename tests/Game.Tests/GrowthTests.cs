@@ -2,7 +2,9 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Character growth from the HUD: the sky book tip (window 98, scenario horse.json): a book clicked shows its tip,
+// Character growth from the HUD. Skills (window 4 from FuncUI, scenario skill.json): a skill the server lists at
+// level 0 is learned with the learn button, raised with the level-up button, and a reset of points (the repoint
+// dialog) brings the list and the details back to level 1. The sky book tip (window 98, scenario horse.json): a book clicked shows its tip,
 // whose buttons unequip an equipped book and sell one from the book bag.
 public class GrowthTests
 {
@@ -10,6 +12,31 @@ public class GrowthTests
     {
         GameObject go = GameObject.Find(path);
         return go != null && go.activeInHierarchy;
+    }
+
+    [Fact]
+    public void A_listed_skill_is_learned_raised_and_reset_from_the_skill_window()
+    {
+        const string Win = "UIRoot/skill";
+        using (var run = new GameRun(scenario: "skill.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.IsGuideFlagSet(4) && MainPlayer.Instance.GetSkillArray()[1] != null), run.ServerLog);
+            run.Click("UIRoot/FuncUI/leftgrid/Skill");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillName: 横扫千军")), run.Screen + run.ServerLog);
+            Assert.Contains("Role/SkillLevel: 0", run.Screen);
+            run.Click(Win + "/Role/LearnButton");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillLevel: 1")), run.Screen + run.ServerLog);
+            Assert.Contains("C->S pid 65 C2SSkill {subid: 5, learn_skill: {skill: 101}}", run.ServerLog);
+            run.Click(Win + "/Role/LevelUpButton");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillLevel: 2")), run.Screen + run.ServerLog);
+            Assert.False(MainPlayer.Instance.GetSkillArray()[1].IsMaxLevel());      // level 3 is still to come (at role level 11)
+            run.Click(Win + "/ShowRepoint");
+            run.Click(Win + "/Repoint/OK");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 65 C2SSkill {subid: 7")), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillLevel: 1")), run.Screen);
+            Assert.Contains("Role/Items/Skill1/Level/Label: 1", run.Screen);
+        }
     }
 
     [Fact]
