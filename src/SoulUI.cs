@@ -754,11 +754,13 @@ public class SoulUI : SoulBaseUI
         }
     }
     /// <summary>
-    /// The press flag is true only for clicks made by the player. Calls from code fail without a
-    /// prompt.
+    /// The press flag is the state its tab's checkbox sends (UICheckbox.current is that checkbox): true only for
+    /// clicks made by the player; a tab being unchecked does nothing. Calls from code fail without a prompt.
     /// </summary>
     private void SoulClick(bool press = false)
     {
+        if (!press && UICheckbox.current != null)
+            return;
         if (MainPlayer.Instance.MainSoul == null)
         {
             if (press)
@@ -788,6 +790,8 @@ public class SoulUI : SoulBaseUI
 
     private void SoulUpClick(bool press = false)
     {
+        if (!press && UICheckbox.current != null)
+            return;
         if (MainPlayer.Instance.MainSoul == null)
         {
             if (press)
@@ -838,6 +842,8 @@ public class SoulUI : SoulBaseUI
 
     private void SoulDeployClick(bool press = false)
     {
+        if (!press && UICheckbox.current != null)
+            return;
         if (!FuncOpenDefine.IsOpen(FuncOpenDefine.FuncId.SoulDeploy))
         {
             // The number 31 is passed into the "not open" prompt text.

@@ -180,13 +180,17 @@ public class GameServerStandIn : IDisposable
             }
             Log("C->S pid {0} {1} {2}", pid, path, ProtoText.Dump(t, obj));
             if (!scenario_.Keys.Contains("rules")) return;
+            // The answers of every matching rule go out in one write, so the client reads them together (as a
+            // server's answers to one request arrive), whatever the order of the rules.
+            var answers = new List<JsonData>();
             foreach (JsonData rule in scenario_["rules"])
             {
                 if ((int)rule["pid"] != pid) continue;
                 if (rule.Keys.Contains("has") && !(bool)t.GetMethod("has_" + (string)rule["has"]).Invoke(null, new object[] { obj })) continue;
                 if (rule.Keys.Contains("where") && !Where(t, obj, rule["where"])) continue;
-                Run(rule["send"], stream, sendLock, client);
+                foreach (JsonData a in rule["send"]) answers.Add(a);
             }
+            Run(answers, stream, sendLock, client);
         }
         finally { t.GetMethod("Free").Invoke(null, new object[] { obj }); }
     }
@@ -199,12 +203,14 @@ public class GameServerStandIn : IDisposable
         return true;
     }
 
-    void Run(JsonData actions, NetworkStream stream, object sendLock, TcpClient client)
+    void Run(System.Collections.IEnumerable actions, NetworkStream stream, object sendLock, TcpClient client)
     {
+        var batch = new MemoryStream();
         foreach (JsonData a in actions)
         {
             if (a.Keys.Contains("disconnect"))
             {
+                lock (sendLock) stream.Write(batch.ToArray(), 0, (int)batch.Length);
                 Log("S->C disconnect");
                 client.Client.LingerState = new LingerOption(true, 0);
                 client.Client.Close(0);
@@ -227,11 +233,12 @@ public class GameServerStandIn : IDisposable
                 packet[0] = (byte)len; packet[1] = (byte)(len >> 8);
                 packet[2] = (byte)flag; packet[3] = (byte)(flag >> 8);
                 packet[4] = (byte)pid; packet[5] = (byte)(pid >> 8);
-                lock (sendLock) stream.Write(packet, 0, len);
+                batch.Write(packet, 0, len);
                 Log("S->C pid {0} {1} {2}", pid, a["class"], ProtoText.Dump(t, obj));
             }
             finally { t.GetMethod("Free").Invoke(null, new object[] { obj }); }
         }
+        lock (sendLock) stream.Write(batch.ToArray(), 0, (int)batch.Length);
     }
 
     public void Dispose()

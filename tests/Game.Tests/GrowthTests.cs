@@ -40,6 +40,40 @@ public class GrowthTests
     }
 
     [Fact]
+    public void A_soul_is_upgraded_sealed_and_deployed_from_the_tabs_of_the_soul_window()
+    {
+        const string Win = "UIRoot/Soul";
+        using (var run = new GameRun(scenario: "soulup.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[0] != null && MainPlayer.Instance.GetSoulCount() == 2 && GameObject.Find("UIRoot/FuncUI/leftgrid/Soul") != null), run.ServerLog);
+            run.Click("UIRoot/FuncUI/leftgrid/Soul");
+            Assert.True(run.RunUntil(() => Shown(Win + "/Soulface")), run.Screen);
+            run.RunFor(0.2);
+            run.Click(Win + "/Tabs/SoulUp");
+            Assert.True(Shown(Win + "/SoulUpFace") && !Shown(Win + "/Soulface"), run.Screen);
+            Assert.Equal("1", GameObject.Find(Win + "/SoulUpFace/Propertylevel").GetComponent<UILabel>().text);
+            run.Click(Win + "/SoulUpFace/UpBtn");
+            Assert.True(run.RunUntil(() => GameObject.Find(Win + "/SoulUpFace/Propertylevel").GetComponent<UILabel>().text == "2"), run.ServerLog + run.Screen);
+            Assert.Contains("soul_operation: {action: 1", run.ServerLog);
+            run.Click(Win + "/Tabs/Deploy");
+            Assert.True(Shown(Win + "/SoulDeployFace") && !Shown(Win + "/SoulUpFace"), run.Screen);
+            run.Click(Win + "/SoulDeployFace/UpBtn");
+            Assert.True(run.RunUntil(() => GameObject.Find(Win + "/SoulDeployFace/Spirit/Rate").GetComponent<UILabel>().text == "70/100"), run.ServerLog + run.Screen);
+            run.Click(Win + "/SoulDeployFace/OpenSoulDeploy");
+            run.Click(Win + "/SoulDeployFace/Select/S0");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.GetSoul(1).BindDeploy == 0), run.ServerLog);
+            Assert.Contains("deploy_soul: {pos: 0, bind_soul: 1}", run.ServerLog);
+            run.Click(Win + "/Tabs/SoulUp");
+            run.Click(Win + "/SoulUpFace/Delete");
+            run.Click(Win + "/Modaldialog/Ok");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("soul_operation: {action: 3")), run.ServerLog);
+            run.Click(Win + "/Tabs/Soul");
+            Assert.True(Shown(Win + "/Soulface") && !Shown(Win + "/SoulUpFace"), run.Screen);
+        }
+    }
+
+    [Fact]
     public void A_clicked_sky_book_shows_its_tip_whose_buttons_unequip_and_sell_it()
     {
         const string Win = "UIRoot/SkyBook";
