@@ -12,12 +12,14 @@
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
 //   "include": "login.json"                     another scenario (beside this one) whose entries come first
 // An action is a message { "pid": 201, "class": "DBPlayer", "fields": { ... } } (fields as ProtoText.Fill takes
-// them) or { "disconnect": true } (the connection drops: it is reset, as a lost link is).
+// them) or { "disconnect": true } (the connection drops: it is reset, as a lost link is). In a rule's answer a value
+// "$create.name" is that field of the request it answers.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using LitJson;
@@ -190,20 +192,33 @@ public class GameServerStandIn : IDisposable
                 if (rule.Keys.Contains("where") && !Where(t, obj, rule["where"])) continue;
                 foreach (JsonData a in rule["send"]) answers.Add(a);
             }
-            Run(answers, stream, sendLock, client);
+            Run(answers, stream, sendLock, client, t, obj);
         }
         finally { t.GetMethod("Free").Invoke(null, new object[] { obj }); }
     }
 
-    /// <summary>True if each named int field of the message has the given value.</summary>
+    /// <summary>True if each named int field of the message has the given value ("sub.field": a field of a sub-message).</summary>
     static bool Where(Type t, IntPtr obj, JsonData where)
     {
         foreach (string k in where.Keys)
-            if (Convert.ToInt32(t.GetMethod("get_" + k).Invoke(null, new object[] { obj })) != (int)where[k]) return false;
+        {
+            Type mt = t;
+            IntPtr m = obj;
+            string[] path = k.Split('.');
+            for (int i = 0; i < path.Length - 1; i++)
+            {
+                if (!(bool)mt.GetMethod("has_" + path[i]).Invoke(null, new object[] { m })) return false;
+                m = (IntPtr)mt.GetMethod("get_" + path[i]).Invoke(null, new object[] { m });
+                mt = ProtoText.SubClass(mt, path[i]);
+            }
+            MethodInfo has = mt.GetMethod("has_" + path[path.Length - 1]);
+            if (path.Length > 1 && has != null && !(bool)has.Invoke(null, new object[] { m })) return false;
+            if (Convert.ToInt32(mt.GetMethod("get_" + path[path.Length - 1]).Invoke(null, new object[] { m })) != (int)where[k]) return false;
+        }
         return true;
     }
 
-    void Run(System.Collections.IEnumerable actions, NetworkStream stream, object sendLock, TcpClient client)
+    void Run(System.Collections.IEnumerable actions, NetworkStream stream, object sendLock, TcpClient client, Type reqType = null, IntPtr req = default(IntPtr))
     {
         var batch = new MemoryStream();
         foreach (JsonData a in actions)
@@ -221,7 +236,7 @@ public class GameServerStandIn : IDisposable
             IntPtr obj = (IntPtr)t.GetMethod("Create").Invoke(null, null);
             try
             {
-                if (a.Keys.Contains("fields")) ProtoText.Fill(t, obj, a["fields"]);
+                if (a.Keys.Contains("fields")) ProtoText.Fill(t, obj, reqType == null ? a["fields"] : ProtoText.Bind(a["fields"], reqType, req));
                 byte[] packet = new byte[0xFFFF];
                 GCHandle h = GCHandle.Alloc(packet, GCHandleType.Pinned);
                 int size;

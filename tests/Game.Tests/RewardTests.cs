@@ -1,0 +1,210 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Rewards, gifts and VIP from the HUD's icons (Mianface/TopLeftParent_): the gift key window (102) and its exchange
+// request; the recharge window's VIP progress and the accumulated-recharge award claim; the VIP window (45): raising
+// the VIP level with ingots, the daily VIP reward, the VIP cards. The scenario (reward.json) gives the player 500
+// ingots and 100 recharged in all, no VIP level.
+public class RewardTests
+{
+    const string Icons = "UIRoot/Mianface/TopLeftParent_/Grid/";
+
+    static bool Shown(string path)
+    {
+        GameObject go = GameObject.Find(path);
+        return go != null && go.activeInHierarchy;
+    }
+
+    [Fact]
+    public void The_gift_key_icon_opens_its_window_and_a_typed_key_is_sent_for_exchange_but_an_empty_one_is_not()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icons + "GiftKeyIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/ActivityGiftKey")), run.Screen);
+            run.Click("UIRoot/ActivityGiftKey/Exchange");
+            run.RunFor(0.5);
+            Assert.DoesNotContain("card:", run.ServerLog);
+            Host.Command("type UIRoot/ActivityGiftKey/Input GIFT2026", System.IO.TextWriter.Null);
+            run.Click("UIRoot/ActivityGiftKey/Exchange");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 21 Misc {card: {card: \"GIFT2026\"}}")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_recharge_window_shows_the_ingots_lacking_for_VIP1_and_claims_a_reached_accumulated_award()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.AccumulatePay == 100), run.ServerLog);
+            run.Click("UIRoot/Mianface/Buttons/OnHanleReharge");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Recharge/LackGold: 还差[0efc02]1000[-]元宝成为VIP1")), run.Screen);
+            Assert.Contains("UIRoot/Recharge/Rewards/Grid/00/Amount: 100", run.Screen);
+            run.Click("UIRoot/Recharge/Rewards/Grid/00");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {pay_amount: {index: 100}}")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_VIP_window_raises_the_VIP_level_for_ingots_then_takes_the_daily_reward_and_buys_a_VIP_card()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.amount == 500), run.ServerLog);
+            run.Click("UIRoot/Mianface/Buttons/OnHanleReharge");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/Recharge")), run.Screen);
+            run.Click("UIRoot/Recharge/VIP");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/VIP/Vip/LackGold: 还差[0efc02]1000[-]元宝成为VIP1")), run.Screen);
+            run.Click("UIRoot/VIP/Vip/LevelUp");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/VIP/LevelUpDialog/Description")), run.Screen);
+            run.Click("UIRoot/VIP/LevelUpDialog/OK");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.vipLevel == 1), run.ServerLog);
+            Assert.Contains("C->S pid 66 Vip {subid: 6, levelup:", run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/VIP/Vip/LackGold: 还差[0efc02]3000[-]元宝成为VIP2")), run.Screen);
+            run.Click("UIRoot/VIP/Tabs/Box/Award");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.VipGiftCount == 1), run.ServerLog);
+            Assert.Contains("get_reward:", run.ServerLog);
+            run.Click("UIRoot/VIP/Vip/BecomeVip");
+            run.Click("UIRoot/VIP/BuyVipCard/Card1/Button");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("quick_vip_card: {vip_card_type: 1}")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_money_tree_icon_in_the_reward_panel_opens_the_tree_and_a_free_shake_is_requested()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => FuncOpenDefine.IsOpen(FuncOpenDefine.MoneyTreeIcon)), run.ServerLog);
+            run.Click(Icons + "TotalClientReWardIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "TotalClientReWardIcon/Child/MoneyTreeIcon")), run.Screen);
+            Assert.Contains("TotalClientReWardIcon/Child/MoneyTreeIcon/Times: 3", run.Screen);   // 1 free and 2 paid shakes a day
+            run.Click(Icons + "TotalClientReWardIcon/Child/MoneyTreeIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/MoneyTree")), run.Screen);
+            run.Click("UIRoot/MoneyTree/Shake");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {money_tree: {index: 0}}")), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("MoneyTreeIcon/Times: 2")), run.Screen);   // the server counts one shake
+        }
+    }
+
+    [Fact]
+    public void The_level_gift_icon_opens_the_gifts_of_the_levels_and_a_reached_one_is_taken()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icons + "TotalClientReWardIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "TotalClientReWardIcon/Child/LevelGiftIcon")), run.Screen);
+            run.Click(Icons + "TotalClientReWardIcon/Child/LevelGiftIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/ActivityLevelGift")), run.Screen);
+            Assert.Contains("UIRoot/ActivityLevelGift/Panel/Grid/0001/Condition: 10级", run.Screen);
+            run.Click("UIRoot/ActivityLevelGift/Panel/Grid/0000/Receive");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("level_giftbag: {level: 1}")), run.ServerLog);
+            Assert.False(Shown("UIRoot/ActivityLevelGift/Panel/Grid/0000/Receive"));
+        }
+    }
+
+    [Fact]
+    public void The_offline_experience_icon_opens_the_hours_gathered_and_the_free_single_experience_is_taken()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.offline_data.AvailHours == 2), run.ServerLog);
+            run.Click(Icons + "TotalClientReWardIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "TotalClientReWardIcon/Child/OfflineAwardIcon")), run.Screen);
+            run.Click(Icons + "TotalClientReWardIcon/Child/OfflineAwardIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/OffLineExp")), run.Screen);
+            Assert.Contains("UIRoot/OffLineExp/Item1/Exp: 180", run.Screen);   // 2 hours of 60 at level 1, 1.5 times for 20 ingots
+            run.Click("UIRoot/OffLineExp/Item0/Award");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 41 OfflineExp {action: 2, doublerate: 10000}")), run.ServerLog);
+            Assert.True(run.RunUntil(() => Shown("UIRoot/OffLineExp/Item0/Seal")), run.Screen);
+        }
+    }
+
+    [Fact]
+    public void The_first_recharge_icon_opens_its_window_and_a_recharged_player_takes_the_gift()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.AccumulatePay == 100), run.ServerLog);
+            run.Click(Icons + "NewSeverActivityIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "NewSeverActivityIcon/Child/FirstPayIcon")), run.Screen);
+            run.Click(Icons + "NewSeverActivityIcon/Child/FirstPayIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/FirstPayUI/Receive")), run.Screen);
+            run.Click("UIRoot/FirstPayUI/Receive");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {first_pay:")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_online_gift_icon_opens_its_window_and_the_first_gift_is_taken_when_its_time_has_run_out()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icons + "OnlineGiftIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/OnlineGiftUI/Receive")), run.Screen);
+            Assert.Contains("UIRoot/OnlineGiftUI/Count: 0", run.Screen);
+            run.Click("UIRoot/OnlineGiftUI/Receive");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {online_gift: {index: 1}}")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_hot_activities_icon_lists_the_hot_activities()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icons + "NewSeverActivityIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "NewSeverActivityIcon/Child/HotActivityIcon")), run.Screen);
+            run.Click(Icons + "NewSeverActivityIcon/Child/HotActivityIcon");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/HotActivity/Items/00/Name: 世界首领")), run.Screen);
+            Assert.Contains("UIRoot/HotActivity/Items/00/Time: 20:00-20:30", run.Screen);
+            Assert.DoesNotContain("Items/01", run.Screen);
+        }
+    }
+
+    [Fact]
+    public void The_consumption_icon_lists_the_spending_tiers_and_takes_a_reached_one()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.AccumulateConsume == 200), run.ServerLog);
+            run.Click(Icons + "NewSeverActivityIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "NewSeverActivityIcon/Child/RebateActivityIcon")), run.Screen);
+            run.Click(Icons + "NewSeverActivityIcon/Child/RebateActivityIcon");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/ConsumeAward/Items/01/Text: 累计消费 500")), run.Screen);
+            Assert.Contains("UIRoot/ConsumeAward/Consume: 200", run.Screen);
+            Assert.False(Shown("UIRoot/ConsumeAward/Items/01/Receive"));   // 500 not spent
+            run.Click("UIRoot/ConsumeAward/Items/00/Receive");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {cost_amount: {get_award: {index: 0}}}")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_recharge_rebate_icon_lists_the_tiers_reached_and_takes_the_one_not_taken()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => ActivityData.Instance.HasConsumeIngotAward()), run.ServerLog);
+            run.Click(Icons + "NewSeverActivityIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "NewSeverActivityIcon/Child/RebateActivityIngotIcon")), run.Screen);
+            run.Click(Icons + "NewSeverActivityIcon/Child/RebateActivityIngotIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/ConsumeIngotAward/Items/01/Receive")), run.Screen);
+            Assert.True(Shown("UIRoot/ConsumeIngotAward/Items/00/Received"));
+            Assert.Contains("UIRoot/ConsumeIngotAward/Pay: 100", run.Screen);
+            run.Click("UIRoot/ConsumeIngotAward/Items/01/Receive");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {tl_pay_amount: {get_award: {index: 1}}}")), run.ServerLog);
+        }
+    }
+}
