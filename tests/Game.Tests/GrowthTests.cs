@@ -14,6 +14,8 @@ public class GrowthTests
         return go != null && go.activeInHierarchy;
     }
 
+    static string Text(string path) { return Shown(path) ? GameObject.Find(path).GetComponent<UILabel>().text : null; }
+
     [Fact]
     public void A_listed_skill_is_learned_raised_and_reset_from_the_skill_window()
     {
@@ -52,14 +54,14 @@ public class GrowthTests
             run.RunFor(0.2);
             run.Click(Win + "/Tabs/SoulUp");
             Assert.True(Shown(Win + "/SoulUpFace") && !Shown(Win + "/Soulface"), run.Screen);
-            Assert.Equal("1", GameObject.Find(Win + "/SoulUpFace/Propertylevel").GetComponent<UILabel>().text);
+            Assert.Equal("1", Text(Win + "/SoulUpFace/Propertylevel"));
             run.Click(Win + "/SoulUpFace/UpBtn");
-            Assert.True(run.RunUntil(() => GameObject.Find(Win + "/SoulUpFace/Propertylevel").GetComponent<UILabel>().text == "2"), run.ServerLog + run.Screen);
-            Assert.Contains("soul_operation: {action: 1", run.ServerLog);
+            Assert.True(run.RunUntil(() => Text(Win + "/SoulUpFace/Propertylevel") == "2"), run.ServerLog + run.Screen);
+            Assert.Contains("soul_operation: {action: Upgrade", run.ServerLog);
             run.Click(Win + "/Tabs/Deploy");
             Assert.True(Shown(Win + "/SoulDeployFace") && !Shown(Win + "/SoulUpFace"), run.Screen);
             run.Click(Win + "/SoulDeployFace/UpBtn");
-            Assert.True(run.RunUntil(() => GameObject.Find(Win + "/SoulDeployFace/Spirit/Rate").GetComponent<UILabel>().text == "70/100"), run.ServerLog + run.Screen);
+            Assert.True(run.RunUntil(() => Text(Win + "/SoulDeployFace/Spirit/Rate") == "70/100"), run.ServerLog + run.Screen);
             run.Click(Win + "/SoulDeployFace/OpenSoulDeploy");
             run.Click(Win + "/SoulDeployFace/Select/S0");
             Assert.True(run.RunUntil(() => MainPlayer.Instance.GetSoul(1).BindDeploy == 0), run.ServerLog);
@@ -67,7 +69,7 @@ public class GrowthTests
             run.Click(Win + "/Tabs/SoulUp");
             run.Click(Win + "/SoulUpFace/Delete");
             run.Click(Win + "/Modaldialog/Ok");
-            Assert.True(run.RunUntil(() => run.ServerLog.Contains("soul_operation: {action: 3")), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("soul_operation: {action: Seal")), run.ServerLog);
             run.Click(Win + "/Tabs/Soul");
             Assert.True(Shown(Win + "/Soulface") && !Shown(Win + "/SoulUpFace"), run.Screen);
         }
