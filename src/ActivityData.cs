@@ -134,6 +134,9 @@ public class ActivityData
 		case C2SActivity.tl_pay_amount:
 			d.ReadConsumeIngotFlags(C2SActivity.TLPayAmount.get_flag_info(C2SActivity.get_tl_pay_amount(msg)));
 			break;
+		case C2SActivity.soul_temple:
+			MainPlayer.Instance.OnHandleSoulTemple(msg);
+			break;
 		case C2SActivity.online_gift:
 			d.onlineGiftCount_ = Proto.Index.get_index(C2SActivity.get_online_gift(msg));
 			Raise(OnEventOlineGiftCountChanged);

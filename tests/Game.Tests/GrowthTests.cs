@@ -75,6 +75,49 @@ public class GrowthTests
         }
     }
 
+    /// <summary>In the world of scenario soulup.json (two souls, the soul, star and temple functions open), the HUD up.</summary>
+    static GameRun EnterWithSouls()
+    {
+        var run = new GameRun(scenario: "soulup.json");
+        try
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[0] != null && MainPlayer.Instance.GetSoulCount() == 2 && GameObject.Find("UIRoot/FuncUI/leftgrid/Soul") != null), run.ServerLog);
+        }
+        catch { run.Dispose(); throw; }
+        return run;
+    }
+
+    [Fact]
+    public void The_astrology_window_opens_from_the_function_bar_and_closes()
+    {
+        using (var run = EnterWithSouls())
+        {
+            run.Click("UIRoot/FuncUI/leftgrid/Star");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/Astrology")), run.Screen);
+            run.Click("UIRoot/Astrology/Close");
+            Assert.False(Shown("UIRoot/Astrology"));
+        }
+    }
+
+    [Fact]
+    public void A_free_draw_in_the_soul_temple_shows_the_drawn_item()
+    {
+        const string Win = "UIRoot/SoulFactoryUI";
+        using (var run = EnterWithSouls())
+        {
+            run.Click("UIRoot/Mianface/Buttons/OpenSoulFactory");
+            Assert.True(run.RunUntil(() => Shown(Win + "/Item0")), run.Screen);
+            run.RunFor(0.2);
+            Assert.Equal("1/1", Text(Win + "/Item0/Count/Free"));
+            Assert.False(Shown(Win + "/Item0/Money"));
+            Assert.Equal("50", Text(Win + "/Item1/Money/Price"));
+            run.Click(Win + "/Item0");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("soul_temple: {obtain_req")), run.ServerLog);
+            Assert.True(run.RunUntil(() => Shown(Win + "/Item0/Icon")), run.Screen);
+        }
+    }
+
     [Fact]
     public void A_clicked_sky_book_shows_its_tip_whose_buttons_unequip_and_sell_it()
     {
