@@ -63,3 +63,26 @@ public class DragDropItem : MonoBehaviour
         }
     }
 }
+
+/// <summary>
+/// A drag end of the skill hot-key window (a skill of the list or a hot-key slot): when another one is dropped on
+/// it (NGUI's UICamera sends OnDrop with the dragged object), the window gets both ends in OnDrop.
+/// </summary>
+public class NDragDropItem : MonoBehaviour
+{
+    public NDragDropItemType itemType;
+    public int index;
+
+    void OnDrop(GameObject go)
+    {
+        NDragDropItem drag = go != null ? go.GetComponent<NDragDropItem>() : null;
+        if (drag == null || SkillHotKeywindow.Instance == null)
+            return;
+        NDragDropItemInfo info = new NDragDropItemInfo();
+        info.drapItemType = drag.itemType;
+        info.drapItemIndex = drag.index;
+        info.dropItemType = itemType;
+        info.dropItemIndex = index;
+        SkillHotKeywindow.Instance.SendMessage("OnDrop", info);
+    }
+}

@@ -75,6 +75,28 @@ public class GrowthTests
         }
     }
 
+    [Fact]
+    public void A_skill_dragged_onto_a_hot_key_slot_is_set_there()
+    {
+        const string Win = "UIRoot/skill";
+        using (var run = new GameRun(scenario: "skill.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.IsGuideFlagSet(4) && MainPlayer.Instance.GetSkillArray()[1] != null), run.ServerLog);
+            run.Click("UIRoot/FuncUI/leftgrid/Skill");
+            Assert.True(run.RunUntil(() => Shown(Win + "/Tabs/HotKey")), run.Screen);
+            run.RunFor(0.3);
+            run.Click(Win + "/Tabs/HotKey");
+            Assert.True(run.RunUntil(() => Shown(Win + "/HotKey/List/skill1")), run.Screen);
+            Host.Command("drag " + Win + "/HotKey/List/skill1 " + Win + "/HotKey/Keys/Key2", System.IO.TextWriter.Null);
+            Assert.Equal(101, SkillHotKeywindow.GetShortCutByPos(2).refid);
+            Assert.True(GameObject.Find(Win + "/HotKey/Keys/Key2/Icon").GetComponent<UISprite>().enabled);
+            run.Click(Win + "/HotKey/OK");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("shortcut: {index: 2")), run.ServerLog);
+            Assert.Contains("shortcut: {index: 2, type: 0, id: 101}", run.ServerLog);
+        }
+    }
+
     /// <summary>In the world of scenario soulup.json (two souls, the soul, star and temple functions open), the HUD up.</summary>
     static GameRun EnterWithSouls()
     {
