@@ -8,7 +8,7 @@
 //   "classes": { "Login.login": "Login.AccountLogin" }   class of a sub-message whose field name does not tell it
 //   "on_connect": [ action, ... ]               sent when a client connects
 //   "rules": [ { "pid": 1, "has": "login", "where": { "subid": 2 }, "send": [ action, ... ] } ]   when the client
-//                                                sends pid 1 with that sub-message present and those int fields
+//                                                sends pid 1 with that sub-message present ("a.b": b inside a) and those int fields
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
 //   "include": "login.json"                     another scenario (beside this one) whose entries come first
 // An action is a message { "pid": 201, "class": "DBPlayer", "fields": { ... } } (fields as ProtoText.Fill takes
@@ -182,19 +182,34 @@ public class GameServerStandIn : IDisposable
             }
             Log("C->S pid {0} {1} {2}", pid, path, ProtoText.Dump(t, obj));
             if (!scenario_.Keys.Contains("rules")) return;
-            // The answers of every matching rule go out in one write, so the client reads them together (as a
-            // server's answers to one request arrive), whatever the order of the rules.
-            var answers = new List<JsonData>();
             foreach (JsonData rule in scenario_["rules"])
             {
                 if ((int)rule["pid"] != pid) continue;
-                if (rule.Keys.Contains("has") && !(bool)t.GetMethod("has_" + (string)rule["has"]).Invoke(null, new object[] { obj })) continue;
+                if (rule.Keys.Contains("has") && !Has(t, obj, (string)rule["has"])) continue;
                 if (rule.Keys.Contains("where") && !Where(t, obj, rule["where"])) continue;
-                foreach (JsonData a in rule["send"]) answers.Add(a);
+                Run(rule["send"], stream, sendLock, client, t, obj);
             }
-            Run(answers, stream, sendLock, client, t, obj);
         }
         finally { t.GetMethod("Free").Invoke(null, new object[] { obj }); }
+    }
+
+    /// <summary>True if the sub-message is present; "a.b" names b inside a.</summary>
+    static bool Has(Type t, IntPtr obj, string path)
+    {
+        string[] parts = path.Split('.');
+        return Walk(ref t, ref obj, parts, parts.Length);
+    }
+
+    /// <summary>Steps into the first count sub-messages of the path; false where one is absent.</summary>
+    static bool Walk(ref Type t, ref IntPtr obj, string[] path, int count)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            if (t == null || !(bool)t.GetMethod("has_" + path[i]).Invoke(null, new object[] { obj })) return false;
+            obj = (IntPtr)t.GetMethod("get_" + path[i]).Invoke(null, new object[] { obj });
+            t = ProtoText.SubClass(t, path[i]);
+        }
+        return true;
     }
 
     /// <summary>True if each named int field of the message has the given value ("sub.field": a field of a sub-message).</summary>
@@ -205,12 +220,7 @@ public class GameServerStandIn : IDisposable
             Type mt = t;
             IntPtr m = obj;
             string[] path = k.Split('.');
-            for (int i = 0; i < path.Length - 1; i++)
-            {
-                if (!(bool)mt.GetMethod("has_" + path[i]).Invoke(null, new object[] { m })) return false;
-                m = (IntPtr)mt.GetMethod("get_" + path[i]).Invoke(null, new object[] { m });
-                mt = ProtoText.SubClass(mt, path[i]);
-            }
+            if (!Walk(ref mt, ref m, path, path.Length - 1)) return false;
             MethodInfo has = mt.GetMethod("has_" + path[path.Length - 1]);
             if (path.Length > 1 && has != null && !(bool)has.Invoke(null, new object[] { m })) return false;
             if (Convert.ToInt32(mt.GetMethod("get_" + path[path.Length - 1]).Invoke(null, new object[] { m })) != (int)where[k]) return false;
@@ -218,14 +228,12 @@ public class GameServerStandIn : IDisposable
         return true;
     }
 
-    void Run(System.Collections.IEnumerable actions, NetworkStream stream, object sendLock, TcpClient client, Type reqType = null, IntPtr req = default(IntPtr))
+    void Run(JsonData actions, NetworkStream stream, object sendLock, TcpClient client, Type reqType = null, IntPtr req = default(IntPtr))
     {
-        var batch = new MemoryStream();
         foreach (JsonData a in actions)
         {
             if (a.Keys.Contains("disconnect"))
             {
-                lock (sendLock) stream.Write(batch.ToArray(), 0, (int)batch.Length);
                 Log("S->C disconnect");
                 client.Client.LingerState = new LingerOption(true, 0);
                 client.Client.Close(0);
@@ -248,12 +256,11 @@ public class GameServerStandIn : IDisposable
                 packet[0] = (byte)len; packet[1] = (byte)(len >> 8);
                 packet[2] = (byte)flag; packet[3] = (byte)(flag >> 8);
                 packet[4] = (byte)pid; packet[5] = (byte)(pid >> 8);
-                batch.Write(packet, 0, len);
+                lock (sendLock) stream.Write(packet, 0, len);
                 Log("S->C pid {0} {1} {2}", pid, a["class"], ProtoText.Dump(t, obj));
             }
             finally { t.GetMethod("Free").Invoke(null, new object[] { obj }); }
         }
-        lock (sendLock) stream.Write(batch.ToArray(), 0, (int)batch.Length);
     }
 
     public void Dispose()

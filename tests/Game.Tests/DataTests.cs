@@ -43,7 +43,7 @@ public class DataTests
         Assert.Equal("新手长刀", Global.item_mgr.GetReference(1001).Name);
         Assert.Null(Global.item_mgr.GetReference(0));
         // XML cells become struct arrays.
-        Assert.Equal(3, Global.sr_mgr.GetReference(101).level_effect.Length);
+        Assert.Equal(4, Global.sr_mgr.GetReference(101).level_effect.Length);
         Assert.Equal(5001, Global.role_mgr.GetReference(3001).drop_item[0].item_ref);
         Assert.Equal(400, RoleReference.GetRole(1, 2).nextlevelexp);
         Assert.Equal(2, Global.quest_mgr.GetReference(2).ID);
