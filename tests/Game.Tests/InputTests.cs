@@ -74,4 +74,17 @@ public class InputTests
             Assert.Equal("city", GameObject.FindGameObjectWithTag("music").GetComponent<AudioSource>().clip.name);
         }
     }
+
+    [Fact]
+    public void Tapping_a_map_object_beside_the_player_opens_it()
+    {
+        using (var run = new GameRun(scenario: "mapobject.json"))
+        {
+            run.EnterWorld();         // the city gate, map object 6001, stands beside the player
+            Assert.True(run.RunUntil(() => GameObject.Find("mapobj_6001") != null), run.ServerLog);
+            run.Tap("mapobj_6001");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("open_map_box: {"), 5), run.ServerLog);
+            Assert.Contains("sn: 6001", run.ServerLog);
+        }
+    }
 }
