@@ -63,3 +63,40 @@ public class DragDropItem : MonoBehaviour
         }
     }
 }
+
+/// <summary>
+/// A skill row or a shortcut key of the skill hot-key window, dragged and dropped on: a drop on one tells the window
+/// (its OnDrop with an NDragDropItemInfo) what went where; a drag released over no such item is dropped outside
+/// (type None), which clears a key.
+/// </summary>
+public class NDragDropItem : MonoBehaviour
+{
+    public NDragDropItemType itemType;
+    public int index;
+
+    void OnDrop(GameObject go)
+    {
+        NDragDropItem from = go != null ? go.GetComponent<NDragDropItem>() : null;
+        if (from != null)
+            from.Drop(itemType, index);
+    }
+
+    void OnPress(bool isPressed)
+    {
+        UICamera.MouseOrTouch touch = UICamera.currentTouch;
+        if (!isPressed && touch != null && touch.dragStarted && (touch.current == null || touch.current.GetComponent<NDragDropItem>() == null))
+            Drop(NDragDropItemType.None, 0);
+    }
+
+    void Drop(NDragDropItemType dropType, int dropIndex)
+    {
+        if (SkillHotKeywindow.Instance == null)
+            return;
+        NDragDropItemInfo info = new NDragDropItemInfo();
+        info.drapItemType = itemType;
+        info.drapItemIndex = index;
+        info.dropItemType = dropType;
+        info.dropItemIndex = dropIndex;
+        SkillHotKeywindow.Instance.SendMessage("OnDrop", info);
+    }
+}

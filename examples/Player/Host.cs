@@ -120,7 +120,8 @@ public static class Host
             case "click": UICamera.SimulateClick(Find(parts[1])); break;
             case "drag":
                 GameObject from = Find(parts[1]), to = Find(parts[2]);
-                UICamera.SimulateDrag(from, ScreenPoint(to) - ScreenPoint(from), to, 5);
+                Vector2 delta = ScreenPoint(to) - ScreenPoint(from);
+                UICamera.SimulateDrag(from, delta != Vector2.zero ? delta : Vector2.one, to, 5);   // a drag moves, even between widgets at one point
                 break;
             case "tap": Tap(Find(parts[1])); break;
             case "move":

@@ -3,8 +3,9 @@ using UnityEngine;
 using Xunit;
 
 // The host's input as a player gives it: a click on the n-th of same-named rows (NAME#N), a drag from one widget onto
-// another (NGUI's OnPress, OnDrag, OnDrop), a tap on a world object that the game's own ray casts pick, and the
-// joystick's axes for a move; and missing art (a bundle that isn't shipped) loads as a blank placeholder.
+// another (NGUI's OnPress, OnDrag, OnDrop: a sky book, a skill onto a shortcut key), a tap on a world object that the
+// game's own ray casts pick, and the joystick's axes for a move; and missing art (a bundle that isn't shipped) loads as
+// a blank placeholder.
 public class InputTests
 {
     [Fact]
@@ -85,6 +86,23 @@ public class InputTests
             run.Tap("mapobj_6001");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("open_map_box: {"), 5), run.ServerLog);
             Assert.Contains("sn: 6001", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void A_skill_dragged_from_the_list_onto_a_shortcut_key_is_set_there()
+    {
+        using (var run = new GameRun(scenario: "hotkey.json"))
+        {
+            run.EnterWorld();         // 连珠箭 is the first skill of the hot-key list (slot 0 is the normal attack's)
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.IsGuideFlagSet(4) && GameObject.Find("UIRoot/FuncUI/leftgrid/Skill") != null), run.ServerLog);
+            run.Click("UIRoot/FuncUI/leftgrid/Skill");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/skill/Tabs/HotKey") != null), run.Screen);
+            run.Click("UIRoot/skill/Tabs/HotKey");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/skill/HotKey/List/skill1") != null), run.Screen);
+            run.Drag("UIRoot/skill/HotKey/List/skill1", "UIRoot/skill/HotKey/Keys/Key1");
+            Assert.Equal(201, SkillHotKeywindow.GetShortCutByPos(1).refid);
+            Assert.True(SkillHotKeywindow.Instance.hotkeyitem_[1].Icon.enabled);
         }
     }
 }
