@@ -65,8 +65,9 @@ public class DragDropItem : MonoBehaviour
 }
 
 /// <summary>
-/// A drag end of the skill hot-key window (a skill of the list or a hot-key slot): when another one is dropped on
-/// it (NGUI's UICamera sends OnDrop with the dragged object), the window gets both ends in OnDrop.
+/// A skill row or a shortcut key of the skill hot-key window, dragged and dropped on: a drop on one tells the window
+/// (its OnDrop with an NDragDropItemInfo) what went where; a drag released over no such item is dropped outside
+/// (type None), which clears a key.
 /// </summary>
 public class NDragDropItem : MonoBehaviour
 {
@@ -75,14 +76,27 @@ public class NDragDropItem : MonoBehaviour
 
     void OnDrop(GameObject go)
     {
-        NDragDropItem drag = go != null ? go.GetComponent<NDragDropItem>() : null;
-        if (drag == null || SkillHotKeywindow.Instance == null)
+        NDragDropItem from = go != null ? go.GetComponent<NDragDropItem>() : null;
+        if (from != null)
+            from.Drop(itemType, index);
+    }
+
+    void OnPress(bool isPressed)
+    {
+        UICamera.MouseOrTouch touch = UICamera.currentTouch;
+        if (!isPressed && touch != null && touch.dragStarted && (touch.current == null || touch.current.GetComponent<NDragDropItem>() == null))
+            Drop(NDragDropItemType.None, 0);
+    }
+
+    void Drop(NDragDropItemType dropType, int dropIndex)
+    {
+        if (SkillHotKeywindow.Instance == null)
             return;
         NDragDropItemInfo info = new NDragDropItemInfo();
-        info.drapItemType = drag.itemType;
-        info.drapItemIndex = drag.index;
-        info.dropItemType = itemType;
-        info.dropItemIndex = index;
+        info.drapItemType = itemType;
+        info.drapItemIndex = index;
+        info.dropItemType = dropType;
+        info.dropItemIndex = dropIndex;
         SkillHotKeywindow.Instance.SendMessage("OnDrop", info);
     }
 }
