@@ -2,10 +2,12 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Rewards, gifts and VIP from the HUD's icons (Mianface/TopLeftParent_): the gift key window (102) and its exchange
-// request; the recharge window's VIP progress and the accumulated-recharge award claim; the VIP window (45): raising
-// the VIP level with ingots, the daily VIP reward, the VIP cards. The scenario (reward.json) gives the player 500
-// ingots and 100 recharged in all, no VIP level.
+// Rewards, gifts and VIP from the HUD's icons (Mianface/TopLeftParent_: a reward panel, a new-server panel and single
+// icons): the gift key window (102) and its exchange request; the recharge window's VIP progress and the
+// accumulated-recharge award claim; the VIP window (45): raising the VIP level with ingots, the daily VIP reward, the
+// VIP cards; the money tree (68), offline experience (69), level gifts (101), first recharge (103), online gifts (105),
+// hot activities (72), consumption awards (104) and recharge rebate (109). The scenario (reward.json) gives the
+// player 500 ingots, 100 recharged in all, 200 spent, 2 offline hours, no VIP level.
 public class RewardTests
 {
     const string Icons = "UIRoot/Mianface/TopLeftParent_/Grid/";
