@@ -74,7 +74,7 @@ public static class ActitvityTpye
 	public const int BloodyBattle = 27;
 	public const int BorrowchangjianSystem = 28;
 	public const int GroupTerritory = 30;
-	public const int VipTLAward = 31;
+	public const int VipTLAward = 46;
 	public const int LuckyPackage = 32;
 }
 

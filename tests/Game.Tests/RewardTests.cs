@@ -5,9 +5,9 @@ using Xunit;
 // Rewards, gifts and VIP from the HUD's icons (Mianface/TopLeftParent_: a reward panel, a new-server panel and single
 // icons): the gift key window (102) and its exchange request; the recharge window's VIP progress and the
 // accumulated-recharge award claim; the VIP window (45): raising the VIP level with ingots, the daily VIP reward, the
-// VIP cards; the money tree (68), offline experience (69), level gifts (101), first recharge (103), online gifts (105),
-// hot activities (72), consumption awards (104) and recharge rebate (109). The scenario (reward.json) gives the
-// player 500 ingots, 100 recharged in all, 200 spent, 2 offline hours, no VIP level.
+// VIP cards; the money tree (68), offline experience (69), level gifts (101), first recharge (103), online gifts
+// (105), hot activities (72), consumption awards (104), recharge rebate (109) and VIP level-up awards (110). The
+// scenario (reward.json) gives the player 500 ingots, 100 recharged in all, 200 spent, 2 offline hours, no VIP level.
 public class RewardTests
 {
     const string Icons = "UIRoot/Mianface/TopLeftParent_/Grid/";
@@ -207,6 +207,26 @@ public class RewardTests
             Assert.Contains("UIRoot/ConsumeIngotAward/Pay: 100", run.Screen);
             run.Click("UIRoot/ConsumeIngotAward/Items/01/Receive");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {tl_pay_amount: {get_award: {index: 1}}}")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_VIP_level_up_award_icon_lists_the_awards_and_takes_the_one_of_the_level_reached()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.amount == 500), run.ServerLog);
+            MainPlayer.Instance.AmountVipLevelUp();   // as the VIP window's level-up dialog does
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.vipLevel == 1), run.ServerLog);
+            run.Click(Icons + "NewSeverActivityIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "NewSeverActivityIcon/Child/VipUpTLAwardIcon")), run.Screen);
+            run.Click(Icons + "NewSeverActivityIcon/Child/VipUpTLAwardIcon");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/VIPTLAward/Rewards/Grid/00/Receive")), run.Screen);
+            Assert.Contains("UIRoot/VIPTLAward/Rewards/Grid/01/Desc: 达到VIP2可获得", run.Screen);
+            Assert.False(Shown("UIRoot/VIPTLAward/Rewards/Grid/01/Receive"));   // VIP2 not reached
+            run.Click("UIRoot/VIPTLAward/Rewards/Grid/00/Receive");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("tl_vip_lvup: {get_award: {index: 1}}")), run.ServerLog);
         }
     }
 }
