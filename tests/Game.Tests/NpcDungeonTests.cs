@@ -178,7 +178,7 @@ public class NpcDungeonTests
     }
 
     [Fact]
-    public void The_little_assistant_lists_its_categories_and_entries_and_goes_to_the_online_hook_NPC()
+    public void The_little_assistant_lists_its_categories_and_entries_and_runs_an_entry_s_action()
     {
         const string W = "UIRoot/LittleAssistant/";
         using (var run = new GameRun(scenario: "npc.json"))
@@ -194,8 +194,9 @@ public class NpcDungeonTests
             Assert.True(run.RunUntil(() => run.Screen.Contains(W + "Entries/Entry_0/Name: 剧情副本")), run.Screen);
             run.Click(W + "Tabs/Tab0");
             run.Click(W + "Entries/Entry_0/Go");
-            // The online hook's NPC (function 6) is the weapon merchant: the player walks there and talks.
-            Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "NpcName: 武器商人")), run.Screen);
+            // The entry's action is the online hook's, open 06:00-08:00 only: outside those hours its prompt says so.
+            string closed = ErrorCodes.GetText(ErrorCodes.ACTIVITY_IS_CLOSED);
+            Assert.True(run.RunUntil(() => run.Screen.Contains(closed)), run.Screen);
             Assert.False(Shown("UIRoot/LittleAssistant"));
         }
     }
