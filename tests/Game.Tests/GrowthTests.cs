@@ -1,0 +1,163 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Character growth from the HUD. Skills (window 4 from FuncUI, scenario skill.json): a skill the server lists at
+// level 0 is learned with the learn button, raised with the level-up button, and a reset of points (the repoint
+// dialog) brings the list and the details back to level 1. The sky book tip (window 98, scenario horse.json): a book clicked shows its tip,
+// whose buttons unequip an equipped book and sell one from the book bag.
+public class GrowthTests
+{
+    static bool Shown(string path)
+    {
+        GameObject go = GameObject.Find(path);
+        return go != null && go.activeInHierarchy;
+    }
+
+    static string Text(string path) { return Shown(path) ? GameObject.Find(path).GetComponent<UILabel>().text : null; }
+
+    [Fact]
+    public void A_listed_skill_is_learned_raised_and_reset_from_the_skill_window()
+    {
+        const string Win = "UIRoot/skill";
+        using (var run = new GameRun(scenario: "skill.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.IsGuideFlagSet(4) && MainPlayer.Instance.GetSkillArray()[1] != null), run.ServerLog);
+            run.Click("UIRoot/FuncUI/leftgrid/Skill");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillName: 横扫千军")), run.Screen + run.ServerLog);
+            Assert.Contains("Role/SkillLevel: 0", run.Screen);
+            run.Click(Win + "/Role/LearnButton");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillLevel: 1")), run.Screen + run.ServerLog);
+            Assert.Contains("C->S pid 65 C2SSkill {subid: 5, learn_skill: {skill: 101}}", run.ServerLog);
+            run.Click(Win + "/Role/LevelUpButton");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillLevel: 2")), run.Screen + run.ServerLog);
+            Assert.False(MainPlayer.Instance.GetSkillArray()[1].IsMaxLevel());      // level 3 is still to come (at role level 11)
+            run.Click(Win + "/ShowRepoint");
+            run.Click(Win + "/Repoint/OK");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 65 C2SSkill {subid: 7")), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillLevel: 1")), run.Screen);
+            Assert.Contains("Role/Items/Skill1/Level/Label: 1", run.Screen);
+        }
+    }
+
+    [Fact]
+    public void A_soul_is_upgraded_sealed_and_deployed_from_the_tabs_of_the_soul_window()
+    {
+        const string Win = "UIRoot/Soul";
+        using (var run = new GameRun(scenario: "soulup.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[0] != null && MainPlayer.Instance.GetSoulCount() == 2 && GameObject.Find("UIRoot/FuncUI/leftgrid/Soul") != null), run.ServerLog);
+            run.Click("UIRoot/FuncUI/leftgrid/Soul");
+            Assert.True(run.RunUntil(() => Shown(Win + "/Soulface")), run.Screen);
+            run.RunFor(0.2);
+            run.Click(Win + "/Tabs/SoulUp");
+            Assert.True(Shown(Win + "/SoulUpFace") && !Shown(Win + "/Soulface"), run.Screen);
+            Assert.Equal("1", Text(Win + "/SoulUpFace/Propertylevel"));
+            run.Click(Win + "/SoulUpFace/UpBtn");
+            Assert.True(run.RunUntil(() => Text(Win + "/SoulUpFace/Propertylevel") == "2"), run.ServerLog + run.Screen);
+            Assert.Contains("soul_operation: {action: Upgrade", run.ServerLog);
+            run.Click(Win + "/Tabs/Deploy");
+            Assert.True(Shown(Win + "/SoulDeployFace") && !Shown(Win + "/SoulUpFace"), run.Screen);
+            run.Click(Win + "/SoulDeployFace/UpBtn");
+            Assert.True(run.RunUntil(() => Text(Win + "/SoulDeployFace/Spirit/Rate") == "70/100"), run.ServerLog + run.Screen);
+            run.Click(Win + "/SoulDeployFace/OpenSoulDeploy");
+            run.Click(Win + "/SoulDeployFace/Select/S0");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.GetSoul(1).BindDeploy == 0), run.ServerLog);
+            Assert.Contains("deploy_soul: {pos: 0, bind_soul: 1}", run.ServerLog);
+            run.Click(Win + "/Tabs/SoulUp");
+            run.Click(Win + "/SoulUpFace/Delete");
+            run.Click(Win + "/Modaldialog/Ok");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("soul_operation: {action: Seal")), run.ServerLog);
+            run.Click(Win + "/Tabs/Soul");
+            Assert.True(Shown(Win + "/Soulface") && !Shown(Win + "/SoulUpFace"), run.Screen);
+        }
+    }
+
+    [Fact]
+    public void A_skill_dragged_onto_a_hot_key_slot_is_set_there()
+    {
+        const string Win = "UIRoot/skill";
+        using (var run = new GameRun(scenario: "skill.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.IsGuideFlagSet(4) && MainPlayer.Instance.GetSkillArray()[1] != null), run.ServerLog);
+            run.Click("UIRoot/FuncUI/leftgrid/Skill");
+            Assert.True(run.RunUntil(() => Shown(Win + "/Tabs/HotKey")), run.Screen);
+            run.RunFor(0.3);
+            run.Click(Win + "/Tabs/HotKey");
+            Assert.True(run.RunUntil(() => Shown(Win + "/HotKey/List/skill1")), run.Screen);
+            Host.Command("drag " + Win + "/HotKey/List/skill1 " + Win + "/HotKey/Keys/Key2", System.IO.TextWriter.Null);
+            Assert.Equal(101, SkillHotKeywindow.GetShortCutByPos(2).refid);
+            Assert.True(GameObject.Find(Win + "/HotKey/Keys/Key2/Icon").GetComponent<UISprite>().enabled);
+            run.Click(Win + "/HotKey/OK");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("shortcut: {index: 2")), run.ServerLog);
+            Assert.Contains("shortcut: {index: 2, type: 0, id: 101}", run.ServerLog);
+        }
+    }
+
+    /// <summary>In the world of scenario soulup.json (two souls, the soul, star and temple functions open), the HUD up.</summary>
+    static GameRun EnterWithSouls()
+    {
+        var run = new GameRun(scenario: "soulup.json");
+        try
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[0] != null && MainPlayer.Instance.GetSoulCount() == 2 && GameObject.Find("UIRoot/FuncUI/leftgrid/Soul") != null), run.ServerLog);
+        }
+        catch { run.Dispose(); throw; }
+        return run;
+    }
+
+    [Fact]
+    public void The_astrology_window_opens_from_the_function_bar_and_closes()
+    {
+        using (var run = EnterWithSouls())
+        {
+            run.Click("UIRoot/FuncUI/leftgrid/Star");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/Astrology")), run.Screen);
+            run.Click("UIRoot/Astrology/Close");
+            Assert.False(Shown("UIRoot/Astrology"));
+        }
+    }
+
+    [Fact]
+    public void A_free_draw_in_the_soul_temple_shows_the_drawn_item()
+    {
+        const string Win = "UIRoot/SoulFactoryUI";
+        using (var run = EnterWithSouls())
+        {
+            run.Click("UIRoot/Mianface/Buttons/OpenSoulFactory");
+            Assert.True(run.RunUntil(() => Shown(Win + "/Item0")), run.Screen);
+            run.RunFor(0.2);
+            Assert.Equal("1/1", Text(Win + "/Item0/Count/Free"));
+            Assert.False(Shown(Win + "/Item0/Money"));
+            Assert.Equal("50", Text(Win + "/Item1/Money/Price"));
+            run.Click(Win + "/Item0");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("soul_temple: {obtain_req")), run.ServerLog);
+            Assert.True(run.RunUntil(() => Shown(Win + "/Item0/Icon")), run.Screen);
+        }
+    }
+
+    [Fact]
+    public void A_clicked_sky_book_shows_its_tip_whose_buttons_unequip_and_sell_it()
+    {
+        const string Win = "UIRoot/SkyBook";
+        using (var run = SkyBookTests.Open())
+        {
+            run.Click(Win + "/Equip/E0");
+            Assert.True(Shown(Win + "/Tip"), run.Screen);
+            Assert.Equal("白虎天书 Lv3", GameObject.Find(Win + "/Tip/Name").GetComponent<UILabel>().text);
+            run.Click(Win + "/Tip/EquipBtn");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 52 SkyBook {subid: 4, unequip_request")), run.ServerLog);
+            run.Click(Win + "/Study");
+            Assert.True(run.RunUntil(() => Shown(Win + "/Bag/B0/Name")), run.ServerLog);
+            run.Click(Win + "/Bag/B0");
+            run.Click(Win + "/Tip/SellBtn");
+            Assert.True(Shown(Win + "/Dialog"), run.Screen);
+            run.Click(Win + "/Dialog/OK");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 52 SkyBook {subid: 10, sell_book")), run.ServerLog);
+        }
+    }
+}
