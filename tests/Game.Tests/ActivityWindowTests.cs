@@ -49,7 +49,7 @@ public class ActivityWindowTests
             run.Click("UIRoot/Mianface/BtnRecord");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("world_boss: {query_rank:")), run.ServerLog);
             Assert.True(run.RunUntil(() => run.Screen.Contains("WorldBossChartsUI/Items/ItemTemplate(Clone)/Name: 燕南天")), run.Screen);
-            Assert.Contains("ItemTemplate(Clone)/Score: 320", run.Screen);
+            Assert.Contains("WorldBossChartsUI/Items/ItemTemplate(Clone)#2/Score: 320", run.Screen);      // the player's own row, second
         }
     }
 
@@ -92,8 +92,8 @@ public class ActivityWindowTests
         {
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/OfflineArena/Self/Rank: 120")), run.Screen + run.ServerLog);
             run.Click("UIRoot/OfflineArena/Rank");
-            Assert.True(run.RunUntil(() => run.Screen.Contains("OfflineArenaRank/Ranks/RankTemplate(Clone)/Name: 怜星")), run.Screen + run.ServerLog);
-            Assert.Contains("RankTemplate(Clone)/FightValue: 52000", run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("OfflineArenaRank/Ranks/RankTemplate(Clone)#2/Name: 怜星")), run.Screen + run.ServerLog);
+            Assert.Contains("OfflineArenaRank/Ranks/RankTemplate(Clone)/FightValue: 52000", run.Screen);
         }
     }
 
