@@ -299,6 +299,7 @@ public class GameManager : MonoBehaviour
 		firstEnterGame_ = true;
 		DeadManager.OnRelive();
 		ControlState.Reset();
+		NoviceGuideUI.CurrentNoviceAction_ = -1;	// the guide's window goes with the others below
 		Chat.ResetChatRecord();
 		RoleObject.ResetMainPlayer();
 		ClientRole.Clear();
