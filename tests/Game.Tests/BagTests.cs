@@ -4,7 +4,8 @@ using Xunit;
 
 // The bag and the equipment, from the HUD's bag button (FuncUI -> window 2 MianPlayerProperty): the items the
 // server put in the bag (scenario bag.json: 5 pills at 0, the warrior's sword at 3, the archer's bow at 4, 3 hides
-// at 6), using one, sorting, putting the sword on and taking it off, with the server's replies.
+// at 6; the role has done the equip guide, flag 2, whose steps would close the bag), using one, sorting, putting the
+// sword on and taking it off, with the server's replies.
 public class BagTests
 {
     const string Bag = "UIRoot/MianPlayerProperty/Bag";
