@@ -132,9 +132,10 @@ public class WorldJobTests
             MainPlayer.Instance.UseSkillOnTarget(MainPlayer.Instance.SkillGetByRefid(101), 6001);
             GameObject wolf = RoleObject.GetBySN(6001).GameObject;
             Func<string, bool> over = text => Array.Exists(wolf.GetComponentsInChildren<UILabel>(), l => l.text == text);
+            // The cast bar shows for the cast's 1 s of game time, which may pass before the damage labels are in.
+            Assert.True(run.RunUntil(() => Shown("UIRoot/GameMessge/CastingBarControl")), run.Screen);
             Assert.True(run.RunUntil(() => over("-12") && over("闪避")), run.ServerLog);
             Assert.Equal(38, ClientRole.Find(6001).Hp);
-            Assert.True(Shown("UIRoot/GameMessge/CastingBarControl"), run.Screen);
             Assert.True(run.RunUntil(() => !over("-12")), run.Screen);
         }
     }
