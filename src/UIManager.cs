@@ -257,13 +257,18 @@ public static class UIManager
 
     /// <summary>
     /// Destroys every window and template (restart, level load); the next open builds them anew.
+    /// They are hidden at once: a destroy takes effect at the frame's end, and the rest of the frame
+    /// (the main face's Update) must not see the cleared world.
     /// </summary>
     public static void DestroyAllWnd()
     {
         foreach (WndInfo info in windows_.Values)
         {
             if (info.go)
+            {
+                info.go.SetActive(false);
                 UnityEngine.Object.Destroy(info.go);
+            }
         }
         windows_.Clear();
         WindowControl.Clear();

@@ -5,7 +5,7 @@ using Xunit;
 
 // Session and world: the server's answer to a role creation names the typed role; a region of the server list lists
 // its servers; a role rises to a level the tables carry (the unlock rules' quests, the role row of its level, the
-// new-function popup); leaving the world for the login screen; the main player's death (the countdown, relive) and
+// new-function popup); leaving the world for the login screen or role selection; the main player's death (the countdown, relive) and
 // the answer to another player's rescue; combat (the cast, damage numbers and a dodge over a wolf in the field).
 public class WorldJobTests
 {
@@ -86,6 +86,23 @@ public class WorldJobTests
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/CommonMsgBox/Panel/button1") != null), run.Screen);
             run.Click("UIRoot/CommonMsgBox/Panel/button1");
             Assert.True(run.Level("Login"), run.Screen);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+    }
+
+    [Fact]
+    public void Leaving_the_world_for_role_selection_updates_nothing_of_the_left_map()
+    {
+        using (var run = new GameRun())
+        {
+            run.EnterWorld();
+            run.RunFor(1);
+            List<string> errors = Errors();
+            run.Click("UIRoot/FuncUI/SettingButton");
+            run.Click("UIRoot/SettingUI/GotoRoleSence");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/CommonMsgBox/Panel/button1") != null), run.Screen);
+            run.Click("UIRoot/CommonMsgBox/Panel/button1");
+            Assert.True(run.Level("RoleSelection"), run.Screen);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     }
