@@ -4,7 +4,7 @@
 public static class ActivityDefine
 {
 	public const int Type_Maze = 8;
-	public const int Type_MoneyTree = 12;
+	public const int Type_MoneyTree = 28;
 	public const int Type_Consume = 20;
 	public const int Type_IngotConsumeGift = 21;
 	public const int Type_NewSeverActivity = 22;
@@ -72,7 +72,7 @@ public static class ActitvityTpye
 	public const int OnlineHook = 25;
 	public const int GroupDungeon = 26;
 	public const int BloodyBattle = 27;
-	public const int BorrowchangjianSystem = 28;
+	public const int BorrowchangjianSystem = 12;
 	public const int GroupTerritory = 30;
 	public const int VipTLAward = 31;
 	public const int LuckyPackage = 32;

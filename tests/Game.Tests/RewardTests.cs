@@ -89,6 +89,7 @@ public class RewardTests
             run.Click("UIRoot/MoneyTree/Shake");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {money_tree: {index: 0}}")), run.ServerLog);
             Assert.True(run.RunUntil(() => run.Screen.Contains("MoneyTreeIcon/Times: 2")), run.Screen);   // the server counts one shake
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/MoneyTree/Times: 摇动次数：[FF9600]2/3")), run.Screen);   // and the window
         }
     }
 
