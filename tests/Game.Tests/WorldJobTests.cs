@@ -5,8 +5,9 @@ using Xunit;
 
 // Session and world: the server's answer to a role creation names the typed role; a region of the server list lists
 // its servers; a role rises to a level the tables carry (the unlock rules' quests, the role row of its level, the
-// new-function popup); leaving the world for the login screen or role selection; the main player's death (the countdown, relive) and
-// the answer to another player's rescue; combat (the cast, damage numbers and a dodge over a wolf in the field).
+// new-function popup); leaving the world for the login screen or role selection; the main player's death (the
+// countdown, relive) and the answer to another player's rescue; combat (the cast, damage numbers and a dodge over a
+// wolf in the field).
 public class WorldJobTests
 {
     static bool Shown(string path)
