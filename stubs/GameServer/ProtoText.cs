@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using LitJson;
 
@@ -101,7 +102,8 @@ public static class ProtoText
 
     /// <summary>
     /// Sets the fields of a JSON object on a message: a number, string or bool calls set_f; an object is a
-    /// sub-message (get_f, its class from "@" or the field name); an array adds to a repeated field (add_f).
+    /// sub-message (get_f, its class from "@" or the field name); an array adds to a repeated field (add_f), or is
+    /// the bytes of a bytes field (set_f with a buffer and its size, e.g. QuestData.mask).
     /// </summary>
     public static void Fill(Type t, IntPtr obj, JsonData fields)
     {
@@ -109,7 +111,17 @@ public static class ProtoText
         {
             if (f == "@") continue;
             JsonData v = fields[f];
-            if (v.IsArray)
+            MethodInfo setBytes = Find(t, "set_" + f, typeof(IntPtr), typeof(IntPtr), typeof(int));
+            if (v.IsArray && setBytes != null)
+            {
+                byte[] bytes = new byte[v.Count];
+                for (int i = 0; i < v.Count; i++) bytes[i] = Convert.ToByte(v[i].ToString());
+                IntPtr buf = Marshal.AllocHGlobal(Math.Max(1, bytes.Length));
+                Marshal.Copy(bytes, 0, buf, bytes.Length);
+                setBytes.Invoke(null, new object[] { obj, buf, bytes.Length });
+                Marshal.FreeHGlobal(buf);
+            }
+            else if (v.IsArray)
             {
                 for (int i = 0; i < v.Count; i++)
                 {
