@@ -184,6 +184,8 @@ public class NpcDungeonTests
         using (var run = new GameRun(scenario: "npc.json"))
         {
             Enter(run);
+            // The online hook (activity 25) is open 06:00-08:00: the server's clock is at 07:00 of today.
+            XYTime.OnServerNotifyTime((uint)new DateTimeOffset(DateTime.Today.AddHours(7)).ToUnixTimeSeconds());
             // In the city the HUD's fourth skill button is the assistant.
             run.Click("UIRoot/Mianface/skillCtrl__3");
             Assert.True(run.RunUntil(() => run.Screen.Contains(W + "Tabs/Tab0/Label: 我要经验")), run.Screen);
