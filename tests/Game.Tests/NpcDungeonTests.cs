@@ -196,9 +196,8 @@ public class NpcDungeonTests
             Assert.True(run.RunUntil(() => run.Screen.Contains(W + "Entries/Entry_0/Name: 剧情副本")), run.Screen);
             run.Click(W + "Tabs/Tab0");
             run.Click(W + "Entries/Entry_0/Go");
-            // The entry's action is the online hook's, open 06:00-08:00 only: outside those hours its prompt says so.
-            string closed = ErrorCodes.GetText(ErrorCodes.ACTIVITY_IS_CLOSED);
-            Assert.True(run.RunUntil(() => run.Screen.Contains(closed)), run.Screen);
+            // The online hook's NPC (function 6) is the weapon merchant: the player walks there and talks.
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "NpcName: 武器商人")), run.Screen);
             Assert.False(Shown("UIRoot/LittleAssistant"));
         }
     }
