@@ -36,7 +36,7 @@ public class BagTests
     static string Count(int index) { return Cell(index).transform.Find("Count").GetComponent<UILabel>().text; }
 
     /// <summary>Two clicks at once, a while after any click before (which would make the first a double click too).</summary>
-    static void DoubleClick(GameRun run, GameObject go)
+    internal static void DoubleClick(GameRun run, GameObject go)
     {
         run.RunFor(0.4);
         UICamera.SimulateClick(go);

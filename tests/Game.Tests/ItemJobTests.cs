@@ -129,15 +129,6 @@ public class ItemJobTests
         }
     }
 
-    /// <summary>Two clicks at once, a while after any click before (which would make the first a double click too).</summary>
-    static void DoubleClick(GameRun run, GameObject go)
-    {
-        run.RunFor(0.4);
-        UICamera.SimulateClick(go);
-        UICamera.SimulateClick(go);
-        run.RunFor(0.2);
-    }
-
     [Fact]
     public void The_treasure_map_used_at_its_place_shows_the_treasure_box_which_uses_it_again()
     {
@@ -145,7 +136,7 @@ public class ItemJobTests
         {
             run.Click("UIRoot/FuncUI/leftgrid/Bag");
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons") != null), run.Screen);
-            DoubleClick(run, GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons").transform.GetChild(4).gameObject);
+            BagTests.DoubleClick(run, GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons").transform.GetChild(4).gameObject);
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("use_item: {index: 4, quest_index: -1}")), run.ServerLog);
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Mianface/treasure_obj_") != null), run.Screen);
             run.Click("UIRoot/MianPlayerProperty/Close");
@@ -175,7 +166,7 @@ public class ItemJobTests
             run.Click("UIRoot/FuncUI/leftgrid/Bag");
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons") != null), run.Screen);
             // The server puts on the sword and the cloth of the novice suit.
-            DoubleClick(run, GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons").transform.GetChild(1).gameObject);
+            BagTests.DoubleClick(run, GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons").transform.GetChild(1).gameObject);
             Assert.True(run.RunUntil(() => MainPlayer.Instance.Equip[9] != null && MainPlayer.Instance.Equip[1] != null), run.ServerLog);
             run.RunFor(0.4);
             UICamera.SimulateClick(GameObject.Find("UIRoot/MianPlayerProperty/Equip/Slots/Equip9"));
@@ -195,7 +186,7 @@ public class ItemJobTests
             run.Click("UIRoot/CompoundUI/CompoundBtn");
             Assert.DoesNotContain("item_compound", run.ServerLog);
             // Row 3 holds the hides (bag index 3).
-            DoubleClick(run, GameObject.Find("UIRoot/CompoundUI/ItemGrid").transform.GetChild(3).gameObject);
+            BagTests.DoubleClick(run, GameObject.Find("UIRoot/CompoundUI/ItemGrid").transform.GetChild(3).gameObject);
             Assert.True(run.RunUntil(() => run.Screen.Contains("CompoundUI/Slot/Name: 狼皮")), run.Screen);
             run.Click("UIRoot/CompoundUI/CompoundBtn");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 24 Product {item_compound: {id: 1, type: Compound}}")), run.ServerLog);

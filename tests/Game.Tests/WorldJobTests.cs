@@ -74,8 +74,10 @@ public class WorldJobTests
         }
     }
 
-    [Fact]
-    public void Leaving_the_world_for_the_login_screen_updates_nothing_of_the_left_map()
+    [Theory]
+    [InlineData("GotoLogin", "Login")]
+    [InlineData("GotoRoleSence", "RoleSelection")]
+    public void Leaving_the_world_updates_nothing_of_the_left_map(string button, string level)
     {
         using (var run = new GameRun())
         {
@@ -83,27 +85,10 @@ public class WorldJobTests
             run.RunFor(1);
             List<string> errors = Errors();
             run.Click("UIRoot/FuncUI/SettingButton");
-            run.Click("UIRoot/SettingUI/GotoLogin");
+            run.Click("UIRoot/SettingUI/" + button);
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/CommonMsgBox/Panel/button1") != null), run.Screen);
             run.Click("UIRoot/CommonMsgBox/Panel/button1");
-            Assert.True(run.Level("Login"), run.Screen);
-            Assert.True(errors.Count == 0, string.Join("\n", errors));
-        }
-    }
-
-    [Fact]
-    public void Leaving_the_world_for_role_selection_updates_nothing_of_the_left_map()
-    {
-        using (var run = new GameRun())
-        {
-            run.EnterWorld();
-            run.RunFor(1);
-            List<string> errors = Errors();
-            run.Click("UIRoot/FuncUI/SettingButton");
-            run.Click("UIRoot/SettingUI/GotoRoleSence");
-            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/CommonMsgBox/Panel/button1") != null), run.Screen);
-            run.Click("UIRoot/CommonMsgBox/Panel/button1");
-            Assert.True(run.Level("RoleSelection"), run.Screen);
+            Assert.True(run.Level(level), run.Screen);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     }
