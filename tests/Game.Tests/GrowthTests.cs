@@ -5,7 +5,9 @@ using Xunit;
 // Character growth from the HUD. Skills (window 4 from FuncUI, scenario skill.json): a skill the server lists at
 // level 0 is learned with the learn button, raised with the level-up button, and a reset of points (the repoint
 // dialog) brings the list and the details back to level 1. The sky book tip (window 98, scenario horse.json): a book clicked shows its tip,
-// whose buttons unequip an equipped book and sell one from the book bag.
+// whose buttons unequip an equipped book and sell one from the book bag. The soul form (scenario soulform.json, in the
+// field 102): the HUD's soul form button sends the turn soul request; the server's soul state puts the player in soul
+// mode, and the button's time bar runs down over the main soul's form time.
 public class GrowthTests
 {
     static bool Shown(string path)
@@ -108,6 +110,25 @@ public class GrowthTests
         }
         catch { run.Dispose(); throw; }
         return run;
+    }
+
+    [Fact]
+    public void The_soul_form_button_in_the_field_turns_the_player_into_soul_mode_and_its_bar_counts_down()
+    {
+        const string Button = "UIRoot/Mianface/Buttons/SoulControl";
+        using (var run = new GameRun(scenario: "soulform.json"))
+        {
+            run.LogIn();                                            // the role enters the field, not the city of EnterWorld
+            Assert.True(run.RunUntil(() => GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>().text != ""));
+            run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
+            Assert.True(run.Level("field01") && run.RunUntil(() => Shown(Button)), run.Screen + run.ServerLog);
+            run.Click(Button);
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.IsSoulMode()), run.ServerLog);
+            Assert.Contains("C->S pid 21 Misc {soul_operation: {action: TurnSoul}}", run.ServerLog);
+            float start = Time.time;
+            run.RunUntil(() => Time.time > start + 1.5f);           // half of 青龙's 3 s form, in game time
+            Assert.InRange(GameObject.Find(Button + "/Time").transform.localScale.y, 0.3f, 0.7f);
+        }
     }
 
     [Fact]
