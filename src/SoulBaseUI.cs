@@ -42,6 +42,10 @@ public class SoulBaseUI : MonoBehaviour
             dragitempos[i] = Dragmodels[i].transform.localPosition;
             dragitemscale[i] = Dragmodels[i].transform.localScale;
         }
+        // The slots' parent takes the touches: its drags and presses turn the carousel.
+        UIEventListener models = UIEventListener.Get(Dragmodels[0].transform.parent.gameObject);
+        models.onDrag = delegate(GameObject go, Vector2 delta) { OnDragSoulFacemodel(delta); };
+        models.onPress = delegate(GameObject go, bool down) { OnSoulFacemodelPress(down); };
     }
 	public void OpenSoulBaseUI()
 	{

@@ -121,6 +121,10 @@ public class SoulUI : SoulBaseUI
     {
         instance_ = this;
         this.Init();
+        // The upgrade tab's model takes the touches: a drag on it moves to the next soul.
+        UIEventListener model = UIEventListener.Get(soulUpfacemodel.gameObject);
+        model.onDrag = delegate(GameObject go, Vector2 delta) { OnDragUpdateNextSoul(delta); };
+        model.onPress = delegate(GameObject go, bool down) { OnUpdateNextSoulPress(down); };
         ModaldialogLabels.Add(ModaldialogLabelItem);
         this.soulItems.Add(this.soulItem);
         this.SoulCount = this.GetSoulCount();

@@ -74,6 +74,11 @@ public class GrowthTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("soul_operation: {action: Seal")), run.ServerLog);
             run.Click(Win + "/Tabs/Soul");
             Assert.True(Shown(Win + "/Soulface") && !Shown(Win + "/SoulUpFace"), run.Screen);
+            // A drag turns the carousel to the second soul, which the rise button makes the main soul.
+            run.Drag(Win + "/Soulface/Models", Win + "/Soulface/Models/Model1");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Soulface/Name: 白虎")), run.Screen);
+            run.Click(Win + "/Soulface/FightBtn");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("soul_operation: {action: Rise, soul_index: 1}")), run.ServerLog);
         }
     }
 
