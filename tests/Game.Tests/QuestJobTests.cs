@@ -3,16 +3,16 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// Quests and NPC talk as a player does them in the world (stubs/GameServer/scenarios/quest.json): the HUD tracker,
-// the NPC dialogue (window npcQuest), the quest panel (taskmianface), and the rules the requests rest on.
+// Quests and NPC talk as a player does them in the world (stubs/GameServer/scenarios/quest.json, questcancel.json): the
+// HUD tracker, the NPC dialogue (window npcQuest), the quest panel (taskmianface), and the rules the requests rest on.
 public class QuestJobTests
 {
     const string Tracker = "UIRoot/Mianface/QuestCbs_0", Npc = "UIRoot/npcQuest/";
 
-    static void Enter(GameRun run)
+    static void Enter(GameRun run, string quest = "初入洛阳")
     {
         run.EnterWorld();
-        Assert.True(run.RunUntil(() => ClientRole.Find(5002) != null && run.Screen.Contains("questTypes_0: [主线]初入洛阳")), run.Screen);
+        Assert.True(run.RunUntil(() => ClientRole.Find(5002) != null && run.Screen.Contains("questTypes_0: [主线]" + quest)), run.Screen);
     }
 
     static int Count(GameRun run, string text) { return Regex.Matches(run.ServerLog, Regex.Escape(text)).Count; }
@@ -62,6 +62,32 @@ public class QuestJobTests
             Assert.Equal(1, MainPlayer.Instance.GetCompleteCount(1));
             // Done once, it is offered no more.
             Assert.True(run.RunUntil(() => run.Screen.Contains("quests_0: 任务列表")), run.Screen);
+        }
+    }
+
+    [Fact]
+    public void A_quest_cancelled_from_the_quest_panel_leaves_the_tracker_with_no_row_of_it()
+    {
+        // questcancel.json: a level-2 role that has done quest 1; quest 2 (its NoCancel is 0) is the one on offer.
+        using (var run = new GameRun(scenario: "questcancel.json"))
+        {
+            Enter(run, "清剿野狼");
+            run.Click(Tracker);
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "Accept/Label")), run.Screen);
+            run.Click(Npc + "Accept");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("quests_0: 击杀野狼(0/5)")), run.Screen);
+            run.Click("UIRoot/FuncUI/leftgrid/Quest");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("taskInfoTF/questname: [eabb7d]【主线】清剿野狼")), run.Screen);
+            run.Click("UIRoot/taskmianface/CancelQuest");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("CommonMsgBox/Panel/text: 是否放弃[主线]任务清剿野狼")), run.Screen);
+            run.Click("UIRoot/CommonMsgBox/Panel/button1");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("S->C pid 64 C2SQuest {action: 3, error: 0, quest_id: 2}")), run.ServerLog);
+            Assert.Contains("C->S pid 64 C2SQuest {action: 3, quest_id: 2}", run.ServerLog);
+            // The reply takes it off: the tracker's one row offers it again, and no row keeps its goal.
+            Assert.True(run.RunUntil(() => run.Screen.Contains("quests_0: [ffffaf]【当前可接】")), run.Screen);
+            Assert.False(MainPlayer.Instance.IsQuestAlreadyAccepted(2));
+            Assert.DoesNotContain("击杀野狼(", run.Screen);
+            Assert.DoesNotContain("QuestCbs_1/", run.Screen);
         }
     }
 
