@@ -245,7 +245,7 @@ public class ChatUI : MonoBehaviour
 	/// </summary>
 	public static void takePlayerToChat(string name)
 	{
-		setPrivateChat(name);
 		OpenChatMianFace();
+		setPrivateChat(name);
 	}
 }

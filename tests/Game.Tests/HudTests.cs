@@ -1,0 +1,28 @@
+using UnityEngine;
+using Xunit;
+
+// The HUD's own buttons, as a new player clicks them: the target menu of another player (his head on the HUD opens
+// it) adds him as a friend and takes him to a private chat (stubs/GameServer/scenarios/social.json).
+public class HudTests
+{
+    [Fact]
+    public void The_target_menu_adds_the_player_as_a_friend_and_opens_a_private_chat_with_him()
+    {
+        using (var run = new GameRun(scenario: "social.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => ClientRole.Find(2002) != null), run.ServerLog);
+            run.Tap("player_2002");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Mianface/SelectTf/PlayerHeadCollider") != null), run.Screen);
+            run.Click("UIRoot/Mianface/SelectTf/PlayerHeadCollider");
+            run.Click("UIRoot/Mianface/FriendButton");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 34 Relation {action: 1, sn: 2002, rs: 1, name: \"张飞\"}")), run.ServerLog);
+            run.Click("UIRoot/Mianface/SecretButton");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Chat") != null), run.Screen);
+            Host.Command("type UIRoot/Chat/Input 守住北门", System.IO.TextWriter.Null);
+            run.Click("UIRoot/Chat/Send");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("守住北门")), run.ServerLog);
+            Assert.Contains("张飞", run.ServerLog.Substring(run.ServerLog.LastIndexOf("C->S pid 60")));
+        }
+    }
+}
