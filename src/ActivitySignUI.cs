@@ -2,8 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Login-reward window (ActivitySign): tabs for the daily sign-in (0), level gifts (1) and offline
-/// experience (2), each with a badge counting the awards waiting. Checking a tab shows its page
-/// (wired in the view).
+/// experience (2), each with a badge counting the awards waiting. Clicking a tab shows its page.
 /// </summary>
 public class ActivitySignUI : MonoBehaviour
 {
@@ -53,6 +52,19 @@ public class ActivitySignUI : MonoBehaviour
 			return;
 		label.text = count.ToString();
 		label.gameObject.SetActive(count > 0);
+	}
+
+	/// <summary>
+	/// A tab clicked (the view's button message) shows its page: sign-in, level gifts or offline experience.
+	/// </summary>
+	void OnTab(GameObject tab)
+	{
+		if (tab == Tabs[0].gameObject)
+			SignInUI.ShowUI();
+		else if (tab == Tabs[1].gameObject)
+			SignOrLevelGiftUI.ShowUI();
+		else
+			OfflineExpUI.ShowUI();
 	}
 
 	public static void ShowItemTips(ClientItem item)

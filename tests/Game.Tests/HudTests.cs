@@ -2,7 +2,8 @@ using UnityEngine;
 using Xunit;
 
 // The HUD's own buttons, as a new player clicks them: the target menu of another player (his head on the HUD opens
-// it) adds him as a friend and takes him to a private chat (stubs/GameServer/scenarios/social.json).
+// it) adds him as a friend and takes him to a private chat (stubs/GameServer/scenarios/social.json); the login
+// rewards' tabs (the reward panel's ClientReWardIcon) show their pages (reward.json).
 public class HudTests
 {
     [Fact]
@@ -23,6 +24,22 @@ public class HudTests
             run.Click("UIRoot/Chat/Send");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("守住北门")), run.ServerLog);
             Assert.Contains("张飞", run.ServerLog.Substring(run.ServerLog.LastIndexOf("C->S pid 60")));
+        }
+    }
+
+    [Fact]
+    public void A_login_rewards_tab_shows_its_page()
+    {
+        const string Icon = "UIRoot/Mianface/TopLeftParent_/Grid/TotalClientReWardIcon";
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icon);
+            Assert.True(run.RunUntil(() => GameObject.Find(Icon + "/Child/ClientReWardIcon") != null), run.Screen);
+            run.Click(Icon + "/Child/ClientReWardIcon");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/ActivitySign") != null), run.Screen);
+            run.Click("UIRoot/ActivitySign/Tabs/Tab1");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/ActivityLevelGift/Panel/Grid/0001/Condition: 10级")), run.Screen);
         }
     }
 }
