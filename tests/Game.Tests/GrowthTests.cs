@@ -128,7 +128,7 @@ public class GrowthTests
         const string Win = "UIRoot/SoulFactoryUI";
         using (var run = EnterWithSouls())
         {
-            run.Click("UIRoot/Mianface/Buttons/OpenSoulFactory");
+            run.Click("UIRoot/Mianface/SoulFactoryBtn");
             Assert.True(run.RunUntil(() => Shown(Win + "/Item0")), run.Screen);
             run.RunFor(0.2);
             Assert.Equal("1/1", Text(Win + "/Item0/Count/Free"));

@@ -3,7 +3,8 @@ using Xunit;
 
 // The HUD's own buttons, as a new player clicks them: the target menu of another player (his head on the HUD opens
 // it) adds him as a friend and takes him to a private chat (stubs/GameServer/scenarios/social.json); the login
-// rewards' tabs (the reward panel's ClientReWardIcon) show their pages (reward.json).
+// rewards' tabs (the reward panel's ClientReWardIcon) show their pages (reward.json); the add-HP button is out of the
+// city only, and opens the HP bottles (combat.json).
 public class HudTests
 {
     [Fact]
@@ -40,6 +41,22 @@ public class HudTests
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/ActivitySign") != null), run.Screen);
             run.Click("UIRoot/ActivitySign/Tabs/Tab1");
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/ActivityLevelGift/Panel/Grid/0001/Condition: 10级")), run.Screen);
+        }
+    }
+
+    [Fact]
+    public void The_add_HP_button_shows_in_a_dungeon_and_opens_the_HP_bottles()
+    {
+        using (var run = new GameRun(scenario: "combat.json"))
+        {
+            run.EnterWorld();
+            Assert.Null(GameObject.Find("UIRoot/Mianface/AddHpBtn"));
+            MainPlayer.Instance.SetGuidFlag(24);
+            MainPlayer.Instance.EnterDungeon(201, -1);
+            Assert.True(run.Level("field01"), run.ServerLog);
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Mianface/AddHpBtn") != null), run.Screen);
+            run.Click("UIRoot/Mianface/AddHpBtn");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/bloodBottle/BuyOne/Count")), run.Screen);
         }
     }
 }

@@ -124,6 +124,7 @@ public class NpcDungeonTests
             Assert.False(Shown("UIRoot/FuncOpenSystemUI"));
             Assert.True(Shown("UIRoot/NoviceGuide/Mask"));
             run.Click("UIRoot/NoviceGuide/Notice");
+            Assert.True(Shown("UIRoot/SoulFactoryUI"));   // the guide's click is the button's: the soul temple opens
             Assert.True(run.RunUntil(() => !Shown("UIRoot/NoviceGuide/Notice")), run.Screen);
             Assert.Contains("C->S pid 21 Misc {guide_set: {gat: 136}}", run.ServerLog);
         }
