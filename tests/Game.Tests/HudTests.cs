@@ -1,0 +1,62 @@
+using UnityEngine;
+using Xunit;
+
+// The HUD's own buttons, as a new player clicks them: the target menu of another player (his head on the HUD opens
+// it) adds him as a friend and takes him to a private chat (stubs/GameServer/scenarios/social.json); the login
+// rewards' tabs (the reward panel's ClientReWardIcon) show their pages (reward.json); the add-HP button is out of the
+// city only, and opens the HP bottles (combat.json).
+public class HudTests
+{
+    [Fact]
+    public void The_target_menu_adds_the_player_as_a_friend_and_opens_a_private_chat_with_him()
+    {
+        using (var run = new GameRun(scenario: "social.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => ClientRole.Find(2002) != null), run.ServerLog);
+            run.Tap("player_2002");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Mianface/SelectTf/PlayerHeadCollider") != null), run.Screen);
+            run.Click("UIRoot/Mianface/SelectTf/PlayerHeadCollider");
+            run.Click("UIRoot/Mianface/FriendButton");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 34 Relation {action: 1, sn: 2002, rs: 1, name: \"张飞\"}")), run.ServerLog);
+            run.Click("UIRoot/Mianface/SecretButton");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Chat") != null), run.Screen);
+            Host.Command("type UIRoot/Chat/Input 守住北门", System.IO.TextWriter.Null);
+            run.Click("UIRoot/Chat/Send");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("守住北门")), run.ServerLog);
+            Assert.Contains("张飞", run.ServerLog.Substring(run.ServerLog.LastIndexOf("C->S pid 60")));
+        }
+    }
+
+    [Fact]
+    public void A_login_rewards_tab_shows_its_page()
+    {
+        const string Icon = "UIRoot/Mianface/TopLeftParent_/Grid/TotalClientReWardIcon";
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icon);
+            Assert.True(run.RunUntil(() => GameObject.Find(Icon + "/Child/ClientReWardIcon") != null), run.Screen);
+            run.Click(Icon + "/Child/ClientReWardIcon");
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/ActivitySign") != null), run.Screen);
+            run.Click("UIRoot/ActivitySign/Tabs/Tab1");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/ActivityLevelGift/Panel/Grid/0001/Condition: 10级")), run.Screen);
+        }
+    }
+
+    [Fact]
+    public void The_add_HP_button_shows_in_a_dungeon_and_opens_the_HP_bottles()
+    {
+        using (var run = new GameRun(scenario: "combat.json"))
+        {
+            run.EnterWorld();
+            Assert.Null(GameObject.Find("UIRoot/Mianface/AddHpBtn"));
+            MainPlayer.Instance.SetGuidFlag(24);
+            MainPlayer.Instance.EnterDungeon(201, -1);
+            Assert.True(run.Level("field01"), run.ServerLog);
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Mianface/AddHpBtn") != null), run.Screen);
+            run.Click("UIRoot/Mianface/AddHpBtn");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/bloodBottle/BuyOne/Count")), run.Screen);
+        }
+    }
+}
