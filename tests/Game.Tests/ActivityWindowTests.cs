@@ -72,11 +72,11 @@ public class ActivityWindowTests
     {
         using (var run = new GameRun(scenario: "activities.json"))
         {
-            run.EnterWorld();        // the server counts 5 of the option 野外除害 today (10 a time): 50, the award tier
+            run.EnterWorld();        // the server counts 5 of option 0 today (10 a time): 50, the award tier
             Assert.True(run.RunUntil(() => MainPlayer.Instance.active_data[0] == 5), run.ServerLog);
             ActivityDegreeUI.ShowUI();       // the HUD's DegreeIcon does this
             Assert.True(run.RunUntil(() => run.Screen.Contains("ActivityDegreeUI/Value: 50")), run.Screen);
-            Assert.Contains("Options/OptionTemplate(Clone)/Label: 野外除害 5/5", run.Screen);
+            Assert.Contains("Options/OptionTemplate(Clone)/Label: 0 5/5", run.Screen);
             Assert.Contains("Tier2: 50 | 铜钱 1000 | 经验 500 | 小还丹x5", run.Screen);
             run.Click("UIRoot/ActivityDegreeUI/Receive");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 21 Misc {request_active_reward:")), run.ServerLog);
