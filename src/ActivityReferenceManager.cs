@@ -2,10 +2,11 @@ using System;
 using System.Collections.Generic;
 
 /// <summary>
-/// Activity table manager. Each minute (CheckCurrentActivity) it compares every activity's open
-/// state with the last one seen and raises ActivityManager.OnEvent_ActivityOpen/Close with the
-/// seconds left; after a change of open state or of enter counts (CheckActiveCount) it raises the
-/// counts of daily and hot activities the main player can still join.
+/// Activity table manager. Each minute (CheckCurrentActivity) it raises
+/// ActivityManager.OnEvent_ActivityOpen for every open activity and OnEvent_ActivityClose for one
+/// closed since the last check, with the seconds left; after a change of open state or of enter
+/// counts (CheckActiveCount) it raises the counts of daily and hot activities the main player can
+/// still join.
 /// </summary>
 class ActivityReferenceManager : TableReferenceManager<ActivityReference>
 {
@@ -85,10 +86,13 @@ class ActivityReferenceManager : TableReferenceManager<ActivityReference>
         {
             bool open = ar.IsOpen;
             bool was;
-            if (open_.TryGetValue(ar.ID, out was) && was == open)
+            bool same = open_.TryGetValue(ar.ID, out was) && was == open;
+            // An open activity is announced at every check (the HUD's notice panel for it is
+            // reused), so a HUD made while it is open shows its notice too.
+            if (same && !open)
                 continue;
             open_[ar.ID] = open;
-            changed = true;
+            changed |= !same;
             Action<ActivityReference, int> e = open ? ActivityManager.OnEvent_ActivityOpen : ActivityManager.OnEvent_ActivityClose;
             if (e != null)
                 e(ar, ar.TimeLeft);

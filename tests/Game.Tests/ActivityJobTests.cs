@@ -3,7 +3,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The daily activity window from the HUD, entering an open activity, the enter-count limit; the daily sign-in;
+// The daily activity window from the HUD, entering an open activity, the enter-count limit, the HUD notice of an
+// activity open at the world entry; the daily sign-in;
 // the skill window, learning a skill and using one from the HUD.
 public class ActivityJobTests
 {
@@ -124,6 +125,20 @@ public class ActivityJobTests
             ServerClock(20, 30, 5);
             Assert.True(run.RunUntil(() => !run.Screen.Contains("Activityname: 世界首领")), run.Screen);
             Assert.True(run.RunUntil(() => run.Screen.Contains("ButtonActivity/Count/ActivityCount: 1")), run.Screen);  // 野外除害 is left
+        }
+    }
+
+    [Fact]
+    public void An_activity_open_when_the_world_is_entered_shows_its_notice()
+    {
+        ServerClock(16, 30, 0);      // the clock stands in the escort's hours from the game's start (the table's load) ...
+        using (var run = new GameRun(scenario: "activities.json"))
+        {
+            run.EnterWorld();
+            ServerClock(16, 30, 55);     // ... and again after the role list's time; the HUD looks at the activities each minute
+            Assert.True(run.RunUntil(() => UnityEngine.Object.FindObjectsOfType<UILabel>().Any(l => l.name == "Activityname" && l.text == "押运粮草" && l.gameObject.activeInHierarchy)), run.Screen);
+            run.Click("UIRoot/Mianface/PushActivity");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("EscortForageUI/Escort/Label: 护送粮草")), run.Screen);
         }
     }
 }
