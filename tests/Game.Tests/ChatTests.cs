@@ -55,7 +55,8 @@ public class ChatTests
             OpenChat(run);
             Say(run, "   ");
             Assert.Equal(0, Sent(run, "C->S pid 60"));
-            // A private line needs a receiver.
+            // A private line needs a receiver (the receiver is static: an earlier test's private chat may have set one).
+            ChatUI.RecvName = string.Empty;
             run.Click("UIRoot/Chat/Channels/Private");
             Host.Command("type UIRoot/Chat/Input 你好", System.IO.TextWriter.Null);
             run.Click("UIRoot/Chat/Send");
