@@ -230,4 +230,24 @@ public class RewardTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("tl_vip_lvup: {get_award: {index: 1}}")), run.ServerLog);
         }
     }
+
+    [Fact]
+    public void The_server_opening_gift_icon_opens_the_seven_days_and_takes_todays_gift_and_its_mark_stops()
+    {
+        using (var run = new GameRun(scenario: "srvgift.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icons + "NewSeverActivityIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "NewSeverActivityIcon/Child/SrvOpenGiftIcon/Rotate")), run.Screen);
+            run.Click(Icons + "NewSeverActivityIcon/Child/SrvOpenGiftIcon");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/ServerOpenGiftUI/Days/Grid/Day2/State: 可领取")), run.Screen);
+            Assert.Contains("UIRoot/ServerOpenGiftUI/Days/Grid/Day3/State: 未开启", run.Screen);
+            Assert.Contains("UIRoot/ServerOpenGiftUI/Awards/Item0/Count: 3", run.Screen);   // the third day's gift
+            run.Click("UIRoot/ServerOpenGiftUI/Receive");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {open_server_gift:")), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/ServerOpenGiftUI/Days/Grid/Day2/State: 已领取")), run.Screen);
+            Assert.False(Shown(Icons + "NewSeverActivityIcon/Child/SrvOpenGiftIcon/Rotate"));
+            Assert.True(Shown(Icons + "NewSeverActivityIcon/Child/SrvOpenGiftIcon"));
+        }
+    }
 }
