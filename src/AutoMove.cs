@@ -4,7 +4,8 @@ using UnityEngine;
 /// <summary>
 /// Walks the main player to a place, an NPC or a hunting ground, across maps: in another map the
 /// player first walks to the warp point toward the target (MapWarpPointTable.FindPath) and the
-/// walk goes on when the next map has loaded (World.MapChanged).
+/// walk goes on when the next map's level has loaded (GameManager.GameLevelLoaded: the level load
+/// resets the control state, and the main player stands at the new map's point only then).
 /// </summary>
 public static class AutoMove
 {
@@ -18,7 +19,7 @@ public static class AutoMove
 
 	static AutoMove()
 	{
-		World.MapChanged += OnMapChanged;
+		GameManager.GameLevelLoaded += OnLevelLoaded;
 	}
 
 	/// <summary>
@@ -86,7 +87,7 @@ public static class AutoMove
 		}
 	}
 
-	static void OnMapChanged(MapReference map)
+	static void OnLevelLoaded(bool first)
 	{
 		if (kind_ != Kind.None)
 			Step();
