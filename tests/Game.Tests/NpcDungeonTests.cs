@@ -152,7 +152,7 @@ public class NpcDungeonTests
             run.Click("UIRoot/EmperorTaskUI/Close");
             Talk(run, 5002);
             run.Click(Npc + "Funcs/Func_3");
-            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Group/Task/AccpetBtns/CompleteNow/Money: 20")), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Group/Task/UnAccpetBtns/CompleteNow/Money: 20")), run.Screen);
         }
     }
 
