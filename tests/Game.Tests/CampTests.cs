@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static GameRun;
 
 // Camp (country): a role with no camp (the scenario syncs camp 100) chooses one in the camp window (window 24,
 // opened by SelectCampUI.OpenSelectCampUI), the server syncs the camp; a joined camp cannot be changed; the function
@@ -14,12 +15,6 @@ public class CampTests
         try { run.EnterWorld(); } catch { run.Dispose(); throw; }
         if (!run.RunUntil(() => MainPlayer.Instance.Camp == 100)) { run.Dispose(); throw new TimeoutException("no camp sync\n" + run.ServerLog); }
         return run;
-    }
-
-    static bool Shown(string path)
-    {
-        GameObject go = GameObject.Find(path);
-        return go != null && go.activeInHierarchy;
     }
 
     static void Choose(GameRun run, string button)

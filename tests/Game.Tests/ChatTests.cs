@@ -19,14 +19,6 @@ public class ChatTests
         run.RunFor(0.3);
     }
 
-    static int Sent(GameRun run, string what)
-    {
-        string log = run.ServerLog;
-        int n = 0;
-        for (int i = log.IndexOf(what); i >= 0; i = log.IndexOf(what, i + 1)) n++;
-        return n;
-    }
-
     [Fact]
     public void A_line_typed_in_the_chat_window_goes_out_and_the_lines_from_the_server_show()
     {
@@ -54,7 +46,7 @@ public class ChatTests
             run.EnterWorld();
             OpenChat(run);
             Say(run, "   ");
-            Assert.Equal(0, Sent(run, "C->S pid 60"));
+            Assert.Equal(0, run.Sent("C->S pid 60"));
             // A private line needs a receiver (the receiver is static: an earlier test's private chat may have set one).
             ChatUI.RecvName = string.Empty;
             run.Click("UIRoot/Chat/Channels/Private");
@@ -62,7 +54,7 @@ public class ChatTests
             run.Click("UIRoot/Chat/Send");
             Assert.Contains(ErrorCodes.GetText(ErrorCodes.CHAT_OBJ_NOT_EMPTY), run.Screen);
             run.RunFor(0.3);
-            Assert.Equal(0, Sent(run, "C->S pid 60"));
+            Assert.Equal(0, run.Sent("C->S pid 60"));
             run.Click("UIRoot/Chat/Channels/World");
             Say(run, "在哪");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("remain_cd_time: 30")), run.ServerLog);
@@ -70,7 +62,7 @@ public class ChatTests
             run.RunFor(0.3);
             // The server asked for 30 s before the next line.
             Say(run, "再说一句");
-            Assert.Equal(1, Sent(run, "C->S pid 60"));
+            Assert.Equal(1, run.Sent("C->S pid 60"));
             Assert.Equal("再说一句", ChatUI.Instance.input_.text);
         }
     }
@@ -145,7 +137,7 @@ public class ChatTests
             run.Click(Page + "Grid/5002");
             run.Click(Page + "Grid/5001");
             run.RunFor(0.3);
-            Assert.Equal(1, Sent(run, "C->S pid 36 Mail {action: 4, mail_sn: [5001]}"));
+            Assert.Equal(1, run.Sent("C->S pid 36 Mail {action: 4, mail_sn: [5001]}"));
             run.Click(Page + "Take");
             Assert.True(run.RunUntil(() => !run.Screen.Contains("新手长刀")), run.ServerLog + run.Screen);
             Assert.Contains("C->S pid 36 Mail {action: 6, mail_sn: [5001]}", run.ServerLog);

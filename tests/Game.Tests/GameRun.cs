@@ -75,6 +75,15 @@ sealed class GameRun : IDisposable
     /// <summary>What the server stand-in printed: every message the client sent and every one it answered.</summary>
     public string ServerLog { get { lock (serverLog_) return serverLog_.ToString(); } }
 
+    /// <summary>How many times the server log holds the text.</summary>
+    public int Sent(string what)
+    {
+        string log = ServerLog;
+        int n = 0;
+        for (int i = log.IndexOf(what); i >= 0; i = log.IndexOf(what, i + 1)) n++;
+        return n;
+    }
+
     /// <summary>Runs frames (at most for the given wall-clock seconds) until the condition holds.</summary>
     public bool RunUntil(Func<bool> done, double seconds = 20)
     {
@@ -105,7 +114,8 @@ sealed class GameRun : IDisposable
 
     public string Screen { get { return Host.Screenshot(); } }
 
-    static bool Shown(string path)
+    /// <summary>The object at PATH is there and active.</summary>
+    public static bool Shown(string path)
     {
         GameObject go = GameObject.Find(path);
         return go != null && go.activeInHierarchy;

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static GameRun;
 
 // Character growth from the HUD. Skills (window 4 from FuncUI, scenario skill.json): a skill the server lists at
 // level 0 is learned with the learn button, raised with the level-up button, and a reset of points (the repoint
@@ -10,12 +11,6 @@ using Xunit;
 // mode, and the button's time bar runs down over the main soul's form time.
 public class GrowthTests
 {
-    static bool Shown(string path)
-    {
-        GameObject go = GameObject.Find(path);
-        return go != null && go.activeInHierarchy;
-    }
-
     static string Text(string path) { return Shown(path) ? GameObject.Find(path).GetComponent<UILabel>().text : null; }
 
     [Fact]

@@ -1,15 +1,10 @@
 using UnityEngine;
 using Xunit;
+using static GameRun;
 
 // The guild window (the guild list, joining, the guild's page with its members, member syncs, leaving) and the team.
 public class GuildTests
 {
-    static bool Shown(string path)
-    {
-        GameObject go = GameObject.Find(path);
-        return go != null && go.activeInHierarchy;
-    }
-
     /// <summary>Enters the world (the guild function open) and opens the guild window from the function menu.</summary>
     static void OpenGuildWindow(GameRun run)
     {

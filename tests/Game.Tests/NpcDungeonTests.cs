@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static GameRun;
 
 // NPC functions, guides and dungeons as a player reaches them (stubs/GameServer/scenarios/npc.json): an NPC's
 // dialogue lists the functions of its role row (npc_chat); choosing one asks the server (NPCChat), whose answer opens
@@ -22,12 +23,6 @@ public class NpcDungeonTests
         RoleObject npc = RoleObject.Getrole(ClientRole.Find(sn));
         NpcQuestUI.OnArriveNpc(npc);
         Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "Funcs/Func_0/Label")), run.Screen);
-    }
-
-    static bool Shown(string path)
-    {
-        GameObject go = GameObject.Find(path);
-        return go != null && go.activeInHierarchy;
     }
 
     [Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -14,8 +13,6 @@ public class QuestJobTests
         run.EnterWorld();
         Assert.True(run.RunUntil(() => ClientRole.Find(5002) != null && run.Screen.Contains("questTypes_0: [主线]" + quest)), run.Screen);
     }
-
-    static int Count(GameRun run, string text) { return Regex.Matches(run.ServerLog, Regex.Escape(text)).Count; }
 
     [Fact]
     public void A_quest_from_the_tracker_is_accepted_at_its_NPC_advanced_by_the_server_and_handed_in()
@@ -128,7 +125,7 @@ public class QuestJobTests
             Assert.Null(NpcQuestList.FindCanAccept(2002));
             Assert.Equal(AcceptQuestResult.AlreadyAccept, Global.quest_mgr.GetReference(1).IsPromptTaskCanAccept());
             run.RunFor(0.5);
-            Assert.Equal(1, Count(run, "C->S pid 64 C2SQuest {action: 1"));
+            Assert.Equal(1, run.Sent("C->S pid 64 C2SQuest {action: 1"));
             Assert.DoesNotContain("C->S pid 64 C2SQuest {action: 2", run.ServerLog);
         }
     }

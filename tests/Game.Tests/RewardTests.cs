@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static GameRun;
 
 // Rewards, gifts and VIP from the HUD's icons (Mianface/TopLeftParent_: a reward panel, a new-server panel and single
 // icons): the gift key window (102) and its exchange request; the recharge window's VIP progress and the
@@ -11,12 +12,6 @@ using Xunit;
 public class RewardTests
 {
     const string Icons = "UIRoot/Mianface/TopLeftParent_/Grid/";
-
-    static bool Shown(string path)
-    {
-        GameObject go = GameObject.Find(path);
-        return go != null && go.activeInHierarchy;
-    }
 
     [Fact]
     public void The_gift_key_icon_opens_its_window_and_a_typed_key_is_sent_for_exchange_but_an_empty_one_is_not()

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using static GameRun;
 
 // Session and world: the server's answer to a role creation names the typed role; a region of the server list lists
 // its servers; a role rises to a level the tables carry (the unlock rules' quests, the role row of its level, the
@@ -10,12 +11,6 @@ using Xunit;
 // wolf in the field).
 public class WorldJobTests
 {
-    static bool Shown(string path)
-    {
-        GameObject go = GameObject.Find(path);
-        return go != null && go.activeInHierarchy;
-    }
-
     /// <summary>The exceptions the game logs from here on.</summary>
     static List<string> Errors()
     {
