@@ -9,7 +9,7 @@ using Xunit;
 public class ActivityJobTests
 {
     /// <summary>The server's clock at the given local time of today (as the role list's time sets it).</summary>
-    static void ServerClock(int hour, int minute, int second)
+    internal static void ServerClock(int hour, int minute, int second = 0)
     {
         DateTime at = DateTime.Today.AddHours(hour).AddMinutes(minute).AddSeconds(second);
         XYTime.OnServerNotifyTime((uint)new DateTimeOffset(at).ToUnixTimeSeconds());

@@ -11,13 +11,6 @@ using Xunit;
 // online arena, boat arrows, online hook) going out with their values.
 public class ActivityWindowTests
 {
-    /// <summary>The server's clock at the given local time of today (as the role list's time sets it).</summary>
-    static void ServerClock(int hour, int minute)
-    {
-        DateTime at = DateTime.Today.AddHours(hour).AddMinutes(minute);
-        XYTime.OnServerNotifyTime((uint)new DateTimeOffset(at).ToUnixTimeSeconds());
-    }
-
     /// <summary>Enters the world at the given hour and goes to the activity of the daily activity window.</summary>
     static GameRun Go(string activity, int hour, int minute)
     {
@@ -25,7 +18,7 @@ public class ActivityWindowTests
         try
         {
             run.EnterWorld();
-            ServerClock(hour, minute);
+            ActivityJobTests.ServerClock(hour, minute);
             run.Click("UIRoot/Mianface/ButtonActivity");
             Func<UILabel> row = () => UnityEngine.Object.FindObjectsOfType<UILabel>().FirstOrDefault(l => l.name == "Name" && l.text == activity && l.transform.parent.name == "Item(Clone)");
             if (!run.RunUntil(() => row() != null))

@@ -14,7 +14,7 @@ public class ChatTests
 
     static void Say(GameRun run, string text)
     {
-        Host.Command("type UIRoot/Chat/Input " + text, System.IO.TextWriter.Null);
+        run.Type("UIRoot/Chat/Input", text);
         run.Click("UIRoot/Chat/Send");
         run.RunFor(0.3);
     }
@@ -50,7 +50,7 @@ public class ChatTests
             // A private line needs a receiver (the receiver is static: an earlier test's private chat may have set one).
             ChatUI.RecvName = string.Empty;
             run.Click("UIRoot/Chat/Channels/Private");
-            Host.Command("type UIRoot/Chat/Input 你好", System.IO.TextWriter.Null);
+            run.Type("UIRoot/Chat/Input", "你好");
             run.Click("UIRoot/Chat/Send");
             Assert.Contains(ErrorCodes.GetText(ErrorCodes.CHAT_OBJ_NOT_EMPTY), run.Screen);
             run.RunFor(0.3);
@@ -69,7 +69,7 @@ public class ChatTests
 
     const string Friends = "UIRoot/InterActive/FriendsPage/";
 
-    static void OpenFriends(GameRun run)
+    internal static void OpenFriends(GameRun run)
     {
         run.Click("UIRoot/Mianface/Buttons/ShowInterActive");
         Assert.True(run.RunUntil(() => run.Screen.Contains(Friends + "Grid/2002/Name: 张飞")), run.ServerLog + run.Screen);
@@ -86,7 +86,7 @@ public class ChatTests
             Assert.Contains(Friends + "Grid/2003/Name: 关羽", run.Screen);
             // Add: the name is looked up, then the found player is asked for.
             run.Click(Friends + "AddFriend");
-            Host.Command("type " + Friends + "SubWnd/Input 赵云", System.IO.TextWriter.Null);
+            run.Type(Friends + "SubWnd/Input", "赵云");
             run.Click(Friends + "SubWnd/AddFriend/Add");
             Assert.True(run.RunUntil(() => run.Screen.Contains(Friends + "Grid/2004/Name: 赵云")), run.ServerLog + run.Screen);
             Assert.Contains("C->S pid 34 Relation {action: 7, name: \"赵云\"}", run.ServerLog);

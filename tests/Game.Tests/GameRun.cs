@@ -109,6 +109,9 @@ sealed class GameRun : IDisposable
     /// <summary>Taps the world object at the path, as the host's tap command does.</summary>
     public void Tap(string path) { Host.Command("tap " + path, TextWriter.Null); }
 
+    /// <summary>Types the text into the UIInput at the path, as the host's type command does.</summary>
+    public void Type(string path, string text) { Host.Command("type " + path + " " + text, TextWriter.Null); }
+
     /// <summary>Holds the joystick at (x, y) for the given seconds, as the host's move command does.</summary>
     public void Move(float x, float y, float seconds) { Host.Command(FormattableString.Invariant($"move {x} {y} {seconds}"), TextWriter.Null); }
 

@@ -21,7 +21,7 @@ public class HudTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 34 Relation {action: 1, sn: 2002, rs: 1, name: \"张飞\"}")), run.ServerLog);
             run.Click("UIRoot/Mianface/SecretButton");
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Chat") != null), run.Screen);
-            Host.Command("type UIRoot/Chat/Input 守住北门", System.IO.TextWriter.Null);
+            run.Type("UIRoot/Chat/Input", "守住北门");
             run.Click("UIRoot/Chat/Send");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("守住北门")), run.ServerLog);
             Assert.Contains("张飞", run.ServerLog.Substring(run.ServerLog.LastIndexOf("C->S pid 60")));

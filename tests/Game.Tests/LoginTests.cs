@@ -32,7 +32,7 @@ public class LoginTests
         using (var run = new GameRun())
         {
             run.LogIn();
-            Host.Command("type RoleSelection/RoleSelectUI/create/nameInput 大GM侠", System.IO.TextWriter.Null);
+            run.Type("RoleSelection/RoleSelectUI/create/nameInput", "大GM侠");
             run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/CommonMsgBox")), run.Screen);
             run.RunFor(0.5);

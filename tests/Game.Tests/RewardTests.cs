@@ -24,7 +24,7 @@ public class RewardTests
             run.Click("UIRoot/ActivityGiftKey/Exchange");
             run.RunFor(0.5);
             Assert.DoesNotContain("card:", run.ServerLog);
-            Host.Command("type UIRoot/ActivityGiftKey/Input GIFT2026", System.IO.TextWriter.Null);
+            run.Type("UIRoot/ActivityGiftKey/Input", "GIFT2026");
             run.Click("UIRoot/ActivityGiftKey/Exchange");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 21 Misc {card: {card: \"GIFT2026\"}}")), run.ServerLog);
         }

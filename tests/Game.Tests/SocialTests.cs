@@ -7,11 +7,6 @@ using Xunit;
 // reply (stubs/GameServer/scenarios/social.json, teamview.json) shows.
 public class SocialTests
 {
-    static void Type(string path, string text)
-    {
-        Host.Command("type " + path + " " + text, System.IO.TextWriter.Null);
-    }
-
     [Fact]
     public void A_face_goes_after_the_typed_text_and_a_slash_line_goes_out_as_a_GM_command()
     {
@@ -20,10 +15,10 @@ public class SocialTests
             run.EnterWorld();
             run.Click("UIRoot/Mianface/Buttons/OnChat");
             Assert.True(run.RunUntil(() => ChatUI.Instance != null && ChatUI.Instance.gameObject.activeInHierarchy), run.Screen);
-            Type("UIRoot/Chat/Input", "守住北门");
+            run.Type("UIRoot/Chat/Input", "守住北门");
             run.Click("UIRoot/Chat/Faces/Face01");
             Assert.Equal("守住北门#01", ChatUI.Instance.input_.text);
-            Type("UIRoot/Chat/Input", "/additem 1001 5");
+            run.Type("UIRoot/Chat/Input", "/additem 1001 5");
             run.Click("UIRoot/Chat/Send");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("GMCmd") || run.ServerLog.Contains("gmcmd")), run.ServerLog);
             Assert.Contains("cmd: \"additem 1001 5\"", run.ServerLog);
@@ -34,21 +29,15 @@ public class SocialTests
 
     const string Friends = "UIRoot/InterActive/FriendsPage/";
 
-    static void OpenFriends(GameRun run)
-    {
-        run.Click("UIRoot/Mianface/Buttons/ShowInterActive");
-        Assert.True(run.RunUntil(() => run.Screen.Contains(Friends + "Grid/2002/Name: 张飞")), run.ServerLog + run.Screen);
-    }
-
     [Fact]
     public void A_player_found_by_name_shows_in_the_find_dialog_and_is_asked_for_friendship()
     {
         using (var run = new GameRun(scenario: "social.json"))
         {
             run.EnterWorld();
-            OpenFriends(run);
+            ChatTests.OpenFriends(run);
             run.Click(Friends + "FindPlayer");
-            Type("UIRoot/FindPlayerForRelation/Panel/Input", "赵云");
+            run.Type("UIRoot/FindPlayerForRelation/Panel/Input", "赵云");
             run.Click("UIRoot/FindPlayerForRelation/Panel/Find");
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/FindPlayerForRelation/Panel/Found/Name: 赵云")), run.ServerLog + run.Screen);
             Assert.Contains("C->S pid 34 Relation {action: 7, name: \"赵云\"}", run.ServerLog);
@@ -73,9 +62,9 @@ public class SocialTests
             Assert.Contains("UIRoot/LookPlayerProperty/Panel/Property/MPhp: 800/900", run.Screen);
             run.Click("UIRoot/LookPlayerProperty/Close");
             // The friends page's look-up: the name is found, then the player asked for.
-            OpenFriends(run);
+            ChatTests.OpenFriends(run);
             run.Click(Friends + "LookUp");
-            Type(Friends + "SubWnd/Input", "赵云");
+            run.Type(Friends + "SubWnd/Input", "赵云");
             run.Click(Friends + "SubWnd/LookUp/Look");
             // (the stand-in prints this second query with the reply's class, so the window's reopening tells it went out)
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/LookPlayerProperty/Panel/Equip/Name: 张飞")), run.ServerLog + run.Screen);

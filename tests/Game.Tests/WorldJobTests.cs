@@ -27,7 +27,7 @@ public class WorldJobTests
             run.LogIn();
             Assert.True(run.RunUntil(() => GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>().text != ""));
             RoleSelectUI.OnActivate(2);
-            Host.Command("type RoleSelection/RoleSelectUI/create/nameInput 张三丰", System.IO.TextWriter.Null);
+            run.Type("RoleSelection/RoleSelectUI/create/nameInput", "张三丰");
             run.BeforeStartGame();
             run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("S->C pid 203 DBPlayerList {time: 1765600000, sn: [1001], name: [\"张三丰\"], base_data: [{occupation: 2,")), run.ServerLog);
