@@ -8,7 +8,7 @@
 //   "classes": { "Login.login": "Login.AccountLogin" }   class of a sub-message whose field name does not tell it
 //   "on_connect": [ action, ... ]               sent when a client connects
 //   "rules": [ { "pid": 1, "has": "login", "where": { "subid": 2 }, "send": [ action, ... ] } ]   when the client
-//                                                sends pid 1 with that sub-message present ("a.b": b inside a) and those int fields
+//                                                sends pid 1 with that sub-message present and those int fields ("a.b": b inside a)
 //   "ping": { "seconds": 30, "send": [ action, ... ] }                                 sent every n seconds
 //   "include": "login.json"                     another scenario (beside this one) whose entries come first; a rule
 //                                                with "replace": true takes the place of its rule of the same pid and "has"
@@ -211,19 +211,7 @@ public class GameServerStandIn : IDisposable
     static bool Has(Type t, IntPtr obj, string path)
     {
         string[] parts = path.Split('.');
-        return Walk(ref t, ref obj, parts, parts.Length);
-    }
-
-    /// <summary>Steps into the first count sub-messages of the path; false where one is absent.</summary>
-    static bool Walk(ref Type t, ref IntPtr obj, string[] path, int count)
-    {
-        for (int i = 0; i < count; i++)
-        {
-            if (t == null || !(bool)t.GetMethod("has_" + path[i]).Invoke(null, new object[] { obj })) return false;
-            obj = (IntPtr)t.GetMethod("get_" + path[i]).Invoke(null, new object[] { obj });
-            t = ProtoText.SubClass(t, path[i]);
-        }
-        return true;
+        return ProtoText.Walk(ref t, ref obj, parts, parts.Length);
     }
 
     /// <summary>True if each named int field of the message has the given value ("sub.field": a field of a sub-message).</summary>
@@ -234,7 +222,7 @@ public class GameServerStandIn : IDisposable
             Type mt = t;
             IntPtr m = obj;
             string[] path = k.Split('.');
-            if (!Walk(ref mt, ref m, path, path.Length - 1)) return false;
+            if (!ProtoText.Walk(ref mt, ref m, path, path.Length - 1)) return false;
             MethodInfo has = mt.GetMethod("has_" + path[path.Length - 1]);
             if (path.Length > 1 && has != null && !(bool)has.Invoke(null, new object[] { m })) return false;
             if (Convert.ToInt32(mt.GetMethod("get_" + path[path.Length - 1]).Invoke(null, new object[] { m })) != (int)where[k]) return false;

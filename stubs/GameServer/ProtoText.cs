@@ -148,16 +148,23 @@ public static class ProtoText
     static JsonData Get(Type t, IntPtr obj, string path)
     {
         string[] names = path.Split('.');
-        object v = obj;
-        for (int i = 0; i < names.Length; i++)
-        {
-            if (i > 0) t = SubClass(t, names[i - 1]);
-            if (t == null) throw new ArgumentException("no class for " + path);
-            v = Call(t, "get_" + names[i], (IntPtr)v, null);
-        }
+        if (!Walk(ref t, ref obj, names, names.Length - 1)) throw new ArgumentException("no " + path + " in the request");
+        object v = Call(t, "get_" + names[names.Length - 1], obj, null);
         if (v is string) return new JsonData((string)v);
         if (v is bool) return new JsonData((bool)v);
         return new JsonData(Convert.ToInt64(v));
+    }
+
+    /// <summary>Steps into the first count sub-messages of a path ("a.b": b inside a); false where one is absent.</summary>
+    public static bool Walk(ref Type t, ref IntPtr obj, string[] path, int count)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            if (t == null || !(bool)Call(t, "has_" + path[i], obj, null)) return false;
+            obj = (IntPtr)Call(t, "get_" + path[i], obj, null);
+            t = SubClass(t, path[i]);
+        }
+        return true;
     }
 
     static void FillSub(Type t, string f, IntPtr sub, JsonData v)
