@@ -272,11 +272,8 @@ namespace UnityEngine
         /// <summary>A bundle whose main asset is a blank placeholder of the type (an empty template for a GameObject).</summary>
         internal static AssetBundle Placeholder(Type type, string fileName)
         {
-            string name = Path.GetFileNameWithoutExtension(fileName);
-            var b = new AssetBundle { name = name };
-            b.Add(fileName, () => new byte[0]);
-            b.m_main = Key(fileName);
-            b.m_loaded[b.m_main + "|"] = type == typeof(GameObject) ? new GameObject(name, false) : AssetFiles.Placeholder(type, name);
+            var b = CreateFromMemoryImmediate(new byte[0], fileName);
+            b.m_loaded[b.m_main + "|"] = type == typeof(GameObject) ? new GameObject(b.name, false) : AssetFiles.Placeholder(type, b.name);
             return b;
         }
 
