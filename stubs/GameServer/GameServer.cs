@@ -65,7 +65,7 @@ public class GameServerStandIn : IDisposable
         return merged;
     }
 
-    /// <summary>Adds a rule; one marked "replace" takes the place of the included rules of its pid and sub-message.</summary>
+    /// <summary>Adds a rule; one marked "replace" takes the place of the first included rule of its pid and sub-message.</summary>
     static void Add(JsonData rules, JsonData rule)
     {
         if (rule.Keys.Contains("replace"))
