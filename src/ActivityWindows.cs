@@ -34,8 +34,7 @@ public class ActivityDegreeUI : MonoBehaviour
 		MainPlayer player = MainPlayer.Instance;
 		bool canReceive = player.hasReward();
 		ActiveValueLabel.text = player.has_active_value.ToString();
-		while (OptionContainer.transform.GetChildCount() > 0)
-			NGUITools.Destroy(OptionContainer.transform.GetChild(0).gameObject);
+		UIManager.DestroyChildren(OptionContainer);
 		ActiveOption[] options = Global.config.active.activeOption;
 		for (int i = 0; i < options.Length && i < player.active_data.Length; i++)
 		{
@@ -110,7 +109,7 @@ public class ConsumeView : MonoBehaviour
 	{
 		MainPlayer player = MainPlayer.Instance;
 		ConsumeLabel.text = player.AccumulateConsume.ToString();
-		ClearRows(ItemContainer);
+		UIManager.DestroyChildren(ItemContainer);
 		TLCostAmountArrayConfig oc = Global.config.cost_amount;
 		for (int i = 0; oc != null && oc.config != null && i < oc.config.Length; i++)
 		{
@@ -124,13 +123,6 @@ public class ConsumeView : MonoBehaviour
 	void OnClose()
 	{
 		gameObject.SetActive(false);
-	}
-
-	/// <summary>Removes the rows a previous opening added.</summary>
-	internal static void ClearRows(GameObject container)
-	{
-		foreach (Transform row in container.transform)
-			Destroy(row.gameObject);
 	}
 
 	/// <summary>
@@ -190,7 +182,7 @@ public class ConsumeIngotUI : MonoBehaviour
 	void Refresh()
 	{
 		PayLabel.text = MainPlayer.Instance.TLAccumulatePay.ToString();
-		ConsumeView.ClearRows(ItemContainer);
+		UIManager.DestroyChildren(ItemContainer);
 		foreach (var tier in ActivityData.Instance.ConsumeIngotFlags)
 		{
 			int index = tier.Key;
@@ -343,8 +335,7 @@ public class WorldBossRankListUI : MonoBehaviour
 
 	void OnEnable()
 	{
-		while (ItemContainer.transform.GetChildCount() > 0)
-			NGUITools.Destroy(ItemContainer.transform.GetChild(0).gameObject);
+		UIManager.DestroyChildren(ItemContainer);
 		var ranks = ActivityData.Instance.WorldBossRanksData;
 		for (int i = 0; i < ranks.Count; i++)
 		{
@@ -386,7 +377,7 @@ public class HotContainer : MonoBehaviour
 	/// </summary>
 	void OnEnable()
 	{
-		ConsumeView.ClearRows(ItemContainer);
+		UIManager.DestroyChildren(ItemContainer);
 		int index = 0;
 		Global.activity_mgr.ForEach(ar =>
 		{

@@ -65,12 +65,7 @@ public class FriendsUI : MonoBehaviour
 
 	void ShowList()
 	{
-		Transform list = grid_.transform;
-		for (int i = list.childCount - 1; i >= 0; --i)
-		{
-			list.GetChild(i).gameObject.SetActive(false);
-			Destroy(list.GetChild(i).gameObject);
-		}
+		UIManager.DestroyChildren(grid_.gameObject);
 		var mems = CurListTypes == ListTypes.leagueMem ? MainPlayer.Instance.Friends : MainPlayer.Instance.Blacks;
 		foreach (ClientRelationMem mem in mems.Values)
 		{

@@ -74,12 +74,7 @@ public class MailUI : MonoBehaviour
 
 	void ShowList()
 	{
-		Transform list = grid_.transform;
-		for (int i = list.childCount - 1; i >= 0; --i)
-		{
-			list.GetChild(i).gameObject.SetActive(false);
-			Destroy(list.GetChild(i).gameObject);
-		}
+		UIManager.DestroyChildren(grid_.gameObject);
 		foreach (Mail.Digest mail in MainPlayer.Instance.mailBoxCache.GetMailList())
 		{
 			GameObject go = NGUITools.AddChild(grid_.gameObject, itemTemplate_);

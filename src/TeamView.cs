@@ -62,19 +62,9 @@ public class TeamView : MonoBehaviour
 		ShowMembers();
 	}
 
-	static void Clear(UIGrid grid)
-	{
-		Transform list = grid.transform;
-		for (int i = list.childCount - 1; i >= 0; --i)
-		{
-			list.GetChild(i).gameObject.SetActive(false);
-			Destroy(list.GetChild(i).gameObject);
-		}
-	}
-
 	void ShowMembers()
 	{
-		Clear(memberGrid_);
+		UIManager.DestroyChildren(memberGrid_.gameObject);
 		bool leader = EliteDungeonData.IsSelfLeader();
 		foreach (EliteDungeonData.SMemberData member in EliteDungeonData.s_memberList)
 		{
@@ -116,7 +106,7 @@ public class TeamView : MonoBehaviour
 	{
 		if (!InviteView.activeInHierarchy)
 			return;
-		Clear(friendGrid_);
+		UIManager.DestroyChildren(friendGrid_.gameObject);
 		foreach (ClientRelationMem mem in MainPlayer.Instance.Friends.Values)
 		{
 			GameObject go = NGUITools.AddChild(friendGrid_.gameObject, friendTemplate_.gameObject);

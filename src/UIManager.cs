@@ -371,6 +371,17 @@ public static class UIManager
     }
 
     /// <summary>
+    /// Destroys the rows a list window added under the container (its template lies elsewhere); they
+    /// leave the container at once, so the rows added next are its only children.
+    /// </summary>
+    public static void DestroyChildren(GameObject container)
+    {
+        Transform list = container.transform;
+        while (list.childCount > 0)
+            NGUITools.Destroy(list.GetChild(0).gameObject);
+    }
+
+    /// <summary>
     /// Releases the textures of a scene UI's widgets when it is destroyed.
     /// </summary>
     public static void ClearAllUIWidget(GameObject go)
