@@ -86,10 +86,8 @@ public class NpcQuestUI : MonoBehaviour
 		{
 			if (i >= funcs_.Count)
 			{
-				GameObject go = (GameObject)Object.Instantiate(funcItem);
+				GameObject go = NGUITools.AddChild(funcGrid.gameObject, funcItem);
 				go.name = "Func_" + i;
-				go.transform.parent = funcGrid.transform;
-				go.transform.localScale = Vector3.one;
 				funcs_.Add(go);
 			}
 			funcs_[i].SetActive(true);
