@@ -266,16 +266,6 @@ public class OnlineGiftUI : MonoBehaviour
 	public UILabel CDLabel;
 	public GameObject ReceiveButton;
 
-	void Awake()
-	{
-		ActivityData.OnEventOlineGiftCountChanged += Refresh;
-	}
-
-	void OnDestroy()
-	{
-		ActivityData.OnEventOlineGiftCountChanged -= Refresh;
-	}
-
 	void OnEnable()
 	{
 		Refresh();
