@@ -66,9 +66,17 @@ class ActivityReferenceManager : TableReferenceManager<ActivityReference>
     /// <summary>
     /// Hot activities not switched off and within the main player's level.
     /// </summary>
+    public void ForEachValidHot(Action<ActivityReference> action)
+    {
+        ForEach(action, ar => ar.IsHot && !ar.Close && MainPlayer.Instance != null && MainPlayer.Instance.Level >= ar.MinLevel);
+    }
+
+    /// <summary>
+    /// Their number (the HUD icons show it).
+    /// </summary>
     public int ValidHotCount
     {
-        get { int n = 0; ForEach(ar => ++n, ar => ar.IsHot && !ar.Close && MainPlayer.Instance != null && MainPlayer.Instance.Level >= ar.MinLevel); return n; }
+        get { int n = 0; ForEachValidHot(ar => ++n); return n; }
     }
 
     public void CheckActiveCount()

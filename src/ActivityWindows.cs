@@ -363,13 +363,13 @@ public class HotContainer : MonoBehaviour
 
 	/// <summary>
 	/// A row ("Name", "Time", "Comment" labels) for each hot activity that is not switched off and
-	/// is within the player's level, as the HUD icon counts them.
+	/// is within the player's level, as the HUD icon counts them (ValidHotCount).
 	/// </summary>
 	void OnEnable()
 	{
 		UIManager.DestroyChildren(ItemContainer);
 		int index = 0;
-		Global.activity_mgr.ForEach(ar =>
+		Global.activity_mgr.ForEachValidHot(ar =>
 		{
 			GameObject row = NGUITools.AddChild(ItemContainer, ItemTemplate);
 			row.name = (index++).ToString("00");
@@ -377,7 +377,7 @@ public class HotContainer : MonoBehaviour
 			row.transform.Find("Name").GetComponent<UILabel>().text = ar.Name;
 			row.transform.Find("Time").GetComponent<UILabel>().text = ar.TimeString;
 			row.transform.Find("Comment").GetComponent<UILabel>().text = ar.Comment;
-		}, ar => ar.IsHot && !ar.Close && MainPlayer.Instance.Level >= ar.MinLevel);
+		});
 		UIGrid grid = ItemContainer.GetComponent<UIGrid>();
 		if (grid != null)
 			grid.repositionNow = true;
