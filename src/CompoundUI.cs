@@ -11,8 +11,6 @@ public class CompoundUI : MonoBehaviour
 	public GameObject ItemGrid;
 	public GameObject ItemTemplate;
 
-	readonly System.Collections.Generic.List<GameObject> rows_ = new System.Collections.Generic.List<GameObject>();
-
 	static CompoundUI instance_;
 	static CompoundItem selected_;
 	static ClientItem toCompound_;
@@ -27,9 +25,7 @@ public class CompoundUI : MonoBehaviour
 	/// </summary>
 	void OnEnable()
 	{
-		foreach (GameObject row in rows_)
-			Destroy(row);
-		rows_.Clear();
+		UIManager.DestroyChildren(ItemGrid);
 		SetItemToCompound(null);
 		ClientItem[] bag = MainPlayer.Instance.Bag;
 		for (int i = 0; i < bag.Length; i++)
@@ -41,7 +37,6 @@ public class CompoundUI : MonoBehaviour
 			CompoundItem ci = row.GetComponent<CompoundItem>();
 			ci.BagIndex = i;
 			ci.SetCompoundItem(bag[i]);
-			rows_.Add(row);
 		}
 	}
 
