@@ -94,7 +94,6 @@ public class GameManager : MonoBehaviour
 		InvokeRepeating("ClearTimeoutUI", 60.0f, 10.0f);         
 		UIManager.Init();                      
 		MapFallItem.Init();
-		LookPlayerUI.Initialize();
 
 		Application.RegisterLogCallback(HandlerLog);
 		gameObject.AddComponent<Notification_IOS>();
