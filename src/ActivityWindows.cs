@@ -126,10 +126,11 @@ public class ConsumeView : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Clones the template ("Text" label, "Receive" button) under the container, named by index
-	/// ("00", "01" …, in order); the button shows only when the award can be taken.
+	/// Clones the template ("Text" label, "Receive" button, "Received" mark) under the container,
+	/// named by index ("00", "01" …, in order); the button shows only when the award can be taken,
+	/// the mark once it was taken.
 	/// </summary>
-	internal static GameObject AddRow(GameObject container, GameObject template, int index, string text, ChargeAwardStatus status, UIEventListener.VoidDelegate onReceive)
+	internal static void AddRow(GameObject container, GameObject template, int index, string text, ChargeAwardStatus status, UIEventListener.VoidDelegate onReceive)
 	{
 		GameObject row = NGUITools.AddChild(container, template);
 		row.name = index.ToString("00");
@@ -142,7 +143,6 @@ public class ConsumeView : MonoBehaviour
 		UIGrid grid = container.GetComponent<UIGrid>();
 		if (grid != null)
 			grid.repositionNow = true;
-		return row;
 	}
 
 	public static void OpenConsumeView()
