@@ -34,8 +34,7 @@ public class ActivityDegreeUI : MonoBehaviour
 		MainPlayer player = MainPlayer.Instance;
 		bool canReceive = player.hasReward();
 		ActiveValueLabel.text = player.has_active_value.ToString();
-		while (OptionContainer.transform.GetChildCount() > 0)
-			NGUITools.Destroy(OptionContainer.transform.GetChild(0).gameObject);
+		UIManager.DestroyChildren(OptionContainer);
 		ActiveOption[] options = Global.config.active.activeOption;
 		for (int i = 0; i < options.Length && i < player.active_data.Length; i++)
 		{
@@ -110,7 +109,7 @@ public class ConsumeView : MonoBehaviour
 	{
 		MainPlayer player = MainPlayer.Instance;
 		ConsumeLabel.text = player.AccumulateConsume.ToString();
-		ClearRows(ItemContainer);
+		UIManager.DestroyChildren(ItemContainer);
 		TLCostAmountArrayConfig oc = Global.config.cost_amount;
 		for (int i = 0; oc != null && oc.config != null && i < oc.config.Length; i++)
 		{
@@ -126,18 +125,12 @@ public class ConsumeView : MonoBehaviour
 		gameObject.SetActive(false);
 	}
 
-	/// <summary>Removes the rows a previous opening added.</summary>
-	internal static void ClearRows(GameObject container)
-	{
-		foreach (Transform row in container.transform)
-			Destroy(row.gameObject);
-	}
-
 	/// <summary>
-	/// Clones the template ("Text" label, "Receive" button) under the container, named by index
-	/// ("00", "01" …, in order); the button shows only when the award can be taken.
+	/// Clones the template ("Text" label, "Receive" button, "Received" mark) under the container,
+	/// named by index ("00", "01" …, in order); the button shows only when the award can be taken,
+	/// the mark once it was taken.
 	/// </summary>
-	internal static GameObject AddRow(GameObject container, GameObject template, int index, string text, ChargeAwardStatus status, UIEventListener.VoidDelegate onReceive)
+	internal static void AddRow(GameObject container, GameObject template, int index, string text, ChargeAwardStatus status, UIEventListener.VoidDelegate onReceive)
 	{
 		GameObject row = NGUITools.AddChild(container, template);
 		row.name = index.ToString("00");
@@ -150,7 +143,6 @@ public class ConsumeView : MonoBehaviour
 		UIGrid grid = container.GetComponent<UIGrid>();
 		if (grid != null)
 			grid.repositionNow = true;
-		return row;
 	}
 
 	public static void OpenConsumeView()
@@ -190,7 +182,7 @@ public class ConsumeIngotUI : MonoBehaviour
 	void Refresh()
 	{
 		PayLabel.text = MainPlayer.Instance.TLAccumulatePay.ToString();
-		ConsumeView.ClearRows(ItemContainer);
+		UIManager.DestroyChildren(ItemContainer);
 		foreach (var tier in ActivityData.Instance.ConsumeIngotFlags)
 		{
 			int index = tier.Key;
@@ -274,16 +266,6 @@ public class OnlineGiftUI : MonoBehaviour
 	public UILabel CDLabel;
 	public GameObject ReceiveButton;
 
-	void Awake()
-	{
-		ActivityData.OnEventOlineGiftCountChanged += Refresh;
-	}
-
-	void OnDestroy()
-	{
-		ActivityData.OnEventOlineGiftCountChanged -= Refresh;
-	}
-
 	void OnEnable()
 	{
 		Refresh();
@@ -343,8 +325,7 @@ public class WorldBossRankListUI : MonoBehaviour
 
 	void OnEnable()
 	{
-		while (ItemContainer.transform.GetChildCount() > 0)
-			NGUITools.Destroy(ItemContainer.transform.GetChild(0).gameObject);
+		UIManager.DestroyChildren(ItemContainer);
 		var ranks = ActivityData.Instance.WorldBossRanksData;
 		for (int i = 0; i < ranks.Count; i++)
 		{
@@ -382,13 +363,13 @@ public class HotContainer : MonoBehaviour
 
 	/// <summary>
 	/// A row ("Name", "Time", "Comment" labels) for each hot activity that is not switched off and
-	/// is within the player's level, as the HUD icon counts them.
+	/// is within the player's level, as the HUD icon counts them (ValidHotCount).
 	/// </summary>
 	void OnEnable()
 	{
-		ConsumeView.ClearRows(ItemContainer);
+		UIManager.DestroyChildren(ItemContainer);
 		int index = 0;
-		Global.activity_mgr.ForEach(ar =>
+		Global.activity_mgr.ForEachValidHot(ar =>
 		{
 			GameObject row = NGUITools.AddChild(ItemContainer, ItemTemplate);
 			row.name = (index++).ToString("00");
@@ -396,7 +377,7 @@ public class HotContainer : MonoBehaviour
 			row.transform.Find("Name").GetComponent<UILabel>().text = ar.Name;
 			row.transform.Find("Time").GetComponent<UILabel>().text = ar.TimeString;
 			row.transform.Find("Comment").GetComponent<UILabel>().text = ar.Comment;
-		}, ar => ar.IsHot && !ar.Close && MainPlayer.Instance.Level >= ar.MinLevel);
+		});
 		UIGrid grid = ItemContainer.GetComponent<UIGrid>();
 		if (grid != null)
 			grid.repositionNow = true;
