@@ -59,6 +59,8 @@ sealed class GameRun : IDisposable
         UnityEngine.Player.Reset();
         // A run is a new start of the program: the click throttles (wall-clock, e.g. StartGame's 5 s) start afresh.
         ((System.Collections.IDictionary)typeof(OperateCD).GetField("last_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).Clear();
+        // The clock starts again at 0, but the shared zero cool-down keeps the end time of the run that made it.
+        CoolDownManager.ZeroCD.Reset();
         UnityEngine.Player.LogToConsole = System.Environment.GetEnvironmentVariable("GAME_LOG") == "1";
         Host.Setup(Assets, Data, platform);
         StartServer();
