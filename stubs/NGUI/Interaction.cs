@@ -1,5 +1,5 @@
 // Stand-in for NGUI 2.x's interaction components (UIEventListener, UIButtonMessage, UIButtonColor, UIButton,
-// UIImageButton, UICheckbox, UISlider, UIScrollBar, UIInput): they react to the messages UICamera delivers
+// UIImageButton, UICheckbox, UICheckboxControlledObject, UISlider, UIScrollBar, UIInput): they react to the messages UICamera delivers
 // (OnPress, OnClick, OnDrag, OnSelect, OnInput, OnKey …) and keep NGUI's state and callbacks.
 using UnityEngine;
 
@@ -288,6 +288,21 @@ public class UICheckbox : MonoBehaviour
 		if (checkAnimation != null)
 			ActiveAnimation.Play(checkAnimation, state ? AnimationOrTween.Direction.Forward : AnimationOrTween.Direction.Reverse);
 	}
+}
+
+/// <summary>Shows its target while the checkbox on its object is checked and hides it otherwise (the reverse when inverse).</summary>
+public class UICheckboxControlledObject : MonoBehaviour
+{
+	public GameObject target;
+	public bool inverse = false;
+
+	void Awake()
+	{
+		UICheckbox checkbox = GetComponent<UICheckbox>();
+		if (checkbox != null) checkbox.onStateChange += Show;
+	}
+
+	void Show(bool isChecked) { if (target != null) target.SetActive(isChecked != inverse); }
 }
 
 /// <summary>A slider: its value (0..1, optionally in steps) scales or fills the foreground and is reported.</summary>

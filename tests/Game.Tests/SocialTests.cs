@@ -1,4 +1,5 @@
 using System;
+using static GameRun;
 using UnityEngine;
 using Xunit;
 
@@ -130,7 +131,9 @@ public class SocialTests
         {
             run.EnterWorld();
             run.Click("UIRoot/Mianface/Buttons/ShowInterActive");
+            Assert.True(run.RunUntil(() => !Shown("UIRoot/InterActive/TeamPage")));
             run.Click("UIRoot/InterActive/Tabs/Team");
+            Assert.False(Shown("UIRoot/InterActive/FriendsPage"));
             Assert.True(run.RunUntil(() => run.Screen.Contains(Team + "Members/2002/Name: 阿飞")), run.ServerLog + run.Screen);
             Assert.Contains(Team + "Members/1001/Name: 夏侯超", run.Screen);
             // The leader kicks others, not himself.

@@ -1,4 +1,5 @@
 using UnityEngine;
+using static GameRun;
 using Xunit;
 
 // World map: a town of the world map's page walks the player to the city's gate toward that map (the warp points of
@@ -12,7 +13,9 @@ public class WorldMapTests
         {
             run.EnterWorld();         // camp 1, the camp of 邺城 (map 3), whose gate stands at 22,20
             run.Click("UIRoot/Mianface/Buttons/OpenWorldMap");
+            Assert.True(run.RunUntil(() => !Shown("UIRoot/WorldMap/World")));
             run.Click("UIRoot/WorldMap/Tabs/World");
+            Assert.False(Shown("UIRoot/WorldMap/MapPanel"));
             run.Click("UIRoot/WorldMap/World/Yecheng");
             Assert.Contains("你将进入邺城", run.Screen);
             Assert.True(run.Level("city04"), run.ServerLog);
