@@ -45,12 +45,15 @@ public class PlayerQuestItemUI : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Marks the row as the selected one.
+	/// Marks the row as the selected one. Selected from code (an owner picking its first row), it also sends
+	/// the row index as a click does; a checkbox's own state change (UICheckbox.current set) leaves that to OnClick.
 	/// </summary>
 	public void OnActivate(bool active)
 	{
 		if (label)
 			label.color = active ? Color.yellow : Color.white;
+		if (active && UICheckbox.current == null)
+			OnClick();
 	}
 
 	void OnClick()
