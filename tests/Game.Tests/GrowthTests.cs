@@ -5,7 +5,8 @@ using static GameRun;
 
 // Character growth from the HUD. Skills (window 4 from FuncUI, scenario skill.json): a skill the server lists at
 // level 0 is learned with the learn button, raised with the level-up button, and a reset of points (the repoint
-// dialog) brings the list and the details back to level 1. The sky book tip (window 98, scenario horse.json): a book clicked shows its tip,
+// dialog) brings the list and the details back to level 1; a skill's tip shows on its panel, which a touch elsewhere
+// hides. The sky book tip (window 98, scenario horse.json): a book clicked shows its tip,
 // whose buttons unequip an equipped book and sell one from the book bag. The soul form (scenario soulform.json, in the
 // field 102): the HUD's soul form button sends the turn soul request; the server's soul state puts the player in soul
 // mode, and the button's time bar runs down over the main soul's form time.
@@ -96,6 +97,27 @@ public class GrowthTests
             run.Click(Win + "/HotKey/OK");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("shortcut: {index: 2")), run.ServerLog);
             Assert.Contains("shortcut: {index: 2, type: 0, id: 101}", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void A_skill_tip_shows_on_its_panel_and_a_touch_elsewhere_hides_it()
+    {
+        const string Win = "UIRoot/skill";
+        using (var run = new GameRun(scenario: "skill.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.IsGuideFlagSet(4) && MainPlayer.Instance.GetSkillArray()[1] != null), run.ServerLog);
+            run.Click("UIRoot/FuncUI/leftgrid/Skill");
+            Assert.True(run.RunUntil(() => Shown(Win + "/Tabs/HotKey")), run.Screen);
+            run.RunFor(0.3);
+            run.Click(Win + "/Tabs/HotKey");
+            run.Click(Win + "/HotKey/List/skill1");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/SkillTips/TipPanel/Name")), run.Screen);
+            Assert.Equal("横扫千军", Text("UIRoot/SkillTips/TipPanel/Name"));
+            Input.Click(0);
+            run.RunFor(0.1);
+            Assert.False(Shown("UIRoot/SkillTips/TipPanel/Name"), run.Screen);
         }
     }
 
