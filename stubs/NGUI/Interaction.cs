@@ -1,5 +1,5 @@
 // Stand-in for NGUI 2.x's interaction components (UIEventListener, UIButtonMessage, UIButtonColor, UIButton,
-// UIImageButton, UICheckbox, UICheckboxControlledObject, UISlider, UIScrollBar, UIInput): they react to the messages UICamera delivers
+// UIImageButton, UIButtonActivate, UICheckbox, UICheckboxControlledObject, UISlider, UIScrollBar, UIInput): they react to the messages UICamera delivers
 // (OnPress, OnClick, OnDrag, OnSelect, OnInput, OnKey …) and keep NGUI's state and callbacks.
 using UnityEngine;
 
@@ -196,6 +196,15 @@ public class UIImageButton : MonoBehaviour
 
 	void OnHover(bool isOver) { if (isEnabled && target != null) SetSprite(isOver ? hoverSprite : normalSprite); }
 	void OnPress(bool pressed) { if (!isEnabled || target == null) return; if (pressed) SetSprite(pressedSprite); else UpdateImage(); }
+}
+
+/// <summary>A click shows (state) or hides its target.</summary>
+public class UIButtonActivate : MonoBehaviour
+{
+	public GameObject target;
+	public bool state = true;
+
+	void OnClick() { if (target != null) NGUITools.SetActive(target, state); }
 }
 
 /// <summary>A checkbox; checkboxes sharing a radioButtonRoot form a radio group.</summary>

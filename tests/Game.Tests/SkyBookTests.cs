@@ -3,7 +3,8 @@ using UnityEngine;
 using Xunit;
 
 // The sky book window from the HUD (FuncUI leftgrid/SkyBook -> window 98, SealedBookUI), with scenario horse.json:
-// an equipped book (白虎天书 Lv3) at entry, and a learned book (青龙天书) put in the book bag when the client asks to learn.
+// an equipped book (白虎天书 Lv3) at entry, and a learned book (青龙天书) put in the book bag when the client asks to learn;
+// the help button shows the help box, which its close button hides.
 public class SkyBookTests
 {
     const string Win = "UIRoot/SkyBook";
@@ -47,6 +48,18 @@ public class SkyBookTests
             run.Click(Win + "/AutoSale");
             Assert.True(run.RunUntil(() => run.Screen.Contains("当前没有可卖出的天书"), 3), run.Screen);
             Assert.DoesNotContain("C->S pid 52", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_help_box_opens_from_the_help_button_and_its_close_button_hides_it()
+    {
+        using (var run = Open())
+        {
+            run.Click(Win + "/Help");
+            Assert.True(GameRun.Shown(Win + "/Comment"), run.Screen);
+            run.Click(Win + "/Comment/Close");
+            Assert.False(GameRun.Shown(Win + "/Comment"), run.Screen);
         }
     }
 }
