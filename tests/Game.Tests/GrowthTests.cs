@@ -3,13 +3,13 @@ using UnityEngine;
 using Xunit;
 using static GameRun;
 
-// Character growth from the HUD. Skills (window 4 from FuncUI, scenario skill.json): a skill the server lists at
-// level 0 is learned with the learn button, raised with the level-up button, and a reset of points (the repoint
-// dialog) brings the list and the details back to level 1; a skill's tip shows on its panel, which a touch elsewhere
-// hides. The sky book tip (window 98, scenario horse.json): a book clicked shows its tip,
-// whose buttons unequip an equipped book and sell one from the book bag. The soul form (scenario soulform.json, in the
-// field 102): the HUD's soul form button sends the turn soul request; the server's soul state puts the player in soul
-// mode, and the button's time bar runs down over the main soul's form time.
+// Character growth from the HUD. Skills (window 4 from FuncUI, scenario skill.json): a skill the server lists at level
+// 0 is learned with the learn button, raised with the level-up button, and a reset of points (the repoint dialog, its
+// price an item the server puts in the bag) brings the list and the details back to level 1; a skill's tip shows on its
+// panel, which a touch elsewhere hides. The sky book tip (window 98, scenario horse.json): a book clicked shows its
+// tip, whose buttons unequip an equipped book and sell one from the book bag. The soul form (scenario soulform.json, in
+// the field 102): the HUD's soul form button sends the turn soul request; the server's soul state puts the player in
+// soul mode, and the button's time bar runs down over the main soul's form time.
 public class GrowthTests
 {
     static string Text(string path) { return Shown(path) ? GameObject.Find(path).GetComponent<UILabel>().text : null; }
@@ -31,7 +31,9 @@ public class GrowthTests
             run.Click(Win + "/Role/LevelUpButton");
             Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillLevel: 2")), run.Screen + run.ServerLog);
             Assert.False(MainPlayer.Instance.GetSkillArray()[1].IsMaxLevel());      // level 3 is still to come (at role level 11)
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[0] != null), run.ServerLog);
             run.Click(Win + "/ShowRepoint");
+            Assert.Contains("Repoint/Thing: 小还丹x1", run.Screen);           // the reset's price (Misc row of type 3)
             run.Click(Win + "/Repoint/OK");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 65 C2SSkill {subid: 7")), run.ServerLog);
             Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillLevel: 1")), run.Screen);
