@@ -77,6 +77,10 @@ public class GrowthTests
             Assert.True(run.RunUntil(() => run.Screen.Contains("Soulface/Name: 白虎")), run.Screen);
             run.Click(Win + "/Soulface/FightBtn");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("soul_operation: {action: Rise, soul_index: 1}")), run.ServerLog);
+            run.Click(Win + "/Help");
+            Assert.True(Shown(Win + "/SoulDesc"), run.Screen);
+            run.Click(Win + "/SoulDesc/Close");
+            Assert.False(Shown(Win + "/SoulDesc"), run.Screen);
         }
     }
 
