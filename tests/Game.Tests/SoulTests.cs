@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 // The soul window from the HUD's soul button (FuncUI -> window 6 Soul): with no soul yet it opens on the exchange tab,
-// its first soul shown; picking the soul of the table (Soul.txt row 1, paid with one pill, item 4001) and pressing obtain sends the soul
+// its first soul shown; picking the soul of the table (Soul.txt row 1, paid with one pill, item 4001, whose tip its price shows) and pressing obtain sends the soul
 // operation (Misc 21); the server's set_soul (scenario soul.json) puts it in slot 0 as the main soul.
 public class SoulTests
 {
@@ -20,6 +20,8 @@ public class SoulTests
             Assert.True(run.RunUntil(() => GameObject.Find(Soul + "/SouPreviewFace/List/Grid/Item") != null), run.Screen);
             Assert.Equal("青龙", GameObject.Find(Soul + "/SouPreviewFace/Name").GetComponent<UILabel>().text);   // the first row, picked on opening
             run.Click(Soul + "/SouPreviewFace/List/Grid/Item");
+            run.Click(Soul + "/SouPreviewFace/Need");                                      // the price's tip
+            Assert.True(run.RunUntil(() => run.Screen.Contains("ItemTip/Name: 小还丹")), run.Screen);
             run.Click(Soul + "/SouPreviewFace/GetSoulBtn");
             Assert.True(run.RunUntil(() => MainPlayer.Instance.MainSoul != null), run.ServerLog);
             Assert.Contains("C->S pid 21 Misc", run.ServerLog);
