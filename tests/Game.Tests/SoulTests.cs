@@ -3,8 +3,9 @@ using UnityEngine;
 using Xunit;
 
 // The soul window from the HUD's soul button (FuncUI -> window 6 Soul): with no soul yet it opens on the exchange tab,
-// its first soul shown; picking the soul of the table (Soul.txt row 1, paid with one pill, item 4001, whose tip its price shows) and pressing obtain sends the soul
-// operation (Misc 21); the server's set_soul (scenario soul.json) puts it in slot 0 as the main soul.
+// its first soul shown; picking the soul of the table (Soul.txt row 1, paid with one pill, item 4001, whose tip its
+// price shows) and pressing obtain sends the soul operation (Misc 21); the server's set_soul (scenario soul.json) puts
+// it in slot 0 as the main soul.
 public class SoulTests
 {
     const string Soul = "UIRoot/Soul";
