@@ -84,11 +84,12 @@ public class GrowthTests
         }
     }
 
-    [Fact]
-    public void A_skill_dragged_onto_a_hot_key_slot_is_set_there()
+    /// <summary>In the world of scenario skill.json (skill 101 listed), the skill window opened on its hot key tab.</summary>
+    static GameRun OpenHotKeyTab()
     {
         const string Win = "UIRoot/skill";
-        using (var run = new GameRun(scenario: "skill.json"))
+        var run = new GameRun(scenario: "skill.json");
+        try
         {
             run.EnterWorld();
             Assert.True(run.RunUntil(() => MainPlayer.Instance.IsGuideFlagSet(4) && MainPlayer.Instance.GetSkillArray()[1] != null), run.ServerLog);
@@ -96,6 +97,17 @@ public class GrowthTests
             Assert.True(run.RunUntil(() => Shown(Win + "/Tabs/HotKey")), run.Screen);
             run.RunFor(0.3);
             run.Click(Win + "/Tabs/HotKey");
+        }
+        catch { run.Dispose(); throw; }
+        return run;
+    }
+
+    [Fact]
+    public void A_skill_dragged_onto_a_hot_key_slot_is_set_there()
+    {
+        const string Win = "UIRoot/skill";
+        using (var run = OpenHotKeyTab())
+        {
             Assert.True(run.RunUntil(() => Shown(Win + "/HotKey/List/skill1")), run.Screen);
             Host.Command("drag " + Win + "/HotKey/List/skill1 " + Win + "/HotKey/Keys/Key2", System.IO.TextWriter.Null);
             Assert.Equal(101, SkillHotKeywindow.GetShortCutByPos(2).refid);
@@ -110,14 +122,8 @@ public class GrowthTests
     public void A_skill_tip_shows_on_its_panel_and_a_touch_elsewhere_hides_it()
     {
         const string Win = "UIRoot/skill";
-        using (var run = new GameRun(scenario: "skill.json"))
+        using (var run = OpenHotKeyTab())
         {
-            run.EnterWorld();
-            Assert.True(run.RunUntil(() => MainPlayer.Instance.IsGuideFlagSet(4) && MainPlayer.Instance.GetSkillArray()[1] != null), run.ServerLog);
-            run.Click("UIRoot/FuncUI/leftgrid/Skill");
-            Assert.True(run.RunUntil(() => Shown(Win + "/Tabs/HotKey")), run.Screen);
-            run.RunFor(0.3);
-            run.Click(Win + "/Tabs/HotKey");
             run.Click(Win + "/HotKey/List/skill1");
             Assert.True(run.RunUntil(() => Shown("UIRoot/SkillTips/TipPanel/Name")), run.Screen);
             Assert.Equal("横扫千军", Text("UIRoot/SkillTips/TipPanel/Name"));
