@@ -3,12 +3,13 @@ using UnityEngine;
 using Xunit;
 using static GameRun;
 
-// Character growth from the HUD. Skills (window 4 from FuncUI, scenario skill.json): a skill the server lists at
-// level 0 is learned with the learn button, raised with the level-up button, and a reset of points (the repoint
-// dialog) brings the list and the details back to level 1. The sky book tip (window 98, scenario horse.json): a book clicked shows its tip,
-// whose buttons unequip an equipped book and sell one from the book bag. The soul form (scenario soulform.json, in the
-// field 102): the HUD's soul form button sends the turn soul request; the server's soul state puts the player in soul
-// mode, and the button's time bar runs down over the main soul's form time.
+// Character growth from the HUD. Skills (window 4 from FuncUI, scenario skill.json): a skill the server lists at level
+// 0 is learned with the learn button, raised with the level-up button, and a reset of points (the repoint dialog, its
+// price an item the server puts in the bag) brings the list and the details back to level 1; a skill's tip shows on its
+// panel, which a touch elsewhere hides. The sky book tip (window 98, scenario horse.json): a book clicked shows its
+// tip, whose buttons unequip an equipped book and sell one from the book bag. The soul form (scenario soulform.json, in
+// the field 102): the HUD's soul form button sends the turn soul request; the server's soul state puts the player in
+// soul mode, and the button's time bar runs down over the main soul's form time.
 public class GrowthTests
 {
     static string Text(string path) { return Shown(path) ? GameObject.Find(path).GetComponent<UILabel>().text : null; }
@@ -30,7 +31,9 @@ public class GrowthTests
             run.Click(Win + "/Role/LevelUpButton");
             Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillLevel: 2")), run.Screen + run.ServerLog);
             Assert.False(MainPlayer.Instance.GetSkillArray()[1].IsMaxLevel());      // level 3 is still to come (at role level 11)
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.Bag[0] != null), run.ServerLog);
             run.Click(Win + "/ShowRepoint");
+            Assert.Contains("Repoint/Thing: 小还丹x1", run.Screen);           // the reset's price (Misc row of type 3)
             run.Click(Win + "/Repoint/OK");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 65 C2SSkill {subid: 7")), run.ServerLog);
             Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillLevel: 1")), run.Screen);
@@ -74,14 +77,19 @@ public class GrowthTests
             Assert.True(run.RunUntil(() => run.Screen.Contains("Soulface/Name: 白虎")), run.Screen);
             run.Click(Win + "/Soulface/FightBtn");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("soul_operation: {action: Rise, soul_index: 1}")), run.ServerLog);
+            run.Click(Win + "/Help");
+            Assert.True(Shown(Win + "/SoulDesc"), run.Screen);
+            run.Click(Win + "/SoulDesc/Close");
+            Assert.False(Shown(Win + "/SoulDesc"), run.Screen);
         }
     }
 
-    [Fact]
-    public void A_skill_dragged_onto_a_hot_key_slot_is_set_there()
+    /// <summary>In the world of scenario skill.json (skill 101 listed), the skill window opened on its hot key tab.</summary>
+    static GameRun OpenHotKeyTab()
     {
         const string Win = "UIRoot/skill";
-        using (var run = new GameRun(scenario: "skill.json"))
+        var run = new GameRun(scenario: "skill.json");
+        try
         {
             run.EnterWorld();
             Assert.True(run.RunUntil(() => MainPlayer.Instance.IsGuideFlagSet(4) && MainPlayer.Instance.GetSkillArray()[1] != null), run.ServerLog);
@@ -89,6 +97,17 @@ public class GrowthTests
             Assert.True(run.RunUntil(() => Shown(Win + "/Tabs/HotKey")), run.Screen);
             run.RunFor(0.3);
             run.Click(Win + "/Tabs/HotKey");
+        }
+        catch { run.Dispose(); throw; }
+        return run;
+    }
+
+    [Fact]
+    public void A_skill_dragged_onto_a_hot_key_slot_is_set_there()
+    {
+        const string Win = "UIRoot/skill";
+        using (var run = OpenHotKeyTab())
+        {
             Assert.True(run.RunUntil(() => Shown(Win + "/HotKey/List/skill1")), run.Screen);
             Host.Command("drag " + Win + "/HotKey/List/skill1 " + Win + "/HotKey/Keys/Key2", System.IO.TextWriter.Null);
             Assert.Equal(101, SkillHotKeywindow.GetShortCutByPos(2).refid);
@@ -96,6 +115,21 @@ public class GrowthTests
             run.Click(Win + "/HotKey/OK");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("shortcut: {index: 2")), run.ServerLog);
             Assert.Contains("shortcut: {index: 2, type: 0, id: 101}", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void A_skill_tip_shows_on_its_panel_and_a_touch_elsewhere_hides_it()
+    {
+        const string Win = "UIRoot/skill";
+        using (var run = OpenHotKeyTab())
+        {
+            run.Click(Win + "/HotKey/List/skill1");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/SkillTips/TipPanel/Name")), run.Screen);
+            Assert.Equal("横扫千军", Text("UIRoot/SkillTips/TipPanel/Name"));
+            Input.Click(0);
+            run.RunFor(0.1);
+            Assert.False(Shown("UIRoot/SkillTips/TipPanel/Name"), run.Screen);
         }
     }
 
