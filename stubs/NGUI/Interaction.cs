@@ -1,5 +1,5 @@
 // Stand-in for NGUI 2.x's interaction components (UIEventListener, UIButtonMessage, UIButtonColor, UIButton,
-// UIImageButton, UICheckbox, UICheckboxControlledObject, UISlider, UIScrollBar, UIInput): they react to the messages UICamera delivers
+// UIButtonActivate, UIImageButton, UICheckbox, UICheckboxControlledObject, UISlider, UIScrollBar, UIInput): they react to the messages UICamera delivers
 // (OnPress, OnClick, OnDrag, OnSelect, OnInput, OnKey …) and keep NGUI's state and callbacks.
 using UnityEngine;
 
@@ -89,6 +89,15 @@ public class UIButtonMessage : MonoBehaviour
 		}
 		else target.SendMessage(functionName, gameObject, SendMessageOptions.DontRequireReceiver);
 	}
+}
+
+/// <summary>Shows (or, with state false, hides) its target when clicked.</summary>
+public class UIButtonActivate : MonoBehaviour
+{
+	public GameObject target;
+	public bool state = true;
+
+	void OnClick() { if (target != null) NGUITools.SetActive(target, state); }
 }
 
 /// <summary>Tints the target widget on hover and press.</summary>

@@ -2,8 +2,8 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Chat, friends and mail from the world: the HUD opens the window, the player acts, the request goes out and the
-// server's reply (stubs/GameServer/scenarios/chat.json) shows.
+// Chat (its channel filters and private panel), friends and mail from the world: the HUD opens the window, the player
+// acts, the request goes out and the server's reply (stubs/GameServer/scenarios/chat.json) shows.
 public class ChatTests
 {
     static void OpenChat(GameRun run)
@@ -55,6 +55,13 @@ public class ChatTests
             Assert.Contains(ErrorCodes.GetText(ErrorCodes.CHAT_OBJ_NOT_EMPTY), run.Screen);
             run.RunFor(0.3);
             Assert.Equal(0, run.Sent("C->S pid 60"));
+            // The private tab shows the receiver's panel; the name set there addresses the private lines.
+            run.Type("UIRoot/Chat/PrivateObj/Input", "张飞");
+            run.Click("UIRoot/Chat/PrivateObj/OK");
+            Assert.False(GameRun.Shown("UIRoot/Chat/PrivateObj"));
+            Assert.Equal("张飞", ChatUI.RecvName);
+            run.Click("UIRoot/Chat/Channels/Private");
+            Assert.True(GameRun.Shown("UIRoot/Chat/PrivateObj"));
             run.Click("UIRoot/Chat/Channels/World");
             Say(run, "在哪");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("remain_cd_time: 30")), run.ServerLog);
@@ -64,6 +71,31 @@ public class ChatTests
             Say(run, "再说一句");
             Assert.Equal(1, run.Sent("C->S pid 60"));
             Assert.Equal("再说一句", ChatUI.Instance.input_.text);
+        }
+    }
+
+    [Fact]
+    public void A_channel_unchecked_in_the_filters_keeps_its_lines_out()
+    {
+        using (var run = new GameRun(scenario: "chat.json"))
+        {
+            run.EnterWorld();
+            Chat.ResetChatRecord();     // the lines are kept by the Chat singleton, empty at a program's start
+            OpenChat(run);
+            run.Click("UIRoot/Chat/ChannelSetting/System");
+            run.Click("UIRoot/Chat/Close");     // the filters are taken as the window closes
+            try
+            {
+                OpenChat(run);
+                Say(run, "今晚攻城");
+                Assert.True(run.RunUntil(() => run.Screen.Contains("城门口集合")), run.ServerLog + run.Screen);
+                run.RunFor(0.3);
+                Assert.DoesNotContain("世界首领即将出现", run.Screen);
+            }
+            finally
+            {
+                Chat.SetChatFilter(ChatChannelType.CHAT_CLIENTSYSTEM, true);
+            }
         }
     }
 
