@@ -81,6 +81,7 @@ public class EliteDungeonData
 			// 查看队伍信息
 			IntPtr info = TeamDungeon.get_room_member(ptr);
 			int dungeonRef = TeamDungeon.RoomMember.get_dungeon_ref(info);
+			TeamView.MapId_ = dungeonRef;
 			int memberX = TeamDungeon.RoomMember.member_list_size(info);
 			MapReference mapR = Global.mapr_mgr.GetReference(dungeonRef);
 			s_memberList.Clear();

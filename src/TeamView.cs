@@ -10,7 +10,7 @@ public class TeamView : MonoBehaviour
 	static TeamView instance_;
 
 	/// <summary>
-	/// Dungeon the team room is for; friends are invited into it.
+	/// Dungeon the team room is for (the room's member list names it, EliteDungeonData); friends are invited into it.
 	/// </summary>
 	public static int MapId_ = -1;
 
@@ -48,12 +48,8 @@ public class TeamView : MonoBehaviour
 		MainPlayer.RelationShipChanged -= ShowFriends;
 	}
 
-	/// <summary>
-	/// The room's member list names the dungeon the room is for.
-	/// </summary>
 	void OnMemberList(int mapId)
 	{
-		MapId_ = mapId;
 		ShowMembers();
 	}
 

@@ -130,8 +130,12 @@ public class SocialTests
         using (var run = new GameRun(scenario: "teamview.json"))
         {
             run.EnterWorld();
+            TeamView.MapId_ = -1;
+            // The room comes while the friends page shows: the team page opened later still knows its dungeon.
             run.Click("UIRoot/Mianface/Buttons/ShowInterActive");
-            Assert.True(run.RunUntil(() => !Shown("UIRoot/InterActive/TeamPage")));
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("room_member")), run.ServerLog);
+            run.RunFor(0.3);
+            Assert.False(Shown("UIRoot/InterActive/TeamPage"));
             run.Click("UIRoot/InterActive/Tabs/Team");
             Assert.False(Shown("UIRoot/InterActive/FriendsPage"));
             Assert.True(run.RunUntil(() => run.Screen.Contains(Team + "Members/2002/Name: 阿飞")), run.ServerLog + run.Screen);
@@ -139,6 +143,9 @@ public class SocialTests
             // The leader kicks others, not himself.
             Assert.Null(GameObject.Find(Team + "Members/1001/Kick"));
             Assert.NotNull(GameObject.Find(Team + "Members/2002/Kick"));
+            run.Click(Team + "Invite");
+            run.Click(Team + "InviteView/Close");
+            Assert.False(Shown(Team + "InviteView"));
             run.Click(Team + "Invite");
             Assert.True(run.RunUntil(() => run.Screen.Contains(Team + "InviteView/Grid/2003/Name: 关羽")), run.Screen);
             run.Click(Team + "InviteView/Grid/2003");
@@ -148,6 +155,8 @@ public class SocialTests
             run.Click(Team + "Leave");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 61 TeamDungeon {client_message: {type: Exit, dungeon_ref: 201}}")), run.ServerLog);
             Assert.Contains("C->S pid 61 TeamDungeon {client_message: {type: Kick, dungeon_ref: 201, target_sn: 2002}}", run.ServerLog);
+            run.Click("UIRoot/InterActive/Close");
+            Assert.False(Shown("UIRoot/InterActive"));
         }
     }
 }
