@@ -39,6 +39,15 @@ public class MailUI : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The panel shown again on its mail page: the list as when the tab is checked (new mail asks for it again).
+	/// </summary>
+	void OnEnable()
+	{
+		if (page_.activeSelf)
+			OnActivate(true);
+	}
+
+	/// <summary>
 	/// The Mail tab's state.
 	/// </summary>
 	void OnActivate(bool isChecked)

@@ -74,7 +74,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void A_mail_read_counts_down_on_the_HUD_and_a_deleted_mail_leaves_the_list()
+    public void A_mail_read_counts_down_on_the_HUD_a_deleted_mail_leaves_the_list_and_new_mail_is_listed()
     {
         const string Page = "UIRoot/InterActive/MailPage/Page/";
         using (var run = new GameRun(scenario: "social.json"))
@@ -93,6 +93,13 @@ public class SocialTests
             Assert.Contains("C->S pid 36 Mail {action: 5, mail_sn: [5001]}", run.ServerLog);
             Assert.Contains("UIRoot/Mianface/MailCount/mailLabel_: 1", run.Screen);
             Assert.Contains(Page + "Grid/5002", run.Screen);
+            // A mail that comes while the panel is closed (the server sends one after a chat line): the mail page opened
+            // again asks for the list.
+            run.Click("UIRoot/InterActive/Close");
+            Chat.Instance.SendChat(ChatChannelType.CHAT_WORLD, "你好", 0);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/Mianface/MailCount/mailLabel_: 3")), run.ServerLog + run.Screen);
+            run.Click("UIRoot/Mianface/Buttons/OnOpenMail");
+            Assert.True(run.RunUntil(() => run.Sent("C->S pid 36 Mail {action: 3}") == 2), run.ServerLog);
         }
     }
 
