@@ -91,6 +91,15 @@ public class UIButtonMessage : MonoBehaviour
 	}
 }
 
+/// <summary>Shows (or, with state false, hides) its target when clicked.</summary>
+public class UIButtonActivate : MonoBehaviour
+{
+	public GameObject target;
+	public bool state = true;
+
+	void OnClick() { if (target != null) NGUITools.SetActive(target, state); }
+}
+
 /// <summary>Tints the target widget on hover and press.</summary>
 public class UIButtonColor : MonoBehaviour
 {
@@ -196,15 +205,6 @@ public class UIImageButton : MonoBehaviour
 
 	void OnHover(bool isOver) { if (isEnabled && target != null) SetSprite(isOver ? hoverSprite : normalSprite); }
 	void OnPress(bool pressed) { if (!isEnabled || target == null) return; if (pressed) SetSprite(pressedSprite); else UpdateImage(); }
-}
-
-/// <summary>A click shows (state) or hides its target.</summary>
-public class UIButtonActivate : MonoBehaviour
-{
-	public GameObject target;
-	public bool state = true;
-
-	void OnClick() { if (target != null) NGUITools.SetActive(target, state); }
 }
 
 /// <summary>A checkbox; checkboxes sharing a radioButtonRoot form a radio group.</summary>
