@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Activity degree (daily activeness) rewards window: the player's active value, each option's
-/// count today (named by its activity), the award tiers (need and award; an empty tier, 0, is
+/// count today (named by its kind, ActiveOptionType), the award tiers (need and award; an empty tier, 0, is
 /// hidden, a tier at or below the used value is claimed) and the claim button while an award waits.
 /// </summary>
 public class ActivityDegreeUI : MonoBehaviour
@@ -41,8 +41,7 @@ public class ActivityDegreeUI : MonoBehaviour
 			GameObject item = NGUITools.AddChild(OptionContainer, OptionTemplate);
 			item.SetActive(true);
 			item.transform.localPosition = new Vector3(0, -30f * i, 0);
-			ActivityReference act = Global.activity_mgr.GetReference(options[i].activeOptionID);
-			item.GetComponentInChildren<UILabel>().text = (act != null ? act.Name : options[i].activeOptionID.ToString())
+			item.GetComponentInChildren<UILabel>().text = ActiveObject.GetItemActiveDisplay(options[i].activeOptionID)
 				+ " " + player.active_data[i] + "/" + options[i].activeGetMax;
 		}
 		int[] tiers = player.getNeedActiveValue();
