@@ -69,7 +69,7 @@ public class ActivityWindowTests
             Assert.True(run.RunUntil(() => MainPlayer.Instance.active_data[0] == 5), run.ServerLog);
             ActivityDegreeUI.ShowUI();       // the HUD's DegreeIcon does this
             Assert.True(run.RunUntil(() => run.Screen.Contains("ActivityDegreeUI/Value: 50")), run.Screen);
-            Assert.Contains("Options/OptionTemplate(Clone)/Label: 竞技场 5/5", run.Screen);     // option kind 13
+            Assert.Contains("Options/OptionTemplate(Clone)/Label: 消耗{0}元宝 5/5", run.Screen);      // named by its kind, 0
             Assert.Contains("Tier2: 50 | 铜钱 1000 | 经验 500 | 小还丹x5", run.Screen);
             run.Click("UIRoot/ActivityDegreeUI/Receive");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 21 Misc {request_active_reward:")), run.ServerLog);
