@@ -104,6 +104,11 @@ public class ActivityWindowTests
             Assert.Contains("BattleFieldResult/Money: 400", run.Screen);
             Assert.True(GameObject.Find("UIRoot/BattleFieldResult/Win"));
             Assert.False(GameObject.Find("UIRoot/BattleFieldResult/Fail"));
+            run.Click("UIRoot/Mianface/ButtonExitDungeon");     // left through the HUD: back in the city, the arena window again
+            run.Click("UIRoot/CommonMsgBox/Panel/button1");
+            Assert.True(run.Level("city01"), run.Screen + run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/OfflineArena/Match0/Name: 燕南天")), run.Screen);
+            Assert.DoesNotContain("BattleFieldResult/", run.Screen);
         }
     }
 
