@@ -43,6 +43,10 @@ public class ActivityWindowTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("world_boss: {query_rank:")), run.ServerLog);
             Assert.True(run.RunUntil(() => run.Screen.Contains("WorldBossChartsUI/Items/ItemTemplate(Clone)/Name: 燕南天")), run.Screen);
             Assert.Contains("WorldBossChartsUI/Items/ItemTemplate(Clone)#2/Score: 320", run.Screen);      // the player's own row, second
+            Transform panel = GameObject.Find("UIRoot/Mianface/WorldBossMoveObject").transform;
+            float x = panel.localPosition.x;
+            run.Click("UIRoot/Mianface/WorldBossButton");       // the blood panel slides aside
+            Assert.True(run.RunUntil(() => panel.localPosition.x == x - 360f), panel.localPosition.ToString());
         }
     }
 
