@@ -194,6 +194,7 @@ public class ActivityWindowTests
             Assert.True(run.RunUntil(() => run.Screen.Contains("EscortForageUI/CanEscort:")), run.Screen + run.ServerLog);
             run.Click("UIRoot/EscortForageUI/RefreshPlayer");       // the carts on the road: the list to rob, asked for the player
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("provender: {intercept_req: {index: 1001}}")), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("EscortForageUI/Road/npc_2005/PlayerName: 花无缺")), run.Screen);     // the cart on the road
             run.Click("UIRoot/EscortForageUI/Escort");
             Assert.True(run.RunUntil(() => run.Screen.Contains("SelectCar/Horses/Horse4/Name: [ff8200]金马车")), run.Screen);
             run.Click("UIRoot/EscortForageUI/SelectCar/Refresh");
