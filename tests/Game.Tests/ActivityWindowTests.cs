@@ -43,6 +43,10 @@ public class ActivityWindowTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("world_boss: {query_rank:")), run.ServerLog);
             Assert.True(run.RunUntil(() => run.Screen.Contains("WorldBossChartsUI/Items/ItemTemplate(Clone)/Name: 燕南天")), run.Screen);
             Assert.Contains("WorldBossChartsUI/Items/ItemTemplate(Clone)#2/Score: 320", run.Screen);      // the player's own row, second
+            Transform panel = GameObject.Find("UIRoot/Mianface/WorldBossMoveObject").transform;
+            float x = panel.localPosition.x;
+            run.Click("UIRoot/Mianface/WorldBossButton");       // the blood panel slides aside
+            Assert.True(run.RunUntil(() => panel.localPosition.x == x - 360f), panel.localPosition.ToString());
         }
     }
 
@@ -69,7 +73,7 @@ public class ActivityWindowTests
             Assert.True(run.RunUntil(() => MainPlayer.Instance.active_data[0] == 5), run.ServerLog);
             ActivityDegreeUI.ShowUI();       // the HUD's DegreeIcon does this
             Assert.True(run.RunUntil(() => run.Screen.Contains("ActivityDegreeUI/Value: 50")), run.Screen);
-            Assert.Contains("Options/OptionTemplate(Clone)/Label: 0 5/5", run.Screen);
+            Assert.Contains("Options/OptionTemplate(Clone)/Label: 消耗{0}元宝 5/5", run.Screen);      // named by its kind, 0
             Assert.Contains("Tier2: 50 | 铜钱 1000 | 经验 500 | 小还丹x5", run.Screen);
             run.Click("UIRoot/ActivityDegreeUI/Receive");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 21 Misc {request_active_reward:")), run.ServerLog);
@@ -104,6 +108,11 @@ public class ActivityWindowTests
             Assert.Contains("BattleFieldResult/Money: 400", run.Screen);
             Assert.True(GameObject.Find("UIRoot/BattleFieldResult/Win"));
             Assert.False(GameObject.Find("UIRoot/BattleFieldResult/Fail"));
+            run.Click("UIRoot/Mianface/ButtonExitDungeon");     // left through the HUD: back in the city, the arena window again
+            run.Click("UIRoot/CommonMsgBox/Panel/button1");
+            Assert.True(run.Level("city01"), run.Screen + run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/OfflineArena/Match0/Name: 燕南天")), run.Screen);
+            Assert.DoesNotContain("BattleFieldResult/", run.Screen);
         }
     }
 
@@ -185,6 +194,7 @@ public class ActivityWindowTests
             Assert.True(run.RunUntil(() => run.Screen.Contains("EscortForageUI/CanEscort:")), run.Screen + run.ServerLog);
             run.Click("UIRoot/EscortForageUI/RefreshPlayer");       // the carts on the road: the list to rob, asked for the player
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("provender: {intercept_req: {index: 1001}}")), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("EscortForageUI/Road/npc_2005/PlayerName: 花无缺")), run.Screen);     // the cart on the road
             run.Click("UIRoot/EscortForageUI/Escort");
             Assert.True(run.RunUntil(() => run.Screen.Contains("SelectCar/Horses/Horse4/Name: [ff8200]金马车")), run.Screen);
             run.Click("UIRoot/EscortForageUI/SelectCar/Refresh");
