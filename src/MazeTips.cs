@@ -54,6 +54,7 @@ public class MazeTips : MonoBehaviour
 					text += string.Format("{0}x{1}\n", ir.Name, item.count);
 			}
 		}
+		tip.gameObject.SetActive(true);     // shown first: the label of a hidden tip is not found
 		UILabel label = tip.GetComponentInChildren<UILabel>();
 		if (label)
 			label.text = text.TrimEnd('\n');
@@ -63,7 +64,6 @@ public class MazeTips : MonoBehaviour
 			Vector3 p = cam.ScreenToWorldPoint(screenPos);
 			tip.transform.position = new Vector3(p.x, p.y, tip.transform.position.z);
 		}
-		tip.gameObject.SetActive(true);
 	}
 }
 

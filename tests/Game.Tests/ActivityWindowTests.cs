@@ -128,7 +128,11 @@ public class ActivityWindowTests
         {
             Assert.True(run.RunUntil(() => run.Screen.Contains("MAZEUI/FreeTimes:")), run.Screen + run.ServerLog);
             Assert.True(GameObject.Find("UIRoot/MAZEUI/Item0/Mark"));       // the player's cell
+            run.Click("UIRoot/MAZEUI/Item2");
+            Assert.Contains("MAZEUI/Tips/Label: 经验x300 | 铜钱x150", run.Screen);     // the pressed cell's tip
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/MAZEUI/Die").transform.childCount == 2));      // the die's effect is in
+            run.RunFor(0.5);
+            Assert.DoesNotContain("MAZEUI/Reward:", run.Screen);         // the die stands still until it is rolled
             run.Click("UIRoot/MAZEUI/Die/Button");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("mazefindgem: {request:")), run.ServerLog);
             Assert.True(run.RunUntil(() => run.Screen.Contains("MAZEUI/Reward: 获得: 经验x400、铜钱x200")), run.Screen);
