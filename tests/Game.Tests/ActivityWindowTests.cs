@@ -4,8 +4,9 @@ using UnityEngine;
 using Xunit;
 
 // Guild and activity jobs from the player's start (scenario activities.json), most entered from the daily activity
-// window at their hour: the world boss's blood HUD and its damage ranks (window 43), the warlords' fields (64), the
-// activity degree and its award (99), the offline arena's ranks (41) and a won fight's award (38), riding alone (26),
+// window at their hour: the world boss's blood HUD and its damage ranks (window 43), the warlords' fields (64), their
+// result (66) and ranks (65), the activity degree and its award (99), the offline arena's ranks (41) and a won fight's
+// award (38), riding alone (26),
 // the maze (42), the king defence shop (39), the territory war's result (82), escort and forage (74), the palace
 // treasure's bottle game (63); the requests of the jobs whose windows have no class (guild management, fete, tree,
 // online arena, boat arrows, online hook) going out with their values.
@@ -57,6 +58,25 @@ public class ActivityWindowTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("enter_req: {refid: 303}")), run.ServerLog);
             Assert.True(run.Level("warlord01"), run.Screen);
             Assert.Equal(1, ActivityData.Instance.WarlordCamp);
+        }
+    }
+
+    [Fact]
+    public void A_warlords_battle_ends_with_its_award_the_rank_button_lists_the_ranks_and_confirm_leaves()
+    {
+        using (var run = Go("群雄逐鹿", 21, 5))
+        {
+            Assert.True(run.RunUntil(() => run.Screen.Contains("HeroFight/Field2/MapName:")), run.Screen + run.ServerLog);
+            run.Click("UIRoot/HeroFight/Field2");        // the server ends this field's battle at once, won, the player second
+            Assert.True(run.RunUntil(() => run.Screen.Contains("WarlordAward/Award/Exp: +1200")), run.Screen + run.ServerLog);
+            Assert.Contains("WarlordAward/RankAward/Money: +1000", run.Screen);
+            run.Click("UIRoot/WarlordAward/Rank");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("WarlordRank/Items/ItemTemplate(Clone)#2/Name: 夏侯超")), run.Screen + run.ServerLog);
+            Assert.Contains("ItemTemplate(Clone)/Camp: " + ErrorCodes.GetText(ErrorCodes.WARLORD_DONGZHUO), run.Screen);
+            run.Click("UIRoot/WarlordRank/Close");      // back to the result
+            Assert.True(run.RunUntil(() => run.Screen.Contains("WarlordAward/Award/Exp:")), run.Screen);
+            run.Click("UIRoot/WarlordAward/Confirm");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 8 World {exit_dungeon:")), run.ServerLog);
         }
     }
 
