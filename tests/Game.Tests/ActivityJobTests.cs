@@ -137,6 +137,7 @@ public class ActivityJobTests
             run.EnterWorld();
             ServerClock(16, 30, 55);     // ... and again after the role list's time; the HUD looks at the activities each minute
             Assert.True(run.RunUntil(() => UnityEngine.Object.FindObjectsOfType<UILabel>().Any(l => l.name == "Activityname" && l.text == "押运粮草" && l.gameObject.activeInHierarchy)), run.Screen);
+            Assert.True(GameObject.Find("UIRoot/Mianface/PushActivity").GetComponent<BoxCollider>());     // NGUI's ray cast hits it
             run.Click("UIRoot/Mianface/PushActivity");
             Assert.True(run.RunUntil(() => run.Screen.Contains("EscortForageUI/Escort/Label: 护送粮草")), run.Screen);
         }
