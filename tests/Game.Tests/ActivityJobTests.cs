@@ -55,6 +55,8 @@ public class ActivityJobTests
             Assert.Contains("Content/Name: 草船借箭", run.Screen);
             Assert.Contains("Count: 0/2", run.Screen);
             Assert.DoesNotContain("C->S pid 48", run.ServerLog);
+            run.Click("UIRoot/ActivitysUI/Close");
+            Assert.Null(GameObject.Find("UIRoot/ActivitysUI"));         // GameObject.Find finds active objects only
         }
     }
 

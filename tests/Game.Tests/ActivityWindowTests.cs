@@ -167,6 +167,8 @@ public class ActivityWindowTests
             Assert.True(run.RunUntil(() => run.Screen.Contains("MAZEUI/Reward: 获得: 经验x400、铜钱x200")), run.Screen);
             Assert.True(GameObject.Find("UIRoot/MAZEUI/Item3/Mark"));
             Assert.False(GameObject.Find("UIRoot/MAZEUI/Item0/Mark"));
+            run.Click("UIRoot/MAZEUI/Close");
+            Assert.Null(GameObject.Find("UIRoot/MAZEUI"));        // GameObject.Find finds active objects only
         }
     }
 
