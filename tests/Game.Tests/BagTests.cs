@@ -129,15 +129,15 @@ public class BagTests
         {
             run.RunFor(0.4);
             UICamera.SimulateClick(Cell(3));
-            Assert.True(run.RunUntil(() => run.Screen.Contains("EquipTip/Name: 新手长刀"), 5), run.Screen);
-            run.Click(Tip + "/FuncBtns/Equip");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("EquipTip/TipPanel/Name: 新手长刀"), 5), run.Screen);
+            run.Click(Tip + "/TipPanel/FuncBtns/Equip");
             Assert.True(run.RunUntil(() => MainPlayer.Instance.Equip[9] != null), run.ServerLog);
             Assert.True(run.ServerLog.Contains("item_equip: {itemindex: [3], itemposition: [9]}"), run.ServerLog);
 
             run.RunFor(0.4);
             UICamera.SimulateClick(GameObject.Find("UIRoot/MianPlayerProperty/Equip/Slots/Equip9"));
-            Assert.True(run.RunUntil(() => GameObject.Find(Tip) != null), run.Screen);
-            run.Click(Tip + "/FuncBtns/Equip");
+            Assert.True(run.RunUntil(() => GameRun.Shown(Tip + "/TipPanel/FuncBtns/Equip")), run.Screen);
+            run.Click(Tip + "/TipPanel/FuncBtns/Equip");
             Assert.True(run.RunUntil(() => MainPlayer.Instance.Equip[9] == null), run.ServerLog);
             Assert.True(run.ServerLog.Contains("unequip: {index: 9}"), run.ServerLog);
             Assert.Equal(1001, MainPlayer.Instance.Bag[1].refid);

@@ -5,8 +5,8 @@ using Xunit;
 // Items and economy, from the HUD (scenario items.json: a level-50 warrior with 5 pills at 0, a sword +2 at 1, a
 // purple blade at 2, 10 hides at 3, a treasure map at 4 and a cloth at 5, and the title 1): the forge window's
 // quality, reroll, compose and recast pages (FuncUI's Equip -> window 12; recast confirmed in window 22), the pill's
-// tip, the suit of the sword and the cloth in the equipment tip, the treasure map and the HUD's treasure box, the
-// worn title and its request, and the compound window (57), with the server's replies.
+// tip (which a touch elsewhere hides), the suit of the sword and the cloth in the equipment tip, the treasure map and
+// the HUD's treasure box, the worn title and its request, and the compound window (57), with the server's replies.
 public class ItemJobTests
 {
     const string Forge = "UIRoot/EquipEnchanceMain";
@@ -49,7 +49,7 @@ public class ItemJobTests
     }
 
     [Fact]
-    public void The_pills_tip_names_them_a_consumable()
+    public void The_pills_tip_names_them_a_consumable_and_a_touch_elsewhere_hides_it()
     {
         using (GameRun run = Enter())
         {
@@ -57,9 +57,13 @@ public class ItemJobTests
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons") != null), run.Screen);
             run.RunFor(0.4);
             UICamera.SimulateClick(GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons").transform.GetChild(0).gameObject);
-            Assert.True(run.RunUntil(() => run.Screen.Contains("ItemTip/Name: 小还丹"), 5), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("ItemTip/TipPanel/Name: 小还丹"), 5), run.Screen);
             Assert.Contains("Type: 消耗品", run.Screen);
             Assert.DoesNotContain("头盔", run.Screen);
+            // A touch elsewhere hides the tip.
+            Input.Click(0);
+            run.RunFor(0.1);
+            Assert.DoesNotContain("小还丹", run.Screen);
         }
     }
 
@@ -170,7 +174,7 @@ public class ItemJobTests
             Assert.True(run.RunUntil(() => MainPlayer.Instance.Equip[9] != null && MainPlayer.Instance.Equip[1] != null), run.ServerLog);
             run.RunFor(0.4);
             UICamera.SimulateClick(GameObject.Find("UIRoot/MianPlayerProperty/Equip/Slots/Equip9"));
-            Assert.True(run.RunUntil(() => run.Screen.Contains("EquipTip/Name: 新手长刀")), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("EquipTip/TipPanel/Name: 新手长刀")), run.Screen);
             Assert.Contains("生命上限：50", run.Screen);
         }
     }

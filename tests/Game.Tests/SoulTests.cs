@@ -22,7 +22,7 @@ public class SoulTests
             Assert.Equal("青龙", GameObject.Find(Soul + "/SouPreviewFace/Name").GetComponent<UILabel>().text);   // the first row, picked on opening
             run.Click(Soul + "/SouPreviewFace/List/Grid/Item");
             run.Click(Soul + "/SouPreviewFace/Need");                                      // the price's tip
-            Assert.True(run.RunUntil(() => run.Screen.Contains("ItemTip/Name: 小还丹")), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("ItemTip/TipPanel/Name: 小还丹")), run.Screen);
             run.Click(Soul + "/SouPreviewFace/GetSoulBtn");
             Assert.True(run.RunUntil(() => MainPlayer.Instance.MainSoul != null), run.ServerLog);
             Assert.Contains("C->S pid 21 Misc", run.ServerLog);
