@@ -55,7 +55,7 @@ public class ItemTipUI : MonoBehaviour
     /// <summary>
     /// Use button: uses the bag item; the tip closes when that succeeds.
     /// </summary>
-    void OnUseItem()
+    void OnUseItemBtnClick()
     {
         if (item_ == null || useType_ != "UseInBag")
             return;

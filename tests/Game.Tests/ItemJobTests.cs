@@ -6,7 +6,8 @@ using Xunit;
 // purple blade at 2, 10 hides at 3, a treasure map at 4 and a cloth at 5, and the title 1): the forge window's
 // quality, reroll, compose and recast pages (FuncUI's Equip -> window 12; recast confirmed in window 22), the pill's
 // tip (which a touch elsewhere hides), the suit of the sword and the cloth in the equipment tip, the treasure map and
-// the HUD's treasure box, the worn title and its request, and the compound window (57), with the server's replies.
+// the HUD's treasure box, the guide's treasure map step (its arrow on the map's tip uses the map), the worn title and
+// its request, and the compound window (57), with the server's replies.
 public class ItemJobTests
 {
     const string Forge = "UIRoot/EquipEnchanceMain";
@@ -146,6 +147,26 @@ public class ItemJobTests
             run.Click("UIRoot/MianPlayerProperty/Close");
             run.Click("UIRoot/Mianface/treasure_obj_");
             Assert.True(run.RunUntil(() => System.Text.RegularExpressions.Regex.Matches(run.ServerLog, "use_item: \\{index: 4,").Count == 2), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_treasure_map_guide_step_uses_the_map_from_its_tip()
+    {
+        using (GameRun run = Enter())
+        {
+            try
+            {
+                NoviceGuideUI.CurrentNoviceAction_ = 18;   // the guide's treasure map step
+                run.Click("UIRoot/FuncUI/leftgrid/Bag");
+                Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons") != null), run.Screen);
+                run.RunFor(0.4);
+                UICamera.SimulateClick(GameObject.Find("UIRoot/MianPlayerProperty/Bag/ItemIcons").transform.GetChild(4).gameObject);
+                Assert.True(run.RunUntil(() => run.Screen.Contains("单击使用藏宝图"), 5), run.Screen);
+                run.Click("UIRoot/NoviceGuide/Notice");
+                Assert.True(run.RunUntil(() => run.ServerLog.Contains("use_item: {index: 4, quest_index: -1}")), run.ServerLog);
+            }
+            finally { NoviceGuideUI.CurrentNoviceAction_ = -1; }
         }
     }
 
