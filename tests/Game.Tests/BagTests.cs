@@ -60,7 +60,7 @@ public class BagTests
     }
 
     [Fact]
-    public void A_hide_cannot_be_used_and_nothing_is_sent()
+    public void A_hide_shows_an_item_tip_and_cannot_be_used()
     {
         using (var run = OpenBag())
         {
@@ -68,6 +68,8 @@ public class BagTests
             run.RunFor(0.5);
             Assert.DoesNotContain("use_item", run.ServerLog);
             Assert.Equal("3", Count(6));
+            UICamera.SimulateClick(Cell(6));
+            Assert.True(run.RunUntil(() => run.Screen.Contains("ItemTip/TipPanel/Name: 狼皮"), 5), run.Screen);
         }
     }
 
