@@ -160,7 +160,7 @@ public class BagTests
     }
 
     [Fact]
-    public void The_forge_enhances_the_selected_sword_by_a_star()
+    public void The_forge_enhances_the_selected_sword_by_a_star_and_its_prompt_goes()
     {
         const string LevelUp = "UIRoot/EquipEnchanceMain/Windows/Enchance";
         using (var run = Open("Equip", LevelUp + "/EquipName"))
@@ -172,6 +172,9 @@ public class BagTests
             Assert.True(run.ServerLog.Contains("C->S pid 15 Equip {subid: 3, stars_request: {"), run.ServerLog);
             Assert.True(run.RunUntil(() => run.Screen.Contains("Enchance/EquipName: 新手长刀+1")), run.Screen);
             Assert.Equal(2, MainPlayer.Instance.Bag[6].count);
+            // The success prompt fades and goes.
+            Assert.Contains("EquipEnchanceMain/promptLabel(Clone): ", run.Screen);
+            Assert.True(run.RunUntil(() => !run.Screen.Contains("promptLabel"), 3), run.Screen);
         }
     }
 
