@@ -60,6 +60,21 @@ public class BagTests
     }
 
     [Fact]
+    public void The_title_tab_hides_the_equipment_and_the_bag_tab_shows_them_again()
+    {
+        using (var run = OpenBag())
+        {
+            run.RunFor(0.2);
+            run.Click("UIRoot/MianPlayerProperty/Tabs/TitleUI");
+            Assert.Null(GameObject.Find("UIRoot/MianPlayerProperty/Equip"));
+            Assert.Null(GameObject.Find(Bag));
+            run.Click("UIRoot/MianPlayerProperty/Tabs/BagUI");
+            Assert.NotNull(GameObject.Find("UIRoot/MianPlayerProperty/Equip"));
+            Assert.NotNull(GameObject.Find(Bag));
+        }
+    }
+
+    [Fact]
     public void A_hide_shows_an_item_tip_and_cannot_be_used()
     {
         using (var run = OpenBag())
