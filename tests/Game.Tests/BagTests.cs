@@ -60,7 +60,22 @@ public class BagTests
     }
 
     [Fact]
-    public void A_hide_cannot_be_used_and_nothing_is_sent()
+    public void The_title_tab_hides_the_equipment_and_the_bag_tab_shows_them_again()
+    {
+        using (var run = OpenBag())
+        {
+            run.RunFor(0.2);
+            run.Click("UIRoot/MianPlayerProperty/Tabs/TitleUI");
+            Assert.Null(GameObject.Find("UIRoot/MianPlayerProperty/Equip"));
+            Assert.Null(GameObject.Find(Bag));
+            run.Click("UIRoot/MianPlayerProperty/Tabs/BagUI");
+            Assert.NotNull(GameObject.Find("UIRoot/MianPlayerProperty/Equip"));
+            Assert.NotNull(GameObject.Find(Bag));
+        }
+    }
+
+    [Fact]
+    public void A_hide_shows_an_item_tip_and_cannot_be_used()
     {
         using (var run = OpenBag())
         {
@@ -68,6 +83,8 @@ public class BagTests
             run.RunFor(0.5);
             Assert.DoesNotContain("use_item", run.ServerLog);
             Assert.Equal("3", Count(6));
+            UICamera.SimulateClick(Cell(6));
+            Assert.True(run.RunUntil(() => run.Screen.Contains("ItemTip/TipPanel/Name: 狼皮"), 5), run.Screen);
         }
     }
 
@@ -158,7 +175,7 @@ public class BagTests
     }
 
     [Fact]
-    public void The_forge_enhances_the_selected_sword_by_a_star()
+    public void The_forge_enhances_the_selected_sword_by_a_star_and_its_prompt_goes()
     {
         const string LevelUp = "UIRoot/EquipEnchanceMain/Windows/Enchance";
         using (var run = Open("Equip", LevelUp + "/EquipName"))
@@ -170,6 +187,9 @@ public class BagTests
             Assert.True(run.ServerLog.Contains("C->S pid 15 Equip {subid: 3, stars_request: {"), run.ServerLog);
             Assert.True(run.RunUntil(() => run.Screen.Contains("Enchance/EquipName: 新手长刀+1")), run.Screen);
             Assert.Equal(2, MainPlayer.Instance.Bag[6].count);
+            // The success prompt fades and goes.
+            Assert.Contains("EquipEnchanceMain/promptLabel(Clone): ", run.Screen);
+            Assert.True(run.RunUntil(() => !run.Screen.Contains("promptLabel"), 3), run.Screen);
         }
     }
 
