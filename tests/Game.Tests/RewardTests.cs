@@ -227,7 +227,7 @@ public class RewardTests
     }
 
     [Fact]
-    public void The_server_opening_gift_icon_opens_the_seven_days_and_takes_todays_gift_and_its_mark_stops()
+    public void The_server_opening_gift_icon_opens_the_seven_days_and_takes_todays_gift_and_its_mark_stops_and_it_closes()
     {
         using (var run = new GameRun(scenario: "srvgift.json"))
         {
@@ -243,6 +243,8 @@ public class RewardTests
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/ServerOpenGiftUI/Days/Grid/Day2/State: 已领取")), run.Screen);
             Assert.False(Shown(Icons + "NewSeverActivityIcon/Child/SrvOpenGiftIcon/Rotate"));
             Assert.True(Shown(Icons + "NewSeverActivityIcon/Child/SrvOpenGiftIcon"));
+            run.Click("UIRoot/ServerOpenGiftUI/Close");
+            Assert.False(Shown("UIRoot/ServerOpenGiftUI"));
         }
     }
 }
