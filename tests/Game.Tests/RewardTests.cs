@@ -8,7 +8,8 @@ using static GameRun;
 // accumulated-recharge award claim; the VIP window (45): raising the VIP level with ingots, the daily VIP reward, the
 // VIP cards; the money tree (68), offline experience (69), level gifts (101), first recharge (103), online gifts
 // (105), hot activities (72), consumption awards (104), recharge rebate (109) and VIP level-up awards (110). The
-// scenario (reward.json) gives the player 500 ingots, 100 recharged in all, 200 spent, 2 offline hours, no VIP level.
+// scenario (reward.json) gives the player 500 ingots, 100 recharged in all, 200 spent, 2 offline hours, no VIP level;
+// the game compensation (80) has its own (compensate.json: one compensation waiting).
 public class RewardTests
 {
     const string Icons = "UIRoot/Mianface/TopLeftParent_/Grid/";
@@ -245,6 +246,22 @@ public class RewardTests
             Assert.True(Shown(Icons + "NewSeverActivityIcon/Child/SrvOpenGiftIcon"));
             run.Click("UIRoot/ServerOpenGiftUI/Close");
             Assert.False(Shown("UIRoot/ServerOpenGiftUI"));
+        }
+    }
+
+    [Fact]
+    public void The_compensation_icon_opens_the_waiting_compensation_with_its_items_and_taking_it_closes_the_window()
+    {
+        using (var run = new GameRun(scenario: "compensate.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icons + "CompensateIcon");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/GameCompensation/Detail/Description: 停服维护补偿")), run.Screen);
+            Assert.True(Shown("UIRoot/GameCompensation/Detail/Items/Item0/ItemIcon"));
+            run.Click("UIRoot/GameCompensation/Get");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 21 Misc {subid: 63, request_compensate: {id: \"c1\"}}")), run.ServerLog);
+            Assert.True(run.RunUntil(() => !Shown("UIRoot/GameCompensation")), run.Screen);
+            Assert.False(Shown(Icons + "CompensateIcon"));
         }
     }
 }
