@@ -1147,11 +1147,11 @@ internal partial class MainPlayer : ClientRole
     /// <returns></returns>
     public int NextVipLevel(int cur_level)
     {
-        // NextVipLevel returns the level unchanged when the config is missing, when the level is 0
-        // or below, or when the level is at or past the row count. Otherwise it returns the level
-        // plus one.
+        // NextVipLevel returns the level unchanged when the config is missing, when the level is
+        // below 0, or when the level is at or past the row count. Otherwise it returns the level
+        // plus one (a player with no VIP level reaches VIP1).
         MiscReference misc = Global.misc_mgr.GetMiscReference(6);
-        if (misc == null || cur_level <= 0 || cur_level >= misc.misc_conf.Length)
+        if (misc == null || cur_level < 0 || cur_level >= misc.misc_conf.Length)
         {
             return cur_level;
         }

@@ -59,6 +59,7 @@ public class RewardTests
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/VIP/Vip/LackGold: 还差[0efc02]1000[-]元宝成为VIP1")), run.Screen);
             run.Click("UIRoot/VIP/Vip/LevelUp");
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/VIP/LevelUpDialog/Description")), run.Screen);
+            Assert.Contains("可升级为VIP1，", run.Screen);
             run.Click("UIRoot/VIP/LevelUpDialog/OK");
             Assert.True(run.RunUntil(() => MainPlayer.Instance.vipLevel == 1), run.ServerLog);
             Assert.Contains("C->S pid 66 Vip {subid: 6, levelup:", run.ServerLog);
