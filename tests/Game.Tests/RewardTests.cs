@@ -7,9 +7,9 @@ using static GameRun;
 // icons): the gift key window (102) and its exchange request; the recharge window's VIP progress and the
 // accumulated-recharge award claim; the VIP window (45): raising the VIP level with ingots, the daily VIP reward, the
 // VIP cards; the money tree (68), offline experience (69), level gifts (101), first recharge (103), online gifts
-// (105), hot activities (72), consumption awards (104), recharge rebate (109) and VIP level-up awards (110). The
-// scenario (reward.json) gives the player 500 ingots, 100 recharged in all, 200 spent, 2 offline hours, no VIP level;
-// the game compensation (80) has its own (compensate.json: one compensation waiting).
+// (105), hot activities (72), consumption awards (104), recharge rebate (109), VIP level-up awards (110) and the lucky
+// package (activity 32). The scenario (reward.json) gives the player 500 ingots, 100 recharged in all, 200 spent, 2
+// offline hours, no VIP level; the game compensation (80) has its own (compensate.json: one compensation waiting).
 public class RewardTests
 {
     const string Icons = "UIRoot/Mianface/TopLeftParent_/Grid/";
@@ -264,6 +264,20 @@ public class RewardTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 21 Misc {subid: 63, request_compensate: {id: \"c1\"}}")), run.ServerLog);
             Assert.True(run.RunUntil(() => !Shown("UIRoot/GameCompensation")), run.Screen);
             Assert.False(Shown(Icons + "CompensateIcon"));
+        }
+    }
+
+    [Fact]
+    public void The_lucky_package_icon_shows_while_its_activity_is_open_and_asks_for_the_package()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icons + "NewSeverActivityIcon");
+            run.RunFor(0.5);   // the icon's Start, on the panel's first opening, hides it unless its activity is open
+            Assert.True(Shown(Icons + "NewSeverActivityIcon/Child/luckyPackageIcon"), run.Screen);
+            run.Click(Icons + "NewSeverActivityIcon/Child/luckyPackageIcon");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {lucklybag:")), run.ServerLog);
         }
     }
 }
