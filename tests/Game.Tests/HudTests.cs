@@ -3,8 +3,8 @@ using Xunit;
 
 // The HUD's own buttons, as a new player clicks them: the target menu of another player (his head on the HUD opens
 // it) adds him as a friend and takes him to a private chat (stubs/GameServer/scenarios/social.json); the login
-// rewards' tabs (the reward panel's ClientReWardIcon) show their pages (reward.json); the add-HP button is out of the
-// city only, and opens the HP bottles (combat.json).
+// rewards window (the reward panel's ClientReWardIcon) closes, and its tabs show their pages (reward.json); the add-HP
+// button is out of the city only, and opens the HP bottles (combat.json).
 public class HudTests
 {
     [Fact]
@@ -29,7 +29,7 @@ public class HudTests
     }
 
     [Fact]
-    public void A_login_rewards_tab_shows_its_page()
+    public void The_login_rewards_window_closes_and_a_tab_shows_its_page()
     {
         const string Icon = "UIRoot/Mianface/TopLeftParent_/Grid/TotalClientReWardIcon";
         using (var run = new GameRun(scenario: "reward.json"))
@@ -39,6 +39,9 @@ public class HudTests
             Assert.True(run.RunUntil(() => GameObject.Find(Icon + "/Child/ClientReWardIcon") != null), run.Screen);
             run.Click(Icon + "/Child/ClientReWardIcon");
             Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/ActivitySign") != null), run.Screen);
+            run.Click("UIRoot/ActivitySign/Close");
+            Assert.Null(GameObject.Find("UIRoot/ActivitySign"));
+            run.Click(Icon + "/Child/ClientReWardIcon");
             run.Click("UIRoot/ActivitySign/Tabs/Tab1");
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/ActivityLevelGift/Panel/Grid/0001/Condition: 10级")), run.Screen);
         }
