@@ -9,7 +9,8 @@ using static GameRun;
 // VIP cards; the money tree (68), offline experience (69), level gifts (101), first recharge (103), online gifts
 // (105), hot activities (72), consumption awards (104), recharge rebate (109), VIP level-up awards (110) and the lucky
 // package (activity 32). The scenario (reward.json) gives the player 500 ingots, 100 recharged in all, 200 spent, 2
-// offline hours, no VIP level; the game compensation (80) has its own (compensate.json: one compensation waiting).
+// offline hours, no VIP level; the game compensation (80) and the escort's robbery notices (75) have their own
+// (compensate.json: one compensation waiting; intercept.json: one notice).
 public class RewardTests
 {
     const string Icons = "UIRoot/Mianface/TopLeftParent_/Grid/";
@@ -278,6 +279,21 @@ public class RewardTests
             Assert.True(Shown(Icons + "NewSeverActivityIcon/Child/luckyPackageIcon"), run.Screen);
             run.Click(Icons + "NewSeverActivityIcon/Child/luckyPackageIcon");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {lucklybag:")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_robbery_notice_icon_lists_who_robbed_the_cart_and_closing_the_list_clears_it()
+    {
+        using (var run = new GameRun(scenario: "intercept.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Icons + "InterceptMsgIcon/Count: 1")), run.Screen);
+            run.Click(Icons + "InterceptMsgIcon");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/EscortInterceptMsgUI/Messages/Msg0: 花无缺(孙飞)")), run.Screen);
+            run.Click("UIRoot/EscortInterceptMsgUI/Close");
+            Assert.False(Shown("UIRoot/EscortInterceptMsgUI"));
+            Assert.False(Shown(Icons + "InterceptMsgIcon"));
         }
     }
 }
