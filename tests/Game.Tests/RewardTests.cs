@@ -7,8 +7,10 @@ using static GameRun;
 // icons): the gift key window (102) and its exchange request; the recharge window's VIP progress and the
 // accumulated-recharge award claim; the VIP window (45): raising the VIP level with ingots, the daily VIP reward, the
 // VIP cards; the money tree (68), offline experience (69), level gifts (101), first recharge (103), online gifts
-// (105), hot activities (72), consumption awards (104), recharge rebate (109) and VIP level-up awards (110). The
-// scenario (reward.json) gives the player 500 ingots, 100 recharged in all, 200 spent, 2 offline hours, no VIP level.
+// (105), hot activities (72), consumption awards (104), recharge rebate (109), VIP level-up awards (110) and the lucky
+// package (activity 32). The scenario (reward.json) gives the player 500 ingots, 100 recharged in all, 200 spent, 2
+// offline hours, no VIP level; the game compensation (80) and the escort's robbery notices (75) have their own
+// (compensate.json: one compensation waiting; intercept.json: one notice).
 public class RewardTests
 {
     const string Icons = "UIRoot/Mianface/TopLeftParent_/Grid/";
@@ -56,8 +58,10 @@ public class RewardTests
             Assert.True(run.RunUntil(() => Shown("UIRoot/Recharge")), run.Screen);
             run.Click("UIRoot/Recharge/VIP");
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/VIP/Vip/LackGold: 还差[0efc02]1000[-]元宝成为VIP1")), run.Screen);
+            Assert.Contains("UIRoot/VIP/Tabs/Privileges/Item/Label: 离线竞技场每日额外挑战1次", run.Screen);   // the vip row's p13
             run.Click("UIRoot/VIP/Vip/LevelUp");
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/VIP/LevelUpDialog/Description")), run.Screen);
+            Assert.Contains("可升级为VIP1，", run.Screen);
             run.Click("UIRoot/VIP/LevelUpDialog/OK");
             Assert.True(run.RunUntil(() => MainPlayer.Instance.vipLevel == 1), run.ServerLog);
             Assert.Contains("C->S pid 66 Vip {subid: 6, levelup:", run.ServerLog);
@@ -227,7 +231,7 @@ public class RewardTests
     }
 
     [Fact]
-    public void The_server_opening_gift_icon_opens_the_seven_days_and_takes_todays_gift_and_its_mark_stops()
+    public void The_server_opening_gift_icon_opens_the_seven_days_and_takes_todays_gift_and_its_mark_stops_and_it_closes()
     {
         using (var run = new GameRun(scenario: "srvgift.json"))
         {
@@ -243,6 +247,53 @@ public class RewardTests
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/ServerOpenGiftUI/Days/Grid/Day2/State: 已领取")), run.Screen);
             Assert.False(Shown(Icons + "NewSeverActivityIcon/Child/SrvOpenGiftIcon/Rotate"));
             Assert.True(Shown(Icons + "NewSeverActivityIcon/Child/SrvOpenGiftIcon"));
+            run.Click("UIRoot/ServerOpenGiftUI/Close");
+            Assert.False(Shown("UIRoot/ServerOpenGiftUI"));
+        }
+    }
+
+    [Fact]
+    public void The_compensation_icon_opens_the_waiting_compensation_with_its_items_and_taking_it_closes_the_window()
+    {
+        using (var run = new GameRun(scenario: "compensate.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icons + "CompensateIcon");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/GameCompensation/Detail/Description: 停服维护补偿")), run.Screen);
+            Assert.True(Shown("UIRoot/GameCompensation/Detail/Items/Item0/ItemIcon"));
+            run.Click("UIRoot/GameCompensation/Get");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 21 Misc {subid: 63, request_compensate: {id: \"c1\"}}")), run.ServerLog);
+            Assert.True(run.RunUntil(() => !Shown("UIRoot/GameCompensation")), run.Screen);
+            Assert.False(Shown(Icons + "CompensateIcon"));
+        }
+    }
+
+    [Fact]
+    public void The_lucky_package_icon_shows_while_its_activity_is_open_and_asks_for_the_package()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            run.Click(Icons + "NewSeverActivityIcon");
+            run.RunFor(0.5);   // the icon's Start, on the panel's first opening, hides it unless its activity is open
+            Assert.True(Shown(Icons + "NewSeverActivityIcon/Child/luckyPackageIcon"), run.Screen);
+            run.Click(Icons + "NewSeverActivityIcon/Child/luckyPackageIcon");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 48 C2SActivity {lucklybag:")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_robbery_notice_icon_lists_who_robbed_the_cart_and_closing_the_list_clears_it()
+    {
+        using (var run = new GameRun(scenario: "intercept.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Icons + "InterceptMsgIcon/Count: 1")), run.Screen);
+            run.Click(Icons + "InterceptMsgIcon");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/EscortInterceptMsgUI/Messages/Msg0: 花无缺(孙飞)")), run.Screen);
+            run.Click("UIRoot/EscortInterceptMsgUI/Close");
+            Assert.False(Shown("UIRoot/EscortInterceptMsgUI"));
+            Assert.False(Shown(Icons + "InterceptMsgIcon"));
         }
     }
 }
