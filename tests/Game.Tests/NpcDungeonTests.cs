@@ -86,6 +86,9 @@ public class NpcDungeonTests
             run.Click(W + "ChapterView/Container/Chapter0/Dungeon0");
             Assert.True(run.RunUntil(() => run.Screen.Contains(W + "DungeonInfo/DungeonName: 黄巾前哨")), run.Screen);
             Assert.Contains(W + "OperateButtons/Enter/Cost: 5", run.Screen);
+            // Its drop (Map 311: item 4001) shows, and a touch opens the item's tip.
+            run.Click(W + "DungeonInfo/DropItem(Clone)");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("ItemTip/TipPanel/Name: 小还丹")), run.Screen);
             // No military orders: the quick buy shows instead.
             run.Click(W + "OperateButtons/Enter");
             Assert.True(run.RunUntil(() => Shown(W + "military")), run.Screen);
