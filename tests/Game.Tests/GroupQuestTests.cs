@@ -39,6 +39,9 @@ public class GroupQuestTests
             Assert.Contains("questTypes_0: [日常]皇榜任务", run.Screen);
             run.Click(W + "AccpetBtns/CompleteNow");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 64 C2SQuest {action: 26, npc_sn: 2002, quest_id: 301}")), run.ServerLog);
+            // The quest panel lists it under daily quests, with the emperor's NPC to hand in to.
+            run.Click("UIRoot/FuncUI/leftgrid/Quest");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("taskmianface/Info/taskInfoTF/questname: [eabb7d]【日常】皇榜任务")), run.Screen);
         }
     }
 
@@ -56,6 +59,9 @@ public class GroupQuestTests
             Assert.Contains("C->S pid 64 C2SQuest {action: 1, npc_sn: -1, quest_id: 401}", run.ServerLog);
             run.Click(W + "AccpetBtns/CompleteNow");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 64 C2SQuest {action: 29, npc_sn: -1, quest_id: 401}")), run.ServerLog);
+            // The quest panel lists no guild quest (no NPC takes it): it opens on the main quest not yet accepted.
+            run.Click("UIRoot/FuncUI/leftgrid/Quest");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("taskmianface/Info/taskInfoTF/questname: [eabb7d]【主线】初入洛阳")), run.Screen);
         }
     }
 }
