@@ -45,6 +45,10 @@ public class WorldJobTests
             Assert.DoesNotContain("severpanel/severgrid/severitem/name_", run.Screen);
             run.Click("Login/GameLoginUI/sever/regionpanel/regiongrid/severregionitem");
             Assert.True(run.RunUntil(() => run.Screen.Contains("Login/GameLoginUI/sever/severpanel/severgrid/severitem/name_: 洛阳")), run.Screen);
+            Assert.DoesNotContain("RecommendTF", run.Screen);
+            run.Click("Login/GameLoginUI/sever/DefaultregionCheckbox");
+            Assert.DoesNotContain("sever/severpanel", run.Screen);
+            run.Click("Login/GameLoginUI/sever/regionpanel/regiongrid/severregionitem");
             run.Click("Login/GameLoginUI/sever/severpanel/severgrid/severitem");
             run.Click("Login/GameLoginUI/sever/EnterButton");
             Assert.True(run.Level("RoleSelection"));
