@@ -131,7 +131,8 @@ public class WorldJobTests
             MainPlayer.Instance.EnterDungeon(201, -1);
             Assert.True(run.Level("field01"), run.ServerLog);
             Assert.True(run.RunUntil(() => RoleObject.GetBySN(6001) && RoleObject.GetBySN(6001).GameObject.GetComponent<DamageInfo>()), run.ServerLog);
-            Assert.True(GameObject.Find("UIRoot/Mianface/skillCtrl__0").GetComponent<BoxCollider>());     // a touch on the skills bar reaches its OnClick
+            Assert.True(GameObject.Find("UIRoot/Mianface/skillCtrl__0").GetComponent<BoxCollider>());     // a touch on the skills bar
+            Assert.True(GameObject.Find("UIRoot/Mianface/funButton_").GetComponent<BoxCollider>());       // and the attack button reaches its OnClick
             MainPlayer.Instance.UseSkillOnTarget(MainPlayer.Instance.SkillGetByRefid(101), 6001);
             GameObject wolf = RoleObject.GetBySN(6001).GameObject;
             Func<string, bool> over = text => Array.Exists(wolf.GetComponentsInChildren<UILabel>(), l => l.text == text);
