@@ -8,7 +8,7 @@ using static GameRun;
 // its servers; a role rises to a level the tables carry (the unlock rules' quests, the role row of its level, the
 // new-function popup); leaving the world for the login screen or role selection; the main player's death (the
 // countdown, relive) and the answer to another player's rescue; combat (the cast, damage numbers and a dodge over a
-// wolf in the field).
+// wolf in the field); another player's head label shows his name.
 public class WorldJobTests
 {
     /// <summary>The exceptions the game logs from here on.</summary>
@@ -119,6 +119,16 @@ public class WorldJobTests
             MainPlayer.Instance.RefusePlayerRescue();
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("echo_relive_invite: {value: False}")), run.ServerLog);
             Assert.Contains("echo_relive_invite: {value: True}", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void Another_players_head_shows_his_name_over_him()
+    {
+        using (var run = new GameRun(scenario: "social.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => run.Screen.Contains("player_2002_HeadUI/Parent/Grid_/Name/RoleName_UI: 张飞")), run.Screen);
         }
     }
 
