@@ -175,7 +175,7 @@ public class ItemJobTests
     {
         using (GameRun run = Enter())
         {
-            Assert.True(run.RunUntil(() => run.Screen.Contains("HeadUI/TitleName_UI: 初出茅庐")), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("HeadUI/Parent/Grid_/Title/TitleName_UI: 初出茅庐")), run.Screen);
             MainPlayer.Instance.EquipTitle(1);
             MainPlayer.Instance.UnEquipTitle();
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("equip_title: {index: 0}")), run.ServerLog);
