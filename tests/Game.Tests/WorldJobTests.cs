@@ -8,7 +8,7 @@ using static GameRun;
 // its servers; a role rises to a level the tables carry (the unlock rules' quests, the role row of its level, the
 // new-function popup); leaving the world for the login screen or role selection; the main player's death (the
 // countdown, relive) and the answer to another player's rescue; combat (the cast, damage numbers and a dodge over a
-// wolf in the field); another player's head label shows his name.
+// wolf in the field); another player's head label shows his name, and the mini map marks him.
 public class WorldJobTests
 {
     /// <summary>The exceptions the game logs from here on.</summary>
@@ -129,6 +129,8 @@ public class WorldJobTests
         {
             run.EnterWorld();
             Assert.True(run.RunUntil(() => run.Screen.Contains("player_2002_HeadUI/Parent/Grid_/Name/RoleName_UI: 张飞")), run.Screen);
+            // The mini map marks him and the player (Radar's markers, cloned from MapSpriteObject).
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Mianface/MinimapObjectContainer").GetComponentsInChildren<UISprite>(true).Length == 2));
         }
     }
 
