@@ -8,7 +8,7 @@ using static GameRun;
 // its servers; a role rises to a level the tables carry (the unlock rules' quests, the role row of its level, the
 // new-function popup); leaving the world for the login screen or role selection; the main player's death (the
 // countdown, relive) and the answer to another player's rescue; combat (the cast, damage numbers and a dodge over a
-// wolf in the field).
+// wolf in the field); another player's head label shows his name, and the mini map marks him.
 public class WorldJobTests
 {
     /// <summary>The exceptions the game logs from here on.</summary>
@@ -45,6 +45,10 @@ public class WorldJobTests
             Assert.DoesNotContain("severpanel/severgrid/severitem/name_", run.Screen);
             run.Click("Login/GameLoginUI/sever/regionpanel/regiongrid/severregionitem");
             Assert.True(run.RunUntil(() => run.Screen.Contains("Login/GameLoginUI/sever/severpanel/severgrid/severitem/name_: 洛阳")), run.Screen);
+            Assert.DoesNotContain("RecommendTF", run.Screen);
+            run.Click("Login/GameLoginUI/sever/DefaultregionCheckbox");
+            Assert.DoesNotContain("sever/severpanel", run.Screen);
+            run.Click("Login/GameLoginUI/sever/regionpanel/regiongrid/severregionitem");
             run.Click("Login/GameLoginUI/sever/severpanel/severgrid/severitem");
             run.Click("Login/GameLoginUI/sever/EnterButton");
             Assert.True(run.Level("RoleSelection"));
@@ -119,6 +123,18 @@ public class WorldJobTests
     }
 
     [Fact]
+    public void Another_players_head_shows_his_name_over_him()
+    {
+        using (var run = new GameRun(scenario: "social.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => run.Screen.Contains("player_2002_HeadUI/Parent/Grid_/Name/RoleName_UI: 张飞")), run.Screen);
+            // The mini map marks him and the player (Radar's markers, cloned from MapSpriteObject).
+            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Mianface/MinimapObjectContainer").GetComponentsInChildren<UISprite>(true).Length == 2));
+        }
+    }
+
+    [Fact]
     public void A_skill_on_a_wolf_shows_the_cast_the_damage_and_the_dodge()
     {
         using (var run = new GameRun(scenario: "combat.json"))
@@ -127,6 +143,8 @@ public class WorldJobTests
             MainPlayer.Instance.EnterDungeon(201, -1);
             Assert.True(run.Level("field01"), run.ServerLog);
             Assert.True(run.RunUntil(() => RoleObject.GetBySN(6001) && RoleObject.GetBySN(6001).GameObject.GetComponent<DamageInfo>()), run.ServerLog);
+            Assert.True(GameObject.Find("UIRoot/Mianface/skillCtrl__0").GetComponent<BoxCollider>());     // a touch on the skills bar
+            Assert.True(GameObject.Find("UIRoot/Mianface/funButton_").GetComponent<BoxCollider>());       // and the attack button reaches its OnClick
             MainPlayer.Instance.UseSkillOnTarget(MainPlayer.Instance.SkillGetByRefid(101), 6001);
             GameObject wolf = RoleObject.GetBySN(6001).GameObject;
             Func<string, bool> over = text => Array.Exists(wolf.GetComponentsInChildren<UILabel>(), l => l.text == text);
