@@ -6,7 +6,7 @@
 //       are plain settable statics (defaults: under Player.AssetsRoot and the temp folder; platform WindowsPlayer).
 //   Application.levelNames: the build's level list (index = build index); a level loaded by a name not in it is
 //       appended. A level is empty: after the old objects are destroyed, the event Application.levelBuilt(name)
-//       runs so the host can create the level's objects, then OnLevelWasLoaded(index) goes to every live object.
+//       runs so the host can create the level's objects, then OnLevelWasLoaded(index) goes to every live object (and to those made while it goes round).
 //   Application.quitRequested: set by Application.Quit (after OnApplicationQuit was sent); the host stops on it.
 //   Application.openedURLs: every URL passed to OpenURL.
 //   Screen.width / height are settable (default 1280 x 720); SystemInfo.* are settable.
@@ -205,7 +205,14 @@ namespace UnityEngine
             try { levelBuilt?.Invoke(op.m_level); } catch (Exception e) { Debug.LogException(e); }
             isLoadingLevel = s_async.Count > 0;
             op.m_progress = 1f; op.m_isDone = true;
-            foreach (var o in Player.FindAll(typeof(MonoBehaviour), false)) Messages.Invoke((MonoBehaviour)o, "OnLevelWasLoaded", op.m_levelIndex);
+            // Behaviours made while the message goes round (the windows a level's handler opens) hear it too, once each.
+            var told = new HashSet<MonoBehaviour>();
+            for (bool more = true; more; )
+            {
+                more = false;
+                foreach (var o in Player.FindAll(typeof(MonoBehaviour), false))
+                    if (told.Add((MonoBehaviour)o)) { more = true; Messages.Invoke((MonoBehaviour)o, "OnLevelWasLoaded", op.m_levelIndex); }
+            }
         }
     }
 

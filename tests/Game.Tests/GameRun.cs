@@ -61,6 +61,7 @@ sealed class GameRun : IDisposable
         ((System.Collections.IDictionary)typeof(OperateCD).GetField("last_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).Clear();
         // The clock starts again at 0, but the shared zero cool-down keeps the end time of the run that made it.
         CoolDownManager.ZeroCD.Reset();
+        NoviceGuideUI.CurrentNoviceAction_ = -1;     // nor is a guide step of an earlier run still going
         UnityEngine.Player.LogToConsole = System.Environment.GetEnvironmentVariable("GAME_LOG") == "1";
         Host.Setup(Assets, Data, platform);
         StartServer();

@@ -12,8 +12,6 @@ public class NpcDungeonTests
 
     static void Enter(GameRun run)
     {
-        // A run is a new start: no guide step left from an earlier run in this process.
-        NoviceGuideUI.CurrentNoviceAction_ = -1;
         run.EnterWorld();
         Assert.True(run.RunUntil(() => ClientRole.Find(5002) != null && run.Screen.Contains("questTypes_0: [主线]初入洛阳")), run.Screen);
     }
@@ -102,6 +100,20 @@ public class NpcDungeonTests
             // A sweep under way is finished at once by this request (no window of the client shows a sweep).
             MainPlayer.Instance.ImmediateWipeDungeon(311);
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 69 Dungeon {type: ImmediateWipe, dungeon_ref: 311}")), run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void The_first_field_starts_the_joystick_guide_once_its_level_has_loaded()
+    {
+        using (var run = new GameRun(scenario: "soulform.json"))   // the new role enters 城外野地, the joystick guide (23) not done
+        {
+            run.LogIn();
+            Assert.True(run.RunUntil(() => GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>().text != ""));
+            run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
+            Assert.True(run.Level("field01"), run.ServerLog);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/NoviceGuide/") && run.Screen.Contains(": 摇杆控制角色移动")), run.Screen);
+            Assert.True(NoviceGuideUI.IsDoNoviceGuideAction(23));
         }
     }
 
