@@ -157,15 +157,16 @@ sealed class GameRun : IDisposable
         sinceStart_.Restart();
     }
 
-    /// <summary>Logs in, creates a role with the offered random name and enters the world (map 101, city01).</summary>
-    public void EnterWorld()
+    /// <summary>Logs in, creates a role with the offered random name and enters the world (map 101, city01, unless
+    /// the scenario puts the role on the map of another level).</summary>
+    public void EnterWorld(string level = "city01")
     {
         LogIn();
         if (!RunUntil(() => GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>().text != ""))
             throw new TimeoutException("no name offered");
         BeforeStartGame();
         Click("RoleSelection/RoleSelectUI/create/CreateButton");
-        if (!Level("city01") || !RunUntil(() => MainPlayer.Instance != null && ServerLog.Contains("show_player")))
+        if (!Level(level) || !RunUntil(() => MainPlayer.Instance != null && ServerLog.Contains("show_player")))
             throw new TimeoutException("not in the world");
     }
 

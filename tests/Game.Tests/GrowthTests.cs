@@ -152,10 +152,8 @@ public class GrowthTests
         const string Button = "UIRoot/Mianface/Buttons/SoulControl";
         using (var run = new GameRun(scenario: "soulform.json"))
         {
-            run.LogIn();                                            // the role enters the field, not the city of EnterWorld
-            Assert.True(run.RunUntil(() => GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>().text != ""));
-            run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
-            Assert.True(run.Level("field01") && run.RunUntil(() => Shown(Button)), run.Screen + run.ServerLog);
+            run.EnterWorld("field01");                               // the role enters the field, not the city
+            Assert.True(run.RunUntil(() => Shown(Button)), run.Screen + run.ServerLog);
             run.Click(Button);
             Assert.True(run.RunUntil(() => MainPlayer.Instance.IsSoulMode()), run.ServerLog);
             Assert.Contains("C->S pid 21 Misc {soul_operation: {action: TurnSoul}}", run.ServerLog);

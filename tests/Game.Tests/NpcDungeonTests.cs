@@ -108,10 +108,7 @@ public class NpcDungeonTests
     {
         using (var run = new GameRun(scenario: "soulform.json"))   // the new role enters 城外野地, the joystick guide (23) not done
         {
-            run.LogIn();
-            Assert.True(run.RunUntil(() => GameObject.Find("RoleSelection/RoleSelectUI/create/createRolename").GetComponent<UILabel>().text != ""));
-            run.Click("RoleSelection/RoleSelectUI/create/CreateButton");
-            Assert.True(run.Level("field01"), run.ServerLog);
+            run.EnterWorld("field01");
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/NoviceGuide/") && run.Screen.Contains(": 摇杆控制角色移动")), run.Screen);
             Assert.True(NoviceGuideUI.IsDoNoviceGuideAction(23));
         }
