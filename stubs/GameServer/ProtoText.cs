@@ -79,8 +79,8 @@ public static class ProtoText
             }
             else
             {
-                MethodInfo has = Find(t, "has_" + f, typeof(IntPtr)), get = Find(t, "get_" + f, typeof(IntPtr));
-                if (has == null || get == null || !(bool)has.Invoke(null, new object[] { obj })) continue;
+                MethodInfo get = Find(t, "get_" + f, typeof(IntPtr));
+                if (get == null || !Present(t, obj, f)) continue;
                 v = Value(t, f, get.Invoke(null, new object[] { obj }));
             }
             if (sb.Length > 1) sb.Append(", ");
@@ -88,6 +88,27 @@ public static class ProtoText
         }
         return sb.Append("}").ToString();
     }
+
+    /// <summary>
+    /// True if field f is present: its has_, or for a sub-message whose has_ src/ does not declare (e.g.
+    /// Misc.supply_military_orders), get_ on a copy, which adds the sub-message (the copy grows) only where it is absent.
+    /// </summary>
+    static bool Present(Type t, IntPtr obj, string f)
+    {
+        MethodInfo has = Find(t, "has_" + f, typeof(IntPtr)), get = Find(t, "get_" + f, typeof(IntPtr));
+        if (has != null) return (bool)has.Invoke(null, new object[] { obj });
+        if (get == null || get.ReturnType != typeof(IntPtr)) return false;
+        IntPtr copy = (IntPtr)t.GetMethod("Create").Invoke(null, null);
+        try
+        {
+            t.GetMethod("CopyFrom").Invoke(null, new object[] { copy, obj });
+            get.Invoke(null, new object[] { copy });
+            return Size(t, copy) == Size(t, obj);
+        }
+        finally { t.GetMethod("Free").Invoke(null, new object[] { copy }); }
+    }
+
+    static int Size(Type t, IntPtr obj) { return (int)t.GetMethod("Serialize").Invoke(null, new object[] { obj, IntPtr.Zero, 0 }); }
 
     static string Value(Type t, string field, object v)
     {
@@ -160,7 +181,7 @@ public static class ProtoText
     {
         for (int i = 0; i < count; i++)
         {
-            if (t == null || !(bool)Call(t, "has_" + path[i], obj, null)) return false;
+            if (t == null || !Present(t, obj, path[i])) return false;
             obj = (IntPtr)Call(t, "get_" + path[i], obj, null);
             t = SubClass(t, path[i]);
         }
