@@ -16,7 +16,7 @@ public static class BasePropertyType
     public const int FightValue = PropertyType.FIGHT_VALUE;
     public const int HpBottle = PropertyType.HP_BOTTLE;
     public const int Honor = PropertyType.HONOUR_POINT;
-    public const int VipType = PropertyType.VIP_LEVEL;
+    public const int VipType = PropertyType.IS_VIPEXPIRED;
     public const int MilitaryOrders = PropertyType.MILITARY_ORDERS;
 }
 

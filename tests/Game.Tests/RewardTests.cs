@@ -66,6 +66,7 @@ public class RewardTests
             Assert.True(run.RunUntil(() => MainPlayer.Instance.vipLevel == 1), run.ServerLog);
             Assert.Contains("C->S pid 66 Vip {subid: 6, levelup:", run.ServerLog);
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/VIP/Vip/LackGold: 还差[0efc02]3000[-]元宝成为VIP2")), run.Screen);
+            Assert.DoesNotContain("UIRoot/CommonMsgBox", run.Screen);   // a level-up is no VIP expiry
             run.Click("UIRoot/VIP/Tabs/Box/Award");
             Assert.True(run.RunUntil(() => MainPlayer.Instance.VipGiftCount == 1), run.ServerLog);
             Assert.Contains("get_reward:", run.ServerLog);
