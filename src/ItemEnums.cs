@@ -160,11 +160,11 @@ public static class RoleEquipment
     }
 }
 
-/// <summary>Sky-book containers of the SkyBook messages.</summary>
+/// <summary>Sky-book containers of the SkyBook messages, numbered as SealedBookUI sends them (main 0, store 1).</summary>
 public enum SkyBookType
 {
-    STORE = 0,
-    EQUIP = 1,
+    EQUIP = 0,
+    STORE = 1,
 }
 
 public enum SkyBookQuality

@@ -3,7 +3,8 @@ using UnityEngine;
 using Xunit;
 
 // The sky book window from the HUD (FuncUI leftgrid/SkyBook -> window 98, SealedBookUI), with scenario horse.json:
-// an equipped book (白虎天书 Lv3) at entry, and a learned book (青龙天书) put in the book bag when the client asks to learn;
+// an equipped book (白虎天书 Lv3, container 0) at entry, and a learned book (青龙天书) put in the book bag (container 1)
+// when the client asks to learn; a swallow is answered with the bag book gone and 100 experience on the equipped one;
 // the help button shows the help box, which its close button hides.
 public class SkyBookTests
 {
@@ -28,7 +29,7 @@ public class SkyBookTests
     }
 
     [Fact]
-    public void Learning_a_book_puts_the_servers_book_in_the_book_bag()
+    public void Learning_a_book_puts_the_servers_book_in_the_book_bag_and_the_equipped_book_swallows_it()
     {
         using (var run = Open())
         {
@@ -37,6 +38,12 @@ public class SkyBookTests
             run.Click(Win + "/Study");
             Assert.True(run.RunUntil(() => GameObject.Find(Win + "/Bag/B0/Name") != null && Label("Bag/B0/Name") == "青龙天书"), run.ServerLog + run.Screen);
             Assert.Contains("C->S pid 52 SkyBook {subid: 5", run.ServerLog);
+            run.Drag(Win + "/Bag/B0", Win + "/Equip/E0");
+            Assert.True(GameRun.Shown(Win + "/Dialog"), run.Screen);
+            run.Click(Win + "/Dialog/OK");
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.SkyBook[0].skybook.exp == 100), run.ServerLog);
+            Assert.Contains("fusion_request: {from_type: 1, from_index: 0, to_type: 0, to_index: 0}", run.ServerLog);
+            Assert.DoesNotContain(Win + "/Bag/B0/Name", run.Screen);
         }
     }
 
