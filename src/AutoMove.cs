@@ -66,11 +66,65 @@ public static class AutoMove
 		Start(Kind.KillMonster, x, z, mapId, -1, false);
 	}
 
+	/// <summary>
+	/// Ends the walk and the hunt: a new walk (the auto fight button's second press walks to the
+	/// ground point), a typed move, death and entering a city stop the auto fight.
+	/// </summary>
 	public static void Stop()
 	{
 		kind_ = Kind.None;
 		mapId_ = -1;
 		npcId_ = -1;
+		AutoKillMonster.IsAutoKillMonster = false;
+		SetFighting(false);
+	}
+
+	/// <summary>
+	/// Each frame (MainPlayControl): at the hunting ground, once the walk there has ended, the player
+	/// fights the nearest live enemy with a ready hot-key skill or the normal attack, chasing it into
+	/// range as a tap on it does (XYRoleBound.ProcessAttack, ControlState's CStateGotoMonster and
+	/// CStateAttack).
+	/// </summary>
+	public static void Update()
+	{
+		if (kind_ != Kind.KillMonster || (mapId_ > 0 && mapId_ != World.currentMapRefid))
+			return;
+		MainPlayer me = MainPlayer.Instance;
+		if (me.StateDead)
+		{
+			Stop();
+			return;
+		}
+		if (!me.IsAutoFighting && !(ControlState.cs is ControlState.CStateIdle))
+			return;
+		SetFighting(true);
+		RoleObject target = NearRoleList.GetEnemyTarget();
+		if (target)
+			XYRoleBound.ProcessAttack(target, ReadySkill(target.cr));
+	}
+
+	/// <summary>
+	/// The first skill of the hot keys that is ready and may be cast on the target, else the normal attack.
+	/// </summary>
+	static ClientSkill ReadySkill(ClientRole target)
+	{
+		MainPlayer me = MainPlayer.Instance;
+		for (int i = 0; i < me.GetshortCuts().Length; ++i)
+		{
+			ClientSkill skill = me.SkillGetByRefid(me.GetShortCut(i).refid, false);
+			if (skill != null && ErrorCodes.IsOK(me.IsSkillReady(skill)) && ErrorCodes.IsOK(me.CanCastSkillOnTarget(skill, target)))
+				return skill;
+		}
+		return me.NormalAttack;
+	}
+
+	/// <summary>
+	/// IsAutoFighting notifies at every assignment, so it is set only when it changes.
+	/// </summary>
+	static void SetFighting(bool on)
+	{
+		if (MainPlayer.Instance != null && MainPlayer.Instance.IsAutoFighting != on)
+			MainPlayer.Instance.IsAutoFighting = on;
 	}
 
 	static void Start(Kind kind, float x, float z, int mapId, int npcId, bool showPrompt)
@@ -81,6 +135,7 @@ public static class AutoMove
 		mapId_ = mapId;
 		npcId_ = npcId;
 		AutoKillMonster.IsAutoKillMonster = kind == Kind.KillMonster;
+		SetFighting(false);
 		if (!Step() && showPrompt)
 		{
 			GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.TASK_DONT_KNOW_TARGET));
@@ -89,6 +144,8 @@ public static class AutoMove
 
 	static void OnLevelLoaded(bool first)
 	{
+		if (kind_ == Kind.KillMonster && World.IsCity())
+			Stop();
 		if (kind_ != Kind.None)
 			Step();
 	}

@@ -36,8 +36,8 @@ public abstract class IRoleController : MonoBehaviour
 
 /// <summary>
 /// The main player's control: owns the navigation agent, turns input into ControlState moves and
-/// runs the control state each frame. The server's teleports and the main player's death and relive go
-/// through ControlState.
+/// runs AutoMove's hunt and the control state each frame. The server's teleports and the main player's
+/// death and relive go through ControlState.
 /// </summary>
 public class MainPlayControl : IRoleController
 {
@@ -79,8 +79,9 @@ public class MainPlayControl : IRoleController
     }
 
     /// <summary>
-    /// Input: the direction keys walk, a tap on a role operates it (select, attack, talk), a tap on
-    /// the ground walks there; taps on the UI are the UI's. Then the control state runs.
+    /// Input: the direction keys walk (and end AutoMove's walk and hunt), a tap on a role operates it
+    /// (select, attack, talk), a tap on the ground walks there; taps on the UI are the UI's. Then the
+    /// hunt and the control state run.
     /// </summary>
     void Update()
     {
@@ -89,6 +90,7 @@ public class MainPlayControl : IRoleController
         if (h != 0f || v != 0f)
         {
             Vector3 dir = new Vector3(h, 0f, v);
+            AutoMove.Stop();
             Change(ControlState.cs.OnMoveDir(dir.normalized, MoveSpeed * Time.deltaTime * 2f));
         }
         else if (Input.GetMouseButtonDown(0) && UICamera.hoveredObject == null && Camera.main != null)
@@ -103,6 +105,7 @@ public class MainPlayControl : IRoleController
                     Change(ControlState.cs.OnMovePoint(hit.point));
             }
         }
+        AutoMove.Update();
         ControlState.UpdateState();
     }
 
@@ -171,7 +174,7 @@ public class XYMonsterController : IRoleController
     }
 }
 
-/// <summary>The main player's skill casting: faces the target, sends the skill and plays its action.</summary>
+/// <summary>The main player's skill casting: faces the target, sends the skill, starts its cool-down and plays its action.</summary>
 public class SkillController : MonoBehaviour
 {
     public void UseSkill(ClientSkill skill, RoleObject target)
@@ -189,6 +192,7 @@ public class SkillController : MonoBehaviour
             MainPlayer.Instance.UseSkillOnTarget(skill, target.cr.Sn);
         else
             MainPlayer.Instance.UseAroundSkill(skill);
+        MainPlayer.Instance.PresetCD(skill);
         RoleObject me = RoleObject.mainPlayer;
         if (me && skill.reference != null)
             me.StartAction(System.IO.Path.GetFileNameWithoutExtension(skill.reference.AssetPath1 ?? string.Empty), target ? target.Sn : 0, target ? target.Transform.position : Vector3.zero, EventPart.A);

@@ -12,7 +12,7 @@ using static GameRun;
 public class WorldJobTests
 {
     /// <summary>The exceptions the game logs from here on.</summary>
-    static List<string> Errors()
+    internal static List<string> Errors()
     {
         var errors = new List<string>();
         Application.logMessageReceived += (text, stack, type) => { if (type == LogType.Exception) lock (errors) errors.Add(text + "\n" + stack); };
