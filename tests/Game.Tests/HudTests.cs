@@ -7,16 +7,22 @@ using Xunit;
 // button is out of the city only, and opens the HP bottles (combat.json).
 public class HudTests
 {
+    /// <summary>In the world of social.json, 张飞 (2002) in the scene is the target; his head on the HUD opens the menu.</summary>
+    public static void OpenTargetMenu(GameRun run)
+    {
+        run.EnterWorld();
+        Assert.True(run.RunUntil(() => ClientRole.Find(2002) != null), run.ServerLog);
+        run.Tap("player_2002");
+        Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Mianface/SelectTf/PlayerHeadCollider") != null), run.Screen);
+        run.Click("UIRoot/Mianface/SelectTf/PlayerHeadCollider");
+    }
+
     [Fact]
     public void The_target_menu_adds_the_player_as_a_friend_and_opens_a_private_chat_with_him()
     {
         using (var run = new GameRun(scenario: "social.json"))
         {
-            run.EnterWorld();
-            Assert.True(run.RunUntil(() => ClientRole.Find(2002) != null), run.ServerLog);
-            run.Tap("player_2002");
-            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Mianface/SelectTf/PlayerHeadCollider") != null), run.Screen);
-            run.Click("UIRoot/Mianface/SelectTf/PlayerHeadCollider");
+            OpenTargetMenu(run);
             run.Click("UIRoot/Mianface/FriendButton");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 34 Relation {action: 1, sn: 2002, rs: 1, name: \"张飞\"}")), run.ServerLog);
             run.Click("UIRoot/Mianface/SecretButton");

@@ -52,11 +52,7 @@ public class SocialTests
     {
         using (var run = new GameRun(scenario: "social.json"))
         {
-            run.EnterWorld();
-            Assert.True(run.RunUntil(() => ClientRole.Find(2002) != null), run.ServerLog);
-            run.Tap("player_2002");     // 张飞 in the scene is the target; his head on the HUD opens the menu
-            Assert.True(run.RunUntil(() => GameObject.Find("UIRoot/Mianface/SelectTf/PlayerHeadCollider") != null), run.Screen);
-            run.Click("UIRoot/Mianface/SelectTf/PlayerHeadCollider");
+            HudTests.OpenTargetMenu(run);
             run.Click("UIRoot/Mianface/LookButton");
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/LookPlayerProperty/Panel/Property/MPname: 张飞")), run.ServerLog + run.Screen);
             Assert.Contains("C->S pid 21 Misc {query_player_info: {sn: 2002}}", run.ServerLog);
