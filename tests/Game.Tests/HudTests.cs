@@ -8,7 +8,7 @@ using Xunit;
 public class HudTests
 {
     /// <summary>In the world of social.json, 张飞 (2002) in the scene is the target; his head on the HUD opens the menu.</summary>
-    public static void OpenTargetMenu(GameRun run)
+    internal static void OpenTargetMenu(GameRun run)
     {
         run.EnterWorld();
         Assert.True(run.RunUntil(() => ClientRole.Find(2002) != null), run.ServerLog);
