@@ -73,14 +73,22 @@ public class ActivityUIOpener
 
     private static GameObject GotoOnlineHook()
     {
+        GotoChatNpc((int)NPCChatType.OnlineHook);
+        return null;
+    }
+
+    /// <summary>
+    /// Walks to the NPC that offers the function (NPCChatType) and closes the activity window.
+    /// </summary>
+    public static void GotoChatNpc(int chat)
+    {
         int npcImage = -1;
         MapAndPos portPos;
-        if (ChatNpcPosTable.Get(6, out npcImage, out portPos))
+        if (ChatNpcPosTable.Get(chat, out npcImage, out portPos))
         {
             AutoMove.GotoNpc(portPos.Position.X, portPos.Position.Z, portPos.MapId, npcImage, 0, false);
             ActivitysUI.CloseTheWnd();
         }
-        return null;
     }
 
     public static GameObject GotoWarlords()

@@ -2,13 +2,19 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Runs the "let's go" action of an assistant entry: the action type is the activity type whose
-/// opener ActivityUIOpener registered.
+/// opener ActivityUIOpener registered, or STORY_DUNGEON, no activity: the walk to the NPC that
+/// offers the story dungeons.
 /// </summary>
 public static class AssistActionContainer
 {
+	public const int STORY_DUNGEON = 100;
+
 	public static void Excute(int actionType)
 	{
-		ActivityUIOpener.GotoActivityByID(actionType);
+		if (actionType == STORY_DUNGEON)
+			ActivityUIOpener.GotoChatNpc((int)NPCChatType.StoryDungeon);
+		else
+			ActivityUIOpener.GotoActivityByID(actionType);
 	}
 }
 
