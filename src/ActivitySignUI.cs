@@ -25,7 +25,10 @@ public class ActivitySignUI : MonoBehaviour
 	{
 		WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITYSIGN);
 		if (instance_ && tab >= 0 && tab < instance_.Tabs.Length && instance_.Tabs[tab])
+		{
 			instance_.Tabs[tab].isChecked = true;
+			instance_.OnTab(instance_.Tabs[tab].gameObject);
+		}
 		UpdateNumber();
 	}
 

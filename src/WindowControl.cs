@@ -124,6 +124,15 @@ public static partial class WindowControl
 
         WindowCoExist.Add(27, listRecharge);
 
+        // The login rewards window (32) stays beside the page of its tab.
+        int[] listSign = new int[]{
+                    32,
+                };
+
+        WindowCoExist.Add(100, listSign);
+        WindowCoExist.Add(101, listSign);
+        WindowCoExist.Add(69, listSign);
+
     }
 
     /// <summary>
