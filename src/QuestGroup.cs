@@ -10,4 +10,7 @@ public static class QuestGroup
 	public const short Branch = 5;
 	[EditorEnum("日常")]
 	public const short Daily = 10;
+	/// <summary>Guild quests (TaskType 4): handed in from the guild window, so in no tab of the quest panel.</summary>
+	[EditorEnum("帮会")]
+	public const short Group = 20;
 }
