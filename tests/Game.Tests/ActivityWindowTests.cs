@@ -13,9 +13,9 @@ using Xunit;
 public class ActivityWindowTests
 {
     /// <summary>Enters the world at the given hour and goes to the activity of the daily activity window.</summary>
-    static GameRun Go(string activity, int hour, int minute)
+    internal static GameRun Go(string activity, int hour, int minute, string scenario = "activities.json")
     {
-        var run = new GameRun(scenario: "activities.json");
+        var run = new GameRun(scenario: scenario);
         try
         {
             run.EnterWorld();

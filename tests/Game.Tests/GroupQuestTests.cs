@@ -57,6 +57,7 @@ public class GroupQuestTests
             run.Click(W + "UnAccpetBtns/Accept");
             Assert.True(run.RunUntil(() => run.Screen.Contains(W + "AccpectTimesLabel: 0/1")), run.Screen + run.ServerLog);
             Assert.Contains("C->S pid 64 C2SQuest {action: 1, npc_sn: -1, quest_id: 401}", run.ServerLog);
+            Assert.Contains("questTypes_0: [帮会]帮会任务", run.Screen);
             run.Click(W + "AccpetBtns/CompleteNow");
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 64 C2SQuest {action: 29, npc_sn: -1, quest_id: 401}")), run.ServerLog);
             // The quest panel lists no guild quest (no NPC takes it): it opens on the main quest not yet accepted.

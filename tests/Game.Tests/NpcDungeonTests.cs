@@ -207,6 +207,11 @@ public class NpcDungeonTests
             // The online hook's NPC (function 6) is the weapon merchant: the player walks there and talks.
             Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "NpcName: 武器商人")), run.Screen);
             Assert.False(Shown("UIRoot/LittleAssistant"));
+            // The story dungeons' entry walks to their NPC (function 3), the envoy.
+            run.Click("UIRoot/Mianface/skillCtrl__3");
+            run.Click(W + "Tabs/Tab3");
+            run.Click(W + "Entries/Entry_0/Go");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "NpcName: 洛阳使者")), run.Screen);
         }
     }
 }
