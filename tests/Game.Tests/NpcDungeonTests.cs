@@ -149,7 +149,9 @@ public class NpcDungeonTests
             string prompt = string.Format(ErrorCodes.GetText(ErrorCodes.EMPEROR_LEVEL_NOT_ENOUGH), 30);
             Assert.True(run.RunUntil(() => run.Screen.Contains(prompt)), run.Screen);
             Assert.False(Shown("UIRoot/EmperorTaskUI"));
-            // (Without the function-open checks of a level-up, whose quests this scenario's tables lack.)
+            // (Without the function-open checks of a level-up, whose quests this scenario's tables lack; the level's own
+            // check, MianFaceUI.DoNoviceGuide 0.35 s after the load, has run at level 1.)
+            Assert.True(run.RunUntil(() => Time.timeSinceLevelLoad > 0.4f));
             FuncOpenDefine.RemoveEvent();
             MainPlayer.Instance.Level = 30;
             Talk(run, 5002);
