@@ -28,6 +28,10 @@ public class ActivityJobTests
         using (var run = new GameRun(scenario: "activity.json"))
         {
             run.EnterWorld();
+            // The game looks at the activities when its second's tick (GameManager.GameSecLoop, from 1 s after the load)
+            // sees another minute than the last tick: before the first tick that is an earlier run's less 10 minutes
+            // (a run ended at 20:10 leaves 20:00), so the clock moves after it, from the role list's minute.
+            Assert.True(run.RunUntil(() => Time.timeSinceLevelLoad > 1.1f));
             ServerClock(20, 0, 5); // 20:00 is the world boss hour
             Assert.True(run.RunUntil(() => run.Screen.Contains("Activityname: 世界首领")), run.Screen);
             run.Click("UIRoot/Mianface/ButtonActivity");
@@ -121,6 +125,7 @@ public class ActivityJobTests
         using (var run = new GameRun(scenario: "activity.json"))
         {
             run.EnterWorld();
+            Assert.True(run.RunUntil(() => Time.timeSinceLevelLoad > 1.1f));     // the first tick, as above
             ServerClock(20, 29, 50);
             Assert.True(run.RunUntil(() => run.Screen.Contains("Activityname: 世界首领")), run.Screen);
             Assert.True(run.RunUntil(() => run.Screen.Contains("ButtonActivity/Count/ActivityCount: 2")), run.Screen);
