@@ -14,11 +14,13 @@ public class ActivitySignUI : MonoBehaviour
 	void Awake()
 	{
 		instance_ = this;
+		MainPlayer.OnEventLevelGiftAward += UpdateNumber;
 	}
 
 	void OnDestroy()
 	{
 		instance_ = null;
+		MainPlayer.OnEventLevelGiftAward -= UpdateNumber;
 	}
 
 	public static void OpenActiveSignUI(int tab)
@@ -33,7 +35,7 @@ public class ActivitySignUI : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Refreshes the badges and the reward icon of the main face.
+	/// Refreshes the badges and the reward icon of the main face (also when a level gift is claimed).
 	/// </summary>
 	public static void UpdateNumber()
 	{

@@ -50,6 +50,9 @@ public class ActivityDataTests
             run.Click(Icon + "/Child/ClientReWardIcon");       // signed in: the level gifts waiting
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/ActivityLevelGift/Panel/Grid/0000/Condition: 1级")), run.Screen);
             Assert.True(GameObject.Find("UIRoot/ActivitySign/Tabs/Tab1").GetComponent<UICheckbox>().isChecked);
+            Assert.Contains("UIRoot/ActivitySign/Tabs/Tab1/Number: 1", run.Screen);
+            run.Click("UIRoot/ActivityLevelGift/Panel/Grid/0000/Receive");   // the claim lowers the tab's count
+            Assert.True(run.RunUntil(() => !run.Screen.Contains("Tabs/Tab1/Number")), run.Screen);
         }
     }
 }
