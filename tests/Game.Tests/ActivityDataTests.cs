@@ -31,6 +31,11 @@ public class ActivityDataTests
             Assert.True(run.RunUntil(() => run.Screen.Contains("GroupDungeonMonsterGoal: 杀怪：[53B436]4[-]/[ED1D00]10[-]")), run.Screen);
             Assert.Contains("GroupDugeonGoalLabel_0: 帮会粮草：[53B436]2[-]/[ED1D00]5[-]", run.Screen);
             Assert.True(GameRun.Shown("UIRoot/Mianface/GroupDungeonObject"));
+            Assert.True(run.RunUntil(() => GameObject.Find("mapobj_6011") != null), run.ServerLog);
+            run.Tap("mapobj_6011");     // the last provisions: every goal reached, the panel goes with its labels
+            Assert.True(run.RunUntil(() => !GameRun.Shown("UIRoot/Mianface/GroupDungeonObject")), run.ServerLog);
+            Assert.DoesNotContain("GroupDungeonMonsterGoal", run.Screen);
+            Assert.DoesNotContain("GroupDugeonGoalLabel_0", run.Screen);
         }
     }
 

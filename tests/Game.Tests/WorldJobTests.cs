@@ -56,19 +56,24 @@ public class WorldJobTests
     }
 
     [Fact]
-    public void A_role_rises_to_level_12_and_the_unlocks_of_its_level_show()
+    public void A_role_rises_to_level_20_and_the_unlocks_of_its_level_show()
     {
         using (var run = new GameRun(scenario: "level.json"))
         {
             List<string> errors = Errors();
             run.EnterWorld();
-            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/FuncOpenSystemUI/static/desc: 在线抽奖开启")), run.Screen);
-            Assert.Contains("UIRoot/Mianface/MpLevel: 12", run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/FuncOpenSystemUI/static/desc: 群英会开启")), run.Screen);
+            Assert.Contains("UIRoot/Mianface/MpLevel: 20", run.Screen);
             run.Click("UIRoot/FuncOpenSystemUI");
             Assert.True(run.RunUntil(() => !Shown("UIRoot/FuncOpenSystemUI/static")), run.Screen);
+            // the icon flies to the activity button's spot on the screen
+            var tp = GameObject.Find("UIRoot/FuncOpenSystemUI/Tween").GetComponent<TweenPosition>();
+            Camera camera = GameObject.Find("UIRoot/FuncOpenSystemUI/Camera").GetComponent<Camera>();
+            Assert.True(Vector3.Distance(camera.WorldToScreenPoint(tp.transform.parent.TransformPoint(tp.to)), ClientActivityIcon.GetPos()) < 0.01f);
             run.Click("UIRoot/Mianface/MPHeadobj");
             Assert.True(run.RunUntil(() => Shown("UIRoot/FuncUI/Expobj")), run.Screen);
-            Assert.Equal(12, MainPlayer.Instance.RoleRef.level);
+            Assert.Equal(20, MainPlayer.Instance.RoleRef.level);
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/FuncOpenSystemUI/static/desc: 摇钱树开启")), run.Screen);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     }
