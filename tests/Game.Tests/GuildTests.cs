@@ -10,7 +10,7 @@ public class GuildTests
     {
         try { run.EnterWorld(); } catch (System.Exception e) { Assert.Fail(e.Message + run.Screen + run.ServerLog); }
         run.Click("UIRoot/Mianface/MPHeadobj");
-        Assert.True(run.RunUntil(() => Shown("UIRoot/FuncUI/leftgrid/Group")), run.Screen + MainPlayer.Instance.IsGuideFlagSet(116) + " " + Shown("UIRoot/FuncUI") + Shown("UIRoot/FuncUI/leftgrid") + run.ServerLog);
+        Assert.True(run.RunUntil(() => Shown("UIRoot/FuncUI/leftgrid/Group") && FuncUI.IsShowFunc()), run.Screen + MainPlayer.Instance.IsGuideFlagSet(116) + " " + Shown("UIRoot/FuncUI") + Shown("UIRoot/FuncUI/leftgrid") + run.ServerLog);
         run.Click("UIRoot/FuncUI/leftgrid/Group");
         Assert.True(run.RunUntil(() => run.Screen.Contains("Grid/001/Name: 金钱帮")), run.Screen + run.ServerLog);
     }

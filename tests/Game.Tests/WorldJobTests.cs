@@ -6,9 +6,10 @@ using static GameRun;
 
 // Session and world: the server's answer to a role creation names the typed role; a region of the server list lists
 // its servers; a role rises to a level the tables carry (the unlock rules' quests, the role row of its level, the
-// new-function popup); leaving the world for the login screen or role selection; the main player's death (the
-// countdown, relive) and the answer to another player's rescue; combat (the cast, damage numbers and a dodge over a
-// wolf in the field); another player's head label shows his name, and the mini map marks him.
+// new-function popup, the skill guide through the function bar, which a world tap slides out); leaving the world for
+// the login screen or role selection; the main player's death (the countdown, relive) and the answer to another
+// player's rescue; combat (the cast, damage numbers and a dodge over a wolf in the field); another player's head label
+// shows his name, and the mini map marks him.
 public class WorldJobTests
 {
     /// <summary>The exceptions the game logs from here on.</summary>
@@ -66,8 +67,22 @@ public class WorldJobTests
             Assert.Contains("UIRoot/Mianface/MpLevel: 12", run.Screen);
             run.Click("UIRoot/FuncOpenSystemUI");
             Assert.True(run.RunUntil(() => !Shown("UIRoot/FuncOpenSystemUI/static")), run.Screen);
+            // With a skill point the skill guide goes from the head through the function bar to the skill window.
+            Assert.True(run.RunUntil(() => !NoviceGuideUI.IsDoNoviceGuideOrFuncOpen()));
+            MainPlayer.Instance.SkillPoint = 1;
+            MianFaceUI.instance_.NoviceGuideSkill();
+            Assert.True(run.RunUntil(() => run.Screen.Contains(": 单击角色头像,打开功能栏")), run.Screen);
             run.Click("UIRoot/Mianface/MPHeadobj");
             Assert.True(run.RunUntil(() => Shown("UIRoot/FuncUI/Expobj")), run.Screen);
+            Assert.True(run.RunUntil(() => run.Screen.Contains(": 单击技能,打开技能界面")), run.Screen);
+            run.Click("UIRoot/NoviceGuide/Notice");
+            Assert.True(run.RunUntil(() => Shown("UIRoot/skill/Role")), run.Screen);
+            run.Click("UIRoot/skill/Close");
+            // A tap on the world slides the bar out (x -70), a head tap brings it in again (x 50).
+            run.Tap("me_1001");
+            Assert.True(run.RunUntil(() => !FuncUI.IsShowFunc() && FuncUI.instance_.LeftTp_.transform.localPosition.x == -70));
+            run.Click("UIRoot/Mianface/MPHeadobj");
+            Assert.True(run.RunUntil(() => FuncUI.IsShowFunc() && FuncUI.instance_.LeftTp_.transform.localPosition.x == 50));
             Assert.Equal(12, MainPlayer.Instance.RoleRef.level);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
