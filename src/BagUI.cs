@@ -371,7 +371,7 @@ public class BagUI : MonoBehaviour
             }
         }
 
-        if (iIndex == -1)
+        if (iIndex == -1 || iIndex >= Items_.Count)
             return null;
 
         DealWithSelect(iIndex);
