@@ -70,6 +70,7 @@ public class CampOperateItem : MonoBehaviour
         if (!lblDegree || !lblName || !lblLevel || !lblFightValue || !spriteHead)
             return;
         this.degreeType = degreeType;
+        this.clickEvent = act;
 
         lblDegree.text = degreeName;
         lblName.text = name;
