@@ -52,7 +52,7 @@ public class CampUI : MonoBehaviour {
 
     void OnAppointBack()
     {
-        OnActiveAppointWnd(true);
+        OnActiveAppointWnd(false);
         OnActiveDefaultWnd();
     }
 }
