@@ -111,7 +111,11 @@ public class CampVoteUI : MonoBehaviour
                 max = info.holdPoint;
             }
         }
-        // Rows beyond infos.Count keep whatever they showed before.
+        // Rows beyond infos.Count are hidden; the others are shown and refreshed.
+        for (int i = 0; i < itemList.Count; i++)
+        {
+            itemList[i].gameObject.SetActive(i < infos.Count);
+        }
         for (int i = 0; i < infos.Count && i < itemList.Count; i++)
         {
             double percent;
