@@ -288,7 +288,7 @@ public class CampVoterUI : MonoBehaviour
     void OnOrder()
     {
         var name = CountryData.OfficialType2Name(nowDegreeType);
-        if (name == null)
+        if (name == null || string.IsNullOrEmpty(selectedPlayerName))
         {
             return;
         }
