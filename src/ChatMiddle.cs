@@ -75,7 +75,7 @@ public static partial class ChatMiddle
 
         string stringInfo = g[0].Value;
         int quality = 0;
-        quality = int.Parse(g[4].Value);
+        int.TryParse(g[4].Value, out quality);
         string header = string.Format("[link=name=chatitem&itemsn={0}&playersn={1}]", g[3].Value, g[1].Value);
 
         string footer = (header + ItemReference.GetColorByQulityEn(quality, g[2].Value)) + "[/link]";
