@@ -176,12 +176,12 @@ public class ClientSkill
     }
 
     /// <summary>
-    /// True once level reaches the table length minus one, e.g. a 10-row table counts level 9 as
+    /// True once level reaches the table length, e.g. a 10-row table counts level 10 as
     /// max.
     /// </summary>
     public bool IsMaxLevel()
     {
-        return level >= reference.level_effect.Length - 1;
+        return level >= reference.level_effect.Length;
     }
 
     // 获得升级消费的金钱
