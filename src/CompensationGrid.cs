@@ -77,9 +77,9 @@ public class CompensationGrid : MonoBehaviour {
 				{
 					if(maxPerLine > 0) {
 						// With maxPerLine of 3 and height 50, the fifth item (index 4) lands at
-						// x=1*cellWidth, y=1*50; y grows upward without the startY offset.
+						// x=1*cellWidth, y=startY-1*50; y grows downward from startY.
 						curChildRelativeX = (curLineIndex / maxPerLine * cellWidth);
-						curChildRelativeY = (curLineIndex % maxPerLine * cellHeight);
+						curChildRelativeY = startY - (curLineIndex % maxPerLine * cellHeight);
 					}else{
 						// With no row limit, items stack downward from startY.
 						curChildRelativeY = startY - (cellHeight * curLineIndex);
