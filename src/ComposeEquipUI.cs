@@ -129,6 +129,9 @@ public class ComposeEquipUI : MonoBehaviour
                 break;
             }
 
+            if (item == null)
+                return;
+
             EquipEnchanceMainUI.instance_.SelectItem(item.CurItemInfo_, (UIBagItem bagitem) =>
             {
                 NoviceGuideUI.SetGuideUI_static(EquipEnchanceMainUI.instance_.uiCamera.camera, bagitem.gameObject, "OnNoviceClick", gameObject,
@@ -451,6 +454,9 @@ public class ComposeEquipUI : MonoBehaviour
 
             useMaterialLabel0.color = Color.red;
             useMaterialLabel1.color = Color.red;
+
+            isMaterialEnough0 = true;
+            isMaterialEnough1 = true;
         }
 
         int moneyNum = cur_item.reference.EquipConvertMoneyCost;
