@@ -697,7 +697,7 @@ static class ControlState
 			// NPC.
 			float distance = ControlState.remaindistance;
 			
-			if( distance <= 1.0f )
+			if( distance <= 1.0f && control.nav.pathPending == false )
 			{
                 RoleObject npcobj = RoleObject.Getrole(npc);
                 if (finisher_ != null)
