@@ -234,7 +234,11 @@ public class EliteDumplicateResult : MonoBehaviour, IUIEntry
         DungeonGoodsItem dungeonGoodsitem;
 
         // Only four reward slots exist, so awards past index 3 are skipped. Slots beyond the award
-        // count keep whatever they showed before.
+        // count are hidden.
+        ItemOne.gameObject.SetActive(false);
+        ItemTwo.gameObject.SetActive(false);
+        ItemThree.gameObject.SetActive(false);
+        ItemFour.gameObject.SetActive(false);
         for (int index = 0; index < ActivityData.Instance.mItemAward.Count; index++)
         {
             dungeonGoodsitem = null;
@@ -258,6 +262,7 @@ public class EliteDumplicateResult : MonoBehaviour, IUIEntry
 
             if (dungeonGoodsitem != null)
             {
+                dungeonGoodsitem.gameObject.SetActive(true);
                 dungeonGoodsitem.setIcon(ActivityData.Instance.mItemAward[index].itemId,
                     ActivityData.Instance.mItemAward[index].itemCount);
             }
