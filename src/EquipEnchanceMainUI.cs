@@ -497,8 +497,8 @@ public class EquipEnchanceMainUI : MonoBehaviour
         if (selectIndex == -1)
             return null;
         DealWithSelect(selectIndex);
-        // Each page holds 16 slots, but this divides by 12.
-        int page = selectIndex / 12;
+        // Each page holds 16 slots.
+        int page = selectIndex / 16;
         ScrollPanel_.SetPage(page);
         if (selectIndex < Items_.Count && action != null)
             action(Items_[selectIndex]);
