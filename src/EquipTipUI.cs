@@ -288,7 +288,7 @@ public class EquipTipUI : MonoBehaviour
         RandomGO.transform.localPosition = new Vector3(RandomBegionPos.x, RandomBegionPos.y + index3, RandomBegionPos.z);
 		this.suitPropertyList.gameObject.transform.localPosition = new Vector3(RandomBegionPos.x, suitPro_Yoffset, RandomBegionPos.z);
         OtherGO.transform.localPosition = new Vector3(OtherBeginPos.x, OtherBeginPos.y + other_Yoffset, OtherBeginPos.z);
-        BK.transform.localScale = new Vector3(BKScale.x, BKScale.y + startPos, BKScale.z);
+        BK.transform.localScale = new Vector3(BKScale.x, BKScale.y - startPos, BKScale.z);
 
 
         UIDraggablePanel panel = DragPanel.GetComponent<UIDraggablePanel>();
