@@ -89,6 +89,7 @@ public class EscortForageUI : MonoBehaviour, IUIEntry
 			XYSingleAssetLoader.AsyncLoad("res/gui/bg_liangcao.tex",OnRoadLoad,null,false);
         }
         
+        ClearRoad();
         int count = ActivityData.Instance.GetProvCount();
         int maxCount = ActivityData.Instance.MaxHorseNum;
         // When the road is not full, a refresh is asked for at most once per CDTime plus one
@@ -130,6 +131,7 @@ public class EscortForageUI : MonoBehaviour, IUIEntry
     {
         // Carts are rebuilt on each enable, so they are disposed on disable to avoid duplicates.
         ClearRoad();
+        isUpdatePos = true;
     }
 
     void OnDestroy()
