@@ -91,9 +91,9 @@ public class ExpProgress : MonoBehaviour
             }
             else
             {
-                // Integer division, so the step is 0 whenever maxExp is below speedIncrease. For
+                // Integer division, kept at a step of at least 1 so the bar always advances. For
                 // example maxExp 1000 with the default 50 gives a step of 20.
-                increase = _maxExp / speedIncrease;
+                increase = Mathf.Max(1, _maxExp / speedIncrease);
                 if (exp > _progress)
                 {
                     _progress += increase;
