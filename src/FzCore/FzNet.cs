@@ -25,6 +25,7 @@ namespace FzCore
         ENetworkState m_eLastNetState;
         ENetworkState m_eNetState;
         readonly object m_kStateLock = new object();
+        readonly object m_kSendLock = new object();
         IAsyncResult m_kARConnect;
         IAsyncResult m_kARRecv;
         IAsyncResult m_kARSend;
@@ -300,7 +301,13 @@ namespace FzCore
             }
 
             m_kSendBuf.Write(kBuf, iOffset, iSize);
-            if (!m_bSending)
+            bool bPost;
+            lock (m_kSendLock)
+            {
+                bPost = !m_bSending;
+                m_bSending = true;
+            }
+            if (bPost)
             {
                 PostSend();
             }
@@ -356,9 +363,21 @@ namespace FzCore
                     {
                         OnDisconnect(ENetworkState.E_NWS_DISCONNECT_SEND_1);
                     }
+                    catch (ObjectDisposedException)
+                    {
+                    }
                 }
             }
-            m_bSending = false;
+            bool bRetry;
+            lock (m_kSendLock)
+            {
+                bRetry = iReadAvail == 0 && m_kSendBuf.ReadAvailable() > 0;
+                m_bSending = bRetry;
+            }
+            if (bRetry)
+            {
+                PostSend();
+            }
         }
         void ConnectCallback(IAsyncResult ar)
         {
@@ -401,6 +420,10 @@ namespace FzCore
             {
                 // A would-block result advances nothing; the same data is sent again.
                 iSent = kSocket.EndSend(ar, out kSockError);
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
             }
             catch (SocketException e)
             {
@@ -452,6 +475,10 @@ namespace FzCore
             try
             {
                 iReceived = kSocket.EndReceive(ar, out kSockError);
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
             }
             catch (SocketException e)
             {
