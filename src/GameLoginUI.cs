@@ -174,7 +174,7 @@ public class GameLoginUI : MonoBehaviour
 
         LoginItem lastItem = GameLogin.Loginlist_.Items[GameLogin.Loginlist_.lastIndex_];
 
-        if (lastItem == null || lastItem.RegionIndex >= ServerList_.parts.Count || lastItem.severndex >= ServerList_.parts[lastItem.RegionIndex].ServerList.Count)
+        if (lastItem == null || ServerList_ == null || lastItem.RegionIndex >= ServerList_.parts.Count || lastItem.severndex >= ServerList_.parts[lastItem.RegionIndex].ServerList.Count)
         {
             return;
         }
