@@ -130,7 +130,7 @@ class ClientHorse {
 			train_def = Horse.HorseTrain.get_def(train);
 			train_hit = Horse.HorseTrain.get_hit(train);
 			train_dodge = Horse.HorseTrain.get_dodge(train);
-			train_crit = Horse.HorseTrain.get_crit_avoid(train);
+			train_crit = Horse.HorseTrain.get_crit(train);
 			train_crit_avoid = Horse.HorseTrain.get_crit_avoid(train);
 			train_wind_atk = Horse.HorseTrain.get_wind_atk(train);
 			train_thunder_atk = Horse.HorseTrain.get_thunder_atk(train);
