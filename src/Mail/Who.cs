@@ -677,12 +677,12 @@ public class Treasury
                 {
                     _useTreasuryItem = ci;
 
-                    // The first condition whose map differs ends the loop with ITEM_NOT_IS_MAP, so
-                    // later conditions for other maps are never tried.
+                    // A condition whose map differs sets ITEM_NOT_IS_MAP and the loop moves on, so
+                    // later conditions for other maps are still tried.
                     if (World.currentMapRefid != ci.reference.UseConditionOr[i].p1)
                     {
                         err = ErrorCodes.ITEM_NOT_IS_MAP;
-                        break;
+                        continue;
                     }
                     else
                     {
