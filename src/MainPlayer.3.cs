@@ -197,7 +197,7 @@ internal partial class MainPlayer : ClientRole
         }
         else if (type == (int)COOLDOWN.HP_BOTTLE_CD)
         {
-            HpBottleCD_[type] = new CDObject(remain);
+            HpBottleCD_[id] = new CDObject(remain);
         }
     }
 
