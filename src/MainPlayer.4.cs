@@ -1254,7 +1254,7 @@ internal partial class MainPlayer : ClientRole
         get
         {
             ActivityReference ar = Global.activity_mgr.GetReference((int)ActivityID.RANK);
-            return !ar.Close && OSGPassDay > 0;
+            return ar != null && !ar.Close && OSGPassDay > 0;
         }
         private set { }
     }
