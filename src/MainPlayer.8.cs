@@ -230,7 +230,7 @@ partial class MainPlayer : ClientRole
 			var t2 = item2.Item;
 			
 			if(t1 == null)
-				return 1;
+				return t2 == null ? 0 : 1;
 			
 			if(t2 == null)
 				return -1;
