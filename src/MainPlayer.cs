@@ -555,10 +555,14 @@ internal partial class MainPlayer : ClientRole
             if (temp.rewardItemID == ar.rewardItemID)
             {
                 isPush = true;
-                // These additions are made on the object that is already in the list.
-                temp.rewardExp = temp.rewardExp + ar.rewardExp;
-                temp.rewardMoney = temp.rewardMoney + ar.rewardMoney;
-                temp.rewardItemCount = temp.rewardItemCount + ar.rewardItemCount;
+                // These additions are made on a copy that replaces the list entry.
+                ActiveReward sumAr = new ActiveReward();
+                sumAr.needActiveValue = temp.needActiveValue;
+                sumAr.rewardItemID = temp.rewardItemID;
+                sumAr.rewardExp = temp.rewardExp + ar.rewardExp;
+                sumAr.rewardMoney = temp.rewardMoney + ar.rewardMoney;
+                sumAr.rewardItemCount = temp.rewardItemCount + ar.rewardItemCount;
+                arList[i] = sumAr;
                 break;
             }
         }
