@@ -164,8 +164,8 @@ public class MianFaceSkillCtrl : MonoBehaviour {
                 }
                 else
                 {
-                    // With nothing selected, the nearest enemy is used; a self-only skill is then
-                    // cast on the player instead.
+                    // With nothing selected, the nearest enemy is used; a self-only skill is cast
+                    // on the player instead, also when no enemy is near.
                     RoleObject target = NearRoleList.GetEnemyTarget();
 
                     if (target != null)
@@ -180,6 +180,10 @@ public class MianFaceSkillCtrl : MonoBehaviour {
                         {
                             XYRoleBound.ProcessAttack(RoleObject.mainPlayer, clientskill_);
                         }
+                    }
+                    else if (clientskill_.CastOnSelf)
+                    {
+                        XYRoleBound.ProcessAttack(RoleObject.mainPlayer, clientskill_);
                     }
                 }
             }
