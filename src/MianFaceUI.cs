@@ -1240,9 +1240,9 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
                     tmp.x = (tmp.x == 0) ? 0.01f : tmp.x;
                     MpBlood.transform.localScale = tmp;
                     MpBlood.gameObject.SetActive(tmp.x >= 0.01f);
-                    // This is an integer percentage, so 149 of 1000 gives 14. If MaxHp is 0 this
-                    // integer division throws, unlike the bar width above, which guards against 0.
-                    var lowHpPercentage = MainPlayer.Instance.Hp * 100 / MainPlayer.Instance.MaxHp;
+                    // This is an integer percentage, so 149 of 1000 gives 14. If MaxHp is 0 it is
+                    // taken as 100, like the bar width above, which also guards against 0.
+                    var lowHpPercentage = MainPlayer.Instance.MaxHp == 0 ? 100 : MainPlayer.Instance.Hp * 100 / MainPlayer.Instance.MaxHp;
                     // Same 20 percent threshold as in InitData, written as a percentage here. Keep
                     // the two in step.
                     isInLowHp = (lowHpPercentage <= 20 && MainPlayer.Instance.Hp != 0);
