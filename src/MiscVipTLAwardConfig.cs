@@ -33,7 +33,7 @@ public class MiscVipTLAwardConfig : MiscProxyT<TLVipLvUpArrayConfig>
     /// </summary>
     public static void ForEachAward(Action<TLVipLvUpConfig> act)
     {
-        TLVipLvUpConfig[] list = config.config;
+        TLVipLvUpConfig[] list = config != null ? config.config : null;
         if (list != null)
         {
             for (int i = 0; i < list.Length; ++i)
