@@ -302,7 +302,7 @@ namespace MsgPacket
 			if ( p2 != 0 )
 				Log.ClientAction.set_param2( subPtr_, p2 );
 			if ( p3 != 0 )
-				Log.ClientAction.set_param1( subPtr_, p3 );
+				Log.ClientAction.set_param3( subPtr_, p3 );
 		}
 	}
 	#endregion
