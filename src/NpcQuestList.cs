@@ -248,7 +248,8 @@ public static class NpcQuestList
 
             foreach (QuestReference qr in list.QuestList)
             {
-                if (MainPlayer.Instance.Level >= qr.MinPlayerLevel && qr.IsPromptTaskCanAccept() == AcceptQuestResult.Ok)
+                if (MainPlayer.Instance.Level >= qr.MinPlayerLevel && MainPlayer.Instance.Level <= qr.MaxPlayerLevel &&
+                    qr.IsPromptTaskCanAccept() == AcceptQuestResult.Ok)
                     return true;
             }
 
