@@ -89,8 +89,8 @@ public class OfflineArena : MonoBehaviour, IUIEntry
 
     public void OnClose()
     {
-        while (RecordContainer.transform.GetChildCount() > 0)
-            NGUITools.Destroy(RecordContainer.transform.GetChild(0).gameObject);
+        for (int i = RecordContainer.transform.GetChildCount() - 1; i >= 0; i--)
+            NGUITools.Destroy(RecordContainer.transform.GetChild(i).gameObject);
         this.gameObject.SetActive(false);
     }
 
