@@ -19,6 +19,8 @@ public class OfflineArenaRank : MonoBehaviour, IUIEntry
 
     private static OfflineArenaRank instance_;
 
+    private bool closing_;
+
     public static OfflineArenaRank Instance
     {
         get { return instance_; }
@@ -54,21 +56,28 @@ public class OfflineArenaRank : MonoBehaviour, IUIEntry
     /// </summary>
     public void OnClose()
     {
-        while (RankInfoContainer.transform.GetChildCount() > 0)
-            NGUITools.Destroy(RankInfoContainer.transform.GetChild(0).gameObject);
+        if (closing_)
+            return;
+        closing_ = true;
+
+        for (int i = RankInfoContainer.transform.GetChildCount() - 1; i >= 0; i--)
+            NGUITools.Destroy(RankInfoContainer.transform.GetChild(i).gameObject);
 
         ActivityData.Instance.ClearOfflineArenaRankData();
 
         this.gameObject.SetActive(false);
 
         OfflineArena.OnHandleOfflineArena();
+
+        closing_ = false;
     }
 
     void OnDisable()
     {
-        // Disabling runs the same close path, so hiding the window by any route also returns to
-        // the arena.
-        OnClose();
+        // Deactivating the window object runs the same close path, so hiding it also returns to
+        // the arena; unloading or quitting does not.
+        if (!closing_ && !this.gameObject.activeSelf)
+            OnClose();
     }
 
     /// <summary>
