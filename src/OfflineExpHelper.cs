@@ -60,13 +60,13 @@ internal static class OfflineExpHelper
                 return list_[idx].Exp;
             }
             // A level with no exact entry uses the last entry when above all levels, otherwise the
-            // first entry.
+            // nearest lower entry, or the first entry when below all levels.
             idx = ~idx;
             if (idx >= list_.Count)
             {
                 return list_[list_.Count - 1].Exp;
             }
-            return list_[0].Exp;
+            return list_[idx > 0 ? idx - 1 : 0].Exp;
         }
 
         private struct Entry
