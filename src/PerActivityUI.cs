@@ -235,7 +235,7 @@ public class PerActivityUI : MonoBehaviour
 
 			float y2 = (roll-NE_SHOW)*ACT_ITEM_H;
 			// y2 is never negative here, so the clip region always moves down by y2.
-			offset_Ragion.y += (y2 < 1e-07f ? y2 : (-y2));
+			offset_Ragion.y = -202.0f + (y2 < 1e-07f ? y2 : (-y2));
 			offset.y = Mathf.Abs(offset_Ragion.y) - 42.0f;
 			
 			panel_list_.transform.localPosition = offset;
