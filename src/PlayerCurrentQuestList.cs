@@ -49,15 +49,15 @@ class PlayerCurrentQuestList : IEnumerable<PlayerCurrentQuest>
 
             int count = QuestData.quest_size(obj);
 
-            // A negative count is logged and the loop below runs zero times. A count of 28 or more
-            // is cut to 27.
-            if (count < 0 || count >= container_.Length)
+            // A negative count is logged and the loop below runs zero times. A count of more than 28
+            // is cut to 28.
+            if (count < 0 || count > container_.Length)
             {
                 LOG.Output("ERROR: PlayerCurrentQuestList.Read() count = {0}", count);
 
                 // 大于限制时，截取
-                if (count >= container_.Length)
-                    count = container_.Length - 1;
+                if (count > container_.Length)
+                    count = container_.Length;
             }
 
             for (int i = 0; i < count; ++i)
@@ -72,6 +72,8 @@ class PlayerCurrentQuestList : IEnumerable<PlayerCurrentQuest>
                     {
                         container_[i] = pcq;
                         count_ += 1;
+                        if (pcq.Ref.AutoAccept)
+                            countOfSys_ += 1;
                     }
                     else
                     {
