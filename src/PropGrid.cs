@@ -85,10 +85,10 @@ public class PropGrid : MonoBehaviour {
             if (backGroundBoxCollider)
             {
                 Vector3 size = backGroundBoxCollider.size;
-                // The collider is one cell wider than the items. This division runs even when
-                // maxPerLine is 0. Example: 7 items, 3 per line, cell width 200 gives 7*200/3+200,
+                // The collider is one cell wider than the items. With maxPerLine 0 the items sit
+                // in a single column. Example: 7 items, 3 per line, cell width 200 gives 7*200/3+200,
                 // about 666.7.
-                size.x = num * cellWidth / maxPerLine + cellWidth;
+                size.x = (maxPerLine > 0 ? num * cellWidth / maxPerLine : (num > 0 ? cellWidth : 0f)) + cellWidth;
                 Vector3 center = backGroundBoxCollider.center;
                 // Centred at half its width, so the collider starts at x=0.
                 center.x = size.x / 2;                
