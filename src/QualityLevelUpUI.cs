@@ -142,6 +142,7 @@ public class QualityLevelUpUI : MonoBehaviour
                     break;
                 }
             }
+            if (noviceUIBagItem != null)
             EquipEnchanceMainUI.instance_.SelectItem(
                 noviceUIBagItem.CurItemInfo_, 
                 bagitem => 
