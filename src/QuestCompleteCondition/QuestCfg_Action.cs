@@ -146,10 +146,10 @@ namespace QuestCompleteCondition
             }
             string strInfo = string.Format("{0}({1}/{2})", dungeonName,
                 AlreadyCount.ToString(), RequireCount.ToString());
-            if (qr.IsAutoMoveEnable_Condition)
+            if (qr.IsAutoMoveEnable_Condition && null != dungeonRef)
             {
-                // Uses dungeonRef without a null check, so this branch needs the map id to resolve
-                // whenever auto-move is enabled.
+                // Auto-move is offered only when the map id resolves; otherwise the text is shown
+                // alone.
                 MapPosConfig mapPos = dungeonRef.GetMapPos(2);
                 return Quest.Base.CompleteDescInfo.CreateWithDungeon(this, finished, 
                     strInfo, CompareId, mapPos.x, mapPos.y);
