@@ -220,6 +220,8 @@ public class Radar
 
     void OnBackgroundLoaded(object context,UnityEngine.Object res)
     {
+        if (Render == null)
+            return;
         Render.materials[0].mainTexture = res as Texture;
     }
 
