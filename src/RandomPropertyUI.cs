@@ -457,7 +457,7 @@ public class RandomPropertyUI : MonoBehaviour
     public void OnEquipRandomResult(int equipPos, int bagType, int[] randomValue)
     {
         //位置必须相等，避免错误
-        if (equipPos != CurIndex_ && CurType_ != bagType && cur_item != null)
+        if ((equipPos != CurIndex_ || CurType_ != bagType) && cur_item != null)
         {
             return;
         }
