@@ -324,6 +324,7 @@ public static class ResourceManager
             }
         }
 
+        if (MainPlayer.Instance != null)
         foreach (ClientItem equip in MainPlayer.Instance.Equip)
         {
             if (equip != null && equip.reference != null && !string.IsNullOrEmpty(equip.reference.Resource))
@@ -841,7 +842,9 @@ public static class ResourceManager
             {
                 yield return null;
             }
-            yield return XYCoroutineEngine.Execute(LoadModel(request.asset as Model));
+            Model model = request.asset as Model;
+            if (model != null)
+                yield return XYCoroutineEngine.Execute(LoadModel(model));
         }
     }
 
