@@ -293,6 +293,7 @@ public class RidingAlone : MonoBehaviour, IUIEntry
                 ChangCheckBoxDifficult(false);
                 ChangCheckBoxNightmare(false);
             }
+            ChangCheckBoxSimple(false);
         }
         else
         {
@@ -311,6 +312,7 @@ public class RidingAlone : MonoBehaviour, IUIEntry
                 ChangCheckBoxSimple(false);
                 ChangCheckBoxNightmare(false);
             }
+            ChangCheckBoxDifficult(false);
         }
         else
         {
@@ -329,6 +331,7 @@ public class RidingAlone : MonoBehaviour, IUIEntry
                 ChangCheckBoxSimple(false);
                 ChangCheckBoxDifficult(false);
             }
+            ChangCheckBoxNightmare(false);
         }
         else
         {
