@@ -189,13 +189,14 @@ public partial class RoleObject : BaseObject
 	}
 
 	/// <summary>
-	/// OnRemoveRole fires while cr is still set. cr is nulled last because RemoveEvent and
-	/// DestroyByClientRole both need it. Removing handlers that were never added, as for UI roles,
-	/// is a no-op.
+	/// OnRemoveRole fires while cr is still set, for world roles only as OnAddRole does: a UI role
+	/// shares its Sn with the world role of the same client role. cr is nulled last because
+	/// RemoveEvent and DestroyByClientRole both need it. Removing handlers that were never added,
+	/// as for UI roles, is a no-op.
 	/// </summary>
 	protected override void Dispose(bool isDisposing)
 	{
-		if (RoleObject.OnRemoveRole != null)
+		if (!UI_ && RoleObject.OnRemoveRole != null)
 		{
 			RoleObject.OnRemoveRole(this);
 		}
@@ -203,7 +204,11 @@ public partial class RoleObject : BaseObject
 		RemoveEvent(cr);
 		DestroyComponent();
 		base.Dispose(isDisposing);
-		DestroyByClientRole(cr);
+		if (!UI_)
+		{
+			DestroyByClientRole(cr);
+		}
+
 		cr = null;
 	}
 
