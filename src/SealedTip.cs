@@ -230,6 +230,7 @@ public class SealedTip : MonoBehaviour
         if (itemType == DragDropItemType.BagItem)
         {
             SealedBookItem item = SealedBookUI.instance.GetPoorEquipItem();
+            if (item == null) { gameObject.SetActive(false); return; }
             int toIndex = item.gridIndex;
             int fromIndex = _skyBookWith.index;
             Debug.Log("OnEquipUpOrDown() fromIndex=" + fromIndex + ", toIndex=" + toIndex);
