@@ -117,6 +117,7 @@ public class SelectedEffectController : MonoBehaviour,IUIEntry
         if (project_ == null)
             return;
         project_.SetActive(enable);
+        gameObject.SetActive(enable);
         this.enabled = enable;
     }
 }
