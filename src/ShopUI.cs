@@ -350,10 +350,12 @@ public class ShopUI : MonoBehaviour
     private bool HasPropType(string type)
     {
         bool hasType = false;
+        int currTime = (int)(Time.time - MainPlayer.Instance.receiveTime);
         Dictionary<int, StoreReference> allStoreData = MainPlayer.Instance.storeData;
         foreach (StoreReference storeReference in allStoreData.Values)
         {
-            if (IsPropType(storeReference, type))
+            if (IsPropType(storeReference, type) && (storeReference.limited_count <= 0
+                || (currTime >= storeReference.show_tick && currTime < storeReference.end_tick)))
             {
                 hasType = true;
                 break;
