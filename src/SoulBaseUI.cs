@@ -30,13 +30,16 @@ public class SoulBaseUI : MonoBehaviour
 
     protected Vector3[] dragitempos = new Vector3[5];
     protected Vector3[] dragitemscale = new Vector3[5];
+    private bool layoutCaptured;
 
     /// <summary>
-    /// Captures each slot's layout position and scale once per open, so UpdateDragSoulData can
+    /// Captures each slot's layout position and scale on the first open, so UpdateDragSoulData can
     /// restore them after drags have moved the slots.
     /// </summary>
     protected virtual void Init() 
     {
+        if (layoutCaptured) return;
+        layoutCaptured = true;
         for (int i = 0; i < 5; i++) 
         {
             dragitempos[i] = Dragmodels[i].transform.localPosition;
