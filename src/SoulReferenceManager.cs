@@ -431,9 +431,10 @@ class ProductReferenceManager : ReferenceManager<ProductReference>
     /// </summary>
     public void ReloadDataFromFile(string path, int editionType, bool crypto)
     {
-        // product_dict_ is not cleared here, so a second reload with the same items makes the Add
-        // calls below throw.
+        // product_dict_ is cleared together with the table, so a second reload with the same items
+        // starts from an empty map.
         container_.Clear();
+        product_dict_.Clear();
         using (ResourceUtilReader resource_reader = new ResourceUtilReader(path, typeof(ProductReference).Name.Replace("Reference", string.Empty), editionType, crypto))
         {
             while (resource_reader.GetNextLine())
@@ -453,6 +454,7 @@ class ProductReferenceManager : ReferenceManager<ProductReference>
     public void ReloadDataFromMem(string data, int editionType, bool crypto)
     {
         container_.Clear();
+        product_dict_.Clear();
         using (ResourceUtilReader resource_reader = new ResourceUtilReader(System.Text.Encoding.UTF8.GetBytes(data), typeof(ProductReference).Name.Replace("Reference", string.Empty), editionType, crypto))
         {
             while (resource_reader.GetNextLine())
