@@ -423,8 +423,8 @@ public class SoulUI : SoulBaseUI
 
     /// <summary>
     /// The previous effect is destroyed before the new one is attached, so there is never more than
-    /// one effect at a time. The effect is placed under ro_'s parent, so ro_ must already exist
-    /// when the load finishes.
+    /// one effect at a time. The effect is placed under ro_'s parent, so an effect that finishes
+    /// loading after ro_ is gone is destroyed.
     /// </summary>
     void OnEffectLoad(object context, Object res)
     {
@@ -436,6 +436,11 @@ public class SoulUI : SoulBaseUI
 
         if (res)
         {
+            if (!ro_)
+            {
+                Destroy(res);
+                return;
+            }
             colorEffect = res as GameObject;
             if (context != null)
                 colorEffect.name = context as string;
