@@ -489,11 +489,13 @@ public class BagUI : MonoBehaviour
 
     private void OnBagItemClick(int index)
     {
-        // In quick store/fetch mode, a single click stores the item at once, before any tip or
-        // drag check runs.
+        // In quick store/fetch mode, a single click stores the item at once, with no tip; an empty
+        // slot or a click that ends a page drag stores nothing.
         if ((StoreHouseWnd != null) && StoreHouseUI.QuickStoreFetchStates &&
                 StoreHouseWnd.gameObject.activeInHierarchy)
         {
+            if (MainPlayer.Instance.Bag[index] == null || ItemIcons.transform.GetChild(index).GetComponent<UIPageScorllContent>().IsOnScroll())
+                return;
             MainPlayer.Instance.StoreItem(index); 
             return;
         }

@@ -178,6 +178,8 @@ public class StoreHouseUI : MonoBehaviour
         // prompt.
         if (StoreHouseUI.QuickStoreFetchStates == true)
         {
+            if (MainPlayer.Instance.storeHouseItem_[index] == null || this.ItemIcons.transform.GetChild(index).GetComponent<UIPageScorllContent>().IsOnScroll())
+                return;
             MainPlayer.Instance.FetchItem(index);
             return;
         }
