@@ -96,7 +96,10 @@ public class StoryDumplicate :MonoBehaviour
 
         // 数量不足的情况下不进行向两侧刷新
         if (ChapterCount < ChapterItems.Count)
+        {
+            currentSection = index;
             return;
+        }
         
         int currentStartIndex = ChapterStartIndex;
         // The window shifts by at most one chapter per page change, then is clamped so it never
@@ -169,7 +172,7 @@ public class StoryDumplicate :MonoBehaviour
         int tempMaxSection = MaxSetion;
         // If the next dungeon's minimum level is above the player's, the view drops back to the
         // previous dungeon's chapter.
-        if (map.NeedLevelMin > MainPlayer.Instance.Level)
+        if (map != null && map.NeedLevelMin > MainPlayer.Instance.Level)
         {
             MiscStoryProxy.GetPrevDungeon(tempMapID, out tempMaxSection, out currentIndex);
         }
