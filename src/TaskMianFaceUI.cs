@@ -84,6 +84,9 @@ public class TaskMianFaceUI : MonoBehaviour {
 
     public int maxTaskInfoHeight;
 
+    //确认框打开时选中的任务
+    private QuestReference cancelQuest_;
+
     //取消任务按钮
     public UIImageButton CancelQuest;
     //自动任务按钮
@@ -662,6 +665,7 @@ public class TaskMianFaceUI : MonoBehaviour {
     {
         if (quest_ == null)
             return;
+        cancelQuest_ = quest_;
         CommonMsgBoxUI.CreateCommonMsgBox(DoCancelQuestClick, ErrorCodes.GetText(ErrorCodes.TASK_TASK_FONT), string.Format(ErrorCodes.GetText(ErrorCodes.TASK_IS_CANCEL_TASK), Quest.QuestGroupToString.Execute(quest_), quest_.Name), ErrorCodes.GetText(ErrorCodes.COMMON_OK), ErrorCodes.GetText(ErrorCodes.COMMON_CANCEL), 0, UIWidget.Pivot.Center);
 
     }
@@ -673,9 +677,9 @@ public class TaskMianFaceUI : MonoBehaviour {
     {
         // Only the first (confirm) button sends the cancel request. The list then refreshes
         // through the cancel event.
-        if (om.ct_ == CommonMsgBoxUI.ClickType.First)
+        if (om.ct_ == CommonMsgBoxUI.ClickType.First && cancelQuest_ != null)
         {
-            MainPlayer.Instance.RequestQuestCancel(quest_.ID);
+            MainPlayer.Instance.RequestQuestCancel(cancelQuest_.ID);
 
         }
 
