@@ -12,6 +12,7 @@ public class TeamHeadUI : MonoBehaviour
     public UISprite HeadSprite;
     public UISprite BloodSprite;
     private float bloodLength;
+    private ClientRole memberRole;	// role whose property handler is registered
     /// <summary>
     /// Zero until setDisplayInfo is called, so handlers only match a member once it has been set.
     /// </summary>
@@ -26,6 +27,8 @@ public class TeamHeadUI : MonoBehaviour
     {
         MainPlayer.TeamMemberDataChanged += OnTeamMemberDataChanged;
         RoleObject.OnAddRole += OnAddRole;
+        if (memberRole != null)
+            memberRole.RegBasePropertyHandler(BasePropertyChanged, new int[] { (int)RoleAttribute.RA_LEVEL, (int)RoleAttribute.RA_MAXHP, (int)RoleAttribute.RA_HP });
         RoleObject.OnRemoveRole += OnRemoveROle;
     }
 
@@ -34,6 +37,8 @@ public class TeamHeadUI : MonoBehaviour
         MainPlayer.TeamMemberDataChanged -= OnTeamMemberDataChanged;
         RoleObject.OnAddRole -= OnAddRole;
         RoleObject.OnRemoveRole -= OnRemoveROle;
+        if (memberRole != null)
+            memberRole.UnregBasePropertyHandler(BasePropertyChanged, new int[] { (int)RoleAttribute.RA_LEVEL, (int)RoleAttribute.RA_MAXHP, (int)RoleAttribute.RA_HP });
     }
 	
 	//RoleObject中添加role
@@ -47,6 +52,7 @@ public class TeamHeadUI : MonoBehaviour
 		if(cr.Sn == memberSN)
 		{
 			cr.RegBasePropertyHandler(BasePropertyChanged, new int[] {(int)RoleAttribute.RA_LEVEL, (int)RoleAttribute.RA_MAXHP,(int)RoleAttribute.RA_HP});
+			memberRole = cr;
 		}
 	}
 
@@ -61,6 +67,7 @@ public class TeamHeadUI : MonoBehaviour
         if (cr.Sn == memberSN)
         {
             cr.UnregBasePropertyHandler(BasePropertyChanged, new int[] { (int)RoleAttribute.RA_LEVEL, (int)RoleAttribute.RA_MAXHP, (int)RoleAttribute.RA_HP });
+            memberRole = null;
         }
     }
 	
