@@ -96,7 +96,7 @@ public class UIScorllContent : MonoBehaviour {
 	{
 		if(UseScorll.x == 1)
 		{
-			if(PanelObj.transform.localPosition.x < beginPos.x)
+			if(PanelObj.transform.localPosition.x > beginPos.x)
 			{
 				EndPos.x = beginPos.x ;
 				EndPos.y = beginPos.y ;
@@ -105,7 +105,7 @@ public class UIScorllContent : MonoBehaviour {
 			}
 			else
 			{
-				if(PanelObj.transform.localPosition.x > beginPos.x - ScorllLength)
+				if(PanelObj.transform.localPosition.x < beginPos.x - ScorllLength)
 				{
 					EndPos.x = beginPos.x - ScorllLength;
 					EndPos.y = beginPos.y ;
