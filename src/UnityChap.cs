@@ -1251,11 +1251,15 @@ public class DetonatorHeatwave : MonoBehaviour
 			_elapsedTime += Time.deltaTime;
 			// Progress runs from 0 at spawn to 1 after duration. For example, with duration 0.25,
 			// after 0.1 s the value is 0.4 and the distortion is 0.6 * 64 = 38.4.
-			_normalizedTime = _elapsedTime / duration;
+			_normalizedTime = Mathf.Clamp01(_elapsedTime / duration);
 			_heatwave.renderer.material.SetFloat("_BumpAmt", (1f - _normalizedTime) * distortion);
 			_heatwave.gameObject.transform.localScale = Vector3.Lerp(startSize, targetSize, _normalizedTime);
 			_heatwave.transform.localPosition = Vector3.Lerp(startPos, targetPos, _normalizedTime);
 			_heatwave.transform.localEulerAngles = Vector3.Lerp(startEulerAngles, targetEulerAngles, _normalizedTime);
+			if (_normalizedTime >= 1f)
+			{
+				UnityEngine.Object.Destroy(_heatwave);
+			}
 		}
 		// The lifetime counts down from Awake regardless of the explosion delay. If destroyTime is
 		// shorter than starTime, the object is removed before any heatwave appears.
