@@ -443,7 +443,9 @@ public class VipUI : MonoBehaviour
                 case 37:
                 case 38:
                     SetTopAreaValue();
+                    currentVip = MainPlayer.Instance.vipLevel;
                     SelectTab(MainPlayer.Instance.vipLevel);
+                    ShowVIPAwardItem(MainPlayer.Instance.vipLevel);
                     break;
             }
         }
