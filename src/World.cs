@@ -282,6 +282,7 @@ public static partial class World
             mapStates_[i] = Proto.World.AddDone.get_map_state(ptr, i);
 		
         isFinished_ = Proto.World.AddDone.get_finished(ptr);
+        isFailed_ = false;
         player.move = false;
 
         LOG.Debug("On World Add Done{2}, player coord:({0},{1}), load game Level", player.X, player.Z, currentMap.FileName);       
