@@ -356,9 +356,10 @@ public class XYRoleMotionAnimator : MonoBehaviour
 			//角色死亡开始播放死亡动画
 			if (owner.isdead)
 			{
-				// No else follows, so a motion's transition check below can still replace the
+				// Returns at once, so the motion's transition check below cannot replace the
 				// DeadAni in the same update.
 				owner.aniState = new DeadAni(owner);
+				return;
 			}
 			
 			// The motion becomes breakable once the clip ends, its last third is reached (for
