@@ -172,6 +172,10 @@ public class chartsUI : MonoBehaviour
         }
         info_wrap.rank_list = rank_arr;
         info_wrap.self_rank = self_rank;
+        if (type != chartstype)
+        {
+            return;
+        }
 
         occ.text = RoleOccupation.ToString(occtype); //职业类型
         occ.enabled = occtype != 100;
