@@ -343,4 +343,54 @@ public class ActivityWindowTests
         string log = Requests(() => MainPlayer.Instance.RequestOnlineHook(), "C->S pid 48 C2SActivity {online_hook:");
         Assert.Single(log.Split('\n').Where(l => l.StartsWith("C->S pid 48")));
     }
+
+    [Fact]
+    public void Escort_carts_that_came_while_the_window_was_closed_are_drawn_once_when_it_opens_again()
+    {
+        using (var run = ActivityWindowTests.Go("押运粮草", 16, 30))
+        {
+            Assert.True(run.RunUntil(() => run.Screen.Contains("EscortForageUI/CanEscort:")), run.Screen + run.ServerLog);
+            run.Click("UIRoot/EscortForageUI/RefreshPlayer");
+            run.Click("UIRoot/EscortForageUI/Close");       // the road's carts come while the window is closed
+            Assert.True(run.RunUntil(() => ActivityData.Instance.GetProvCount() > 0), run.ServerLog);
+            EscortForageUI.ShowUI();
+            Assert.True(run.RunUntil(() => run.Screen.Contains("EscortForageUI/Road/npc_2005/PlayerName: 花无缺")), run.Screen);
+            run.RunFor(0.5);
+            Assert.DoesNotContain("EscortForageUI/Road/npc_2005#2", run.Screen);
+        }
+    }
+
+    [Fact]
+    public void Closing_the_arena_rank_window_asks_for_the_arena_info_once()
+    {
+        using (var run = ActivityWindowTests.Go("竞技场", 10, 0))
+        {
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/OfflineArena/Self/Rank: 120")), run.Screen + run.ServerLog);
+            run.Click("UIRoot/OfflineArena/Rank");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("OfflineArenaRank/Ranks/RankTemplate(Clone)#2/Name: 怜星")), run.Screen + run.ServerLog);
+            int before = run.Sent("offline_arena: {request_info");
+            run.Click("UIRoot/OfflineArenaRank/Close");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/OfflineArena/Self/Rank: 120")), run.Screen + run.ServerLog);
+            run.RunFor(0.5);
+            Assert.Equal(before + 1, run.Sent("offline_arena: {request_info"));
+        }
+    }
+
+    static bool Checked(string path) { return GameObject.Find(path).GetComponent<UICheckbox>().isChecked; }
+
+    [Fact]
+    public void Riding_alones_rank_page_checks_the_mode_chosen_on_the_info_page()
+    {
+        using (var run = ActivityWindowTests.Go("千里走单骑", 12, 30))
+        {
+            Assert.True(run.RunUntil(() => run.Screen.Contains("RidingAlone/InfoView/Rank: 7")), run.Screen + run.ServerLog);
+            run.Click("UIRoot/RidingAlone/InfoView/Difficult");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("riding_alone: {query_self: {type: 1}}")), run.ServerLog);
+            run.Click("UIRoot/RidingAlone/InfoView/RankButton");
+            Assert.True(run.RunUntil(() => GameRun.Shown("UIRoot/RidingAlone/RankView")), run.Screen);
+            Assert.True(Checked("UIRoot/RidingAlone/RankView/Difficult"));
+            Assert.False(Checked("UIRoot/RidingAlone/RankView/Simple"));
+            Assert.True(RidingAlone.Instance.CheckBoxs[1].isChecked);      // the info page's box stays with it
+        }
+    }
 }

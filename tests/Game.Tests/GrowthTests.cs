@@ -213,4 +213,20 @@ public class GrowthTests
             Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 52 SkyBook {subid: 10, sell_book")), run.ServerLog);
         }
     }
+
+    [Fact]
+    public void A_skill_one_level_below_its_last_table_row_can_still_be_raised()
+    {
+        using (var run = new GameRun(scenario: "activity.json"))
+        {
+            run.EnterWorld();        // the server sent the skill 横扫千军 (4 levels in Skill.txt) at level 1 in slot 1
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.IsGuideFlagSet(4)));
+            MainPlayer.Instance.Level = 20;                       // past level 4's study level 16
+            MainPlayer.Instance.GetSkillArray()[1].level = 3;     // as a skill info at level 3 leaves it
+            run.Click("UIRoot/FuncUI/leftgrid/Skill");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("Role/SkillLevel: 3")), run.Screen + run.ServerLog);
+            run.Click("UIRoot/skill/Role/LevelUpButton");
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("upgrade_skill: {skill: 101}")), run.Screen + run.ServerLog);
+        }
+    }
 }

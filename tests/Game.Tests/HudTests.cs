@@ -68,4 +68,26 @@ public class HudTests
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/bloodBottle/BuyOne/Count")), run.Screen);
         }
     }
+
+    [Fact]
+    public void The_main_players_preview_goes_without_taking_the_main_player_from_the_world()
+    {
+        using (var run = new GameRun())
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => RoleObject.mainPlayer), run.ServerLog);
+            RoleObject world = RoleObject.mainPlayer;
+            Transform radar = GameObject.Find("UIRoot/Mianface/MinimapObjectContainer").transform;
+            Assert.True(run.RunUntil(() => radar.childCount > 0), run.Screen);     // the main player's dot
+            int dots = radar.childCount;
+            var window = new GameObject("Preview");
+            window.AddComponent<RoleModel>();
+            run.RunFor(0.2);
+            Object.Destroy(window);
+            run.RunFor(0.2);
+            Assert.False(world.Disposed);
+            Assert.Same(world, RoleObject.GetBySN(MainPlayer.Instance.Sn));
+            Assert.Equal(dots, radar.childCount);
+        }
+    }
 }

@@ -216,4 +216,18 @@ public class NpcDungeonTests
             Assert.True(run.RunUntil(() => run.Screen.Contains(Npc + "NpcName: 洛阳使者")), run.Screen);
         }
     }
+
+    [Fact]
+    public void An_elite_dungeon_result_with_one_award_shows_no_other_award_slot()
+    {
+        const string R = "UIRoot/EliteDungeonResult/";
+        using (var run = new GameRun(scenario: "npc.json"))
+        {
+            run.EnterWorld();
+            MainPlayer.Instance.EnterDungeon(201, -1);
+            Assert.True(run.RunUntil(() => run.Screen.Contains(R + "Items/ItemOne/Num: 2")), run.Screen);
+            Assert.False(Shown(R + "Items/ItemTwo"));
+            Assert.False(Shown(R + "Items/ItemFour"));
+        }
+    }
 }

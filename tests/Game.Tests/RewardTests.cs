@@ -59,6 +59,7 @@ public class RewardTests
             run.Click("UIRoot/Recharge/VIP");
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/VIP/Vip/LackGold: 还差[0efc02]1000[-]元宝成为VIP1")), run.Screen);
             Assert.Contains("UIRoot/VIP/Tabs/Privileges/Item/Label: 离线竞技场每日额外挑战1次", run.Screen);   // the vip row's p13
+            run.Click("UIRoot/VIP/Tabs/Next");   // VIP2 is browsed while the level rises to 1
             run.Click("UIRoot/VIP/Vip/LevelUp");
             Assert.True(run.RunUntil(() => run.Screen.Contains("UIRoot/VIP/LevelUpDialog/Description")), run.Screen);
             Assert.Contains("可升级为VIP1，", run.Screen);

@@ -136,4 +136,21 @@ public class ShopTests
             Assert.NotNull(Cell("UIRoot/StoreHouse/Bag/ItemIcons", 1).GetComponent<UIBagItem>().GetCurItemInfo());
         }
     }
+
+    [Fact]
+    public void In_quick_fetch_an_empty_storehouse_slot_sends_no_fetch_but_a_filled_one_does()
+    {
+        using (var run = new GameRun(scenario: "shop.json"))
+        {
+            run.EnterWorld();
+            StoreHouseWndUI.OpenWindow();
+            Assert.True(run.RunUntil(() => MainPlayer.Instance.storeHouseItem_[3] != null), run.ServerLog);
+            run.Click("UIRoot/StoreHouse/Store/QuickStoreFetch");
+            UICamera.SimulateClick(Cell("UIRoot/StoreHouse/Store/ItemIcons", 0));   // empty
+            run.RunFor(0.5);
+            Assert.DoesNotContain("fetch_item", run.ServerLog);
+            UICamera.SimulateClick(Cell("UIRoot/StoreHouse/Store/ItemIcons", 3));   // the fan
+            Assert.True(run.RunUntil(() => run.ServerLog.Contains("C->S pid 10 StoreHouse {fetch_item: {index: 3}}")), run.ServerLog);
+        }
+    }
 }

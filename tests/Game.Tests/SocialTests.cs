@@ -162,4 +162,20 @@ public class SocialTests
             Assert.False(Shown("UIRoot/InterActive"));
         }
     }
+
+    [Fact]
+    public void A_level_ranking_reply_after_the_money_tab_is_chosen_is_not_drawn_as_the_money_ranking()
+    {
+        const string Charts = "UIRoot/chartsUI/";
+        using (var run = new GameRun(scenario: "social.json"))
+        {
+            run.EnterWorld();
+            run.Click("UIRoot/Mianface/skillCtrl__1");
+            Assert.True(run.RunUntil(() => run.Screen.Contains(Charts + "Items/Item0/Name: 张飞")), run.ServerLog + run.Screen);
+            run.Click(Charts + "Tabs/Money");   // the scenario answers with the level ranking (type 1)
+            Assert.True(run.RunUntil(() => run.ServerLog.Split("C->S pid 21 Misc {query_rank_info").Length == 3), run.ServerLog);
+            run.RunFor(0.5);
+            Assert.DoesNotContain("9000", run.Screen);   // 张飞's money, the level rows in the money column
+        }
+    }
 }
