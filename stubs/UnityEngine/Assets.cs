@@ -359,8 +359,6 @@ namespace UnityEngine
         }
     }
 
-    public enum WWWThreadPriority { Low, BelowNormal, Normal, High }
-
     /// <summary>Downloads on a background task: file:// reads the file, http(s):// uses HttpClient.</summary>
     public class WWW : IDisposable
     {
@@ -433,7 +431,7 @@ namespace UnityEngine
         public string error { get { return m_done ? m_error : null; } }
         public byte[] bytes { get { return m_done ? m_bytes : new byte[0]; } }
         public string text { get { return !m_done ? "" : m_text ?? (m_text = TextAsset.Decode(m_bytes)); } }
-        public WWWThreadPriority threadPriority { get; set; }
+        public ThreadPriority threadPriority { get; set; }
         public Texture2D texture { get { var t = new Texture2D(2, 2); if (m_done) t.LoadImage(m_bytes); return t; } }
         public Texture2D textureNonReadable { get { return texture; } }
         public AudioClip audioClip { get { return GetAudioClip(true); } }
