@@ -18,7 +18,7 @@ class QuestReferenceManager : TableReferenceManager<QuestReference>
             List<short> list;
             if (!mutex_.TryGetValue(qr.Mutex, out list))
                 mutex_.Add(qr.Mutex, list = new List<short>());
-            list.Add((short)qr.ID);
+            list.Add(qr.ID);
         }, qr => qr.Mutex > 0);
     }
 

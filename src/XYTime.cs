@@ -18,7 +18,7 @@ public static class XYTime
 
     public static void OnServerNotifyTime(uint serverUtcSeconds)
     {
-        offset_ = (long)serverUtcSeconds - ClientUtcSeconds;
+        offset_ = serverUtcSeconds - ClientUtcSeconds;
     }
 
     public static DateTime ServerTime

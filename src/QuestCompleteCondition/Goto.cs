@@ -47,8 +47,8 @@ namespace QuestCompleteCondition
 			MainPlayer player = MainPlayer.Instance;
 			if (completed_ || player == null || World.currentMapRefid != MapId)
 				return;
-			float dx = (float)player.X - X;
-			float dz = (float)player.Z - Z;
+			float dx = player.X - X;
+			float dz = player.Z - Z;
 			if (dx * dx + dz * dz > Radius * Radius)
 				return;
 			using (MsgPacket.Quest msg = new MsgPacket.Quest(Proto.C2SQuest.Action.CheckGoto))
