@@ -66,7 +66,7 @@ public static class ProtoText
         var sb = new StringBuilder("{");
         foreach (string f in Fields(t))
         {
-            object v = null;
+            object v;
             MethodInfo size = Find(t, f + "_size", typeof(IntPtr));
             if (size != null)
             {

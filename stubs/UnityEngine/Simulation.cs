@@ -165,7 +165,7 @@ namespace UnityEngine
         public bool IsPlaying(string name) { var s = this[name]; return s != null && s.enabled; }
         public int GetClipCount() { return States.Count; }
         public AnimationClip GetClip(string name) { var s = this[name]; return s == null ? null : s.clip; }
-        public void AddClip(AnimationClip c, string newName) { if (c != null) { var l = States; AddState(c, newName); } }
+        public void AddClip(AnimationClip c, string newName) { if (c != null) { _ = States; AddState(c, newName); } }
         public void AddClip(AnimationClip c, string newName, int firstFrame, int lastFrame) { AddClip(c, newName); }
         public void AddClip(AnimationClip c, string newName, int firstFrame, int lastFrame, bool addLoopFrame) { AddClip(c, newName); }
         public void RemoveClip(AnimationClip c) { States.RemoveAll(s => s.clip == c); }
