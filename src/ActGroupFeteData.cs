@@ -71,7 +71,7 @@ public partial class Proto
 			{
 				// Starting at 0 means that if the native call never writes size, the buffer is
 				// empty and the result is an empty string.
-				var size = (Int32)0;
+				var size = 0;
 				var ptr = _get_player_name(obj, ref size);
 				// The length comes from the native side, not from a terminator, so zero bytes
 				// inside the text are kept. A negative size makes this allocation throw

@@ -88,7 +88,7 @@ public partial class Proto
 			/// </summary>
 			public static String get_group_leader(IntPtr obj)
 			{
-				var size = (Int32)0;
+				var size = 0;
 				var ptr = _get_group_leader(obj, ref size);
 				var buf = new byte[size];
 				Marshal.Copy(ptr, buf, 0, size);
@@ -104,7 +104,7 @@ public partial class Proto
 			/// </summary>
 			public static String get_group_name(IntPtr obj)
 			{
-				var size = (Int32)0;
+				var size = 0;
 				var ptr = _get_group_name(obj, ref size);
 				var buf = new byte[size];
 				Marshal.Copy(ptr, buf, 0, size);
