@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 
 // The C2SActivity parts GroupFete, GroupPray, and the requests of GroupTerritory and WorldBoss
-// (their other nested messages are in C2SActivity.2.cs and Proto.11.cs).
+// (their other nested messages are in C2SActivity.TerritoryTreeKingDefence.cs and Proto.C2SActivity.WorldBossCountry.cs).
 public partial class Proto
 {
     public partial class C2SActivity

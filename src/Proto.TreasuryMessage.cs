@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 
-// The TreasuryMessage envelope itself; its Details part and Type enum are in Proto.38.cs.
+// The TreasuryMessage envelope itself; its Details part and Type enum are in Proto.Treasury.Vip.cs.
 public partial class Proto
 {
     public partial class TreasuryMessage
