@@ -1,95 +1,71 @@
-using System;
-using System.Linq;
-using System.Runtime.InteropServices;
-public partial class Proto
+internal class OfflineData
 {
-/// <summary>
-/// Static bindings over one native message. Each handle from Create lives outside the garbage
-/// collector, so release it with Free once and stop using it afterwards.
-/// </summary>
-public class OfflineData
-{
+    public static readonly int SECONDS_OF_1_MINUTS = 60;
+    public static readonly int SECONDS_OF_1_HOUR = 3600;
     /// <summary>
-    /// Cdecl and the EntryPoint strings must match the libproto exports exactly, or the call fails
-    /// when it is bound.
+    /// Derived limits are read from the config once, when the class is first used.
     /// </summary>
-    [DllImport("libproto", CallingConvention=CallingConvention.Cdecl, EntryPoint="create_Proto_OfflineData")]
-    public static extern IntPtr Create();
-    [DllImport("libproto", CallingConvention=CallingConvention.Cdecl, EntryPoint="free_Proto_OfflineData")]
-    public static extern void Free(IntPtr obj);
-    [DllImport("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="clear_Proto_OfflineData")]
-    public static extern void Clear(IntPtr obj);
+    public static readonly int SECONDS_OF_8_HOUR = 8 * OfflineData.SECONDS_OF_1_HOUR;
+    public static readonly int SECONDS_OF_1_DAY = 24 * OfflineData.SECONDS_OF_1_HOUR;
+    public static readonly int MAX_DAY = Global.config.offlineExp_config.maxdays;
+    public static readonly int MAX_TIME_PER_DAY = (Global.config.offlineExp_config.perdayhourse * OfflineData.SECONDS_OF_1_HOUR);
     /// <summary>
-    /// obj is the destination and from is the source, so swapping the arguments overwrites the
-    /// wrong message.
+    /// Example: maxdays 3 with perdayhourse 8 gives 3 * 28800 = 86400 seconds.
     /// </summary>
-    [DllImport("libproto", CallingConvention=CallingConvention.Cdecl, EntryPoint="copyfrom_Proto_OfflineData")]
-    public static extern void CopyFrom(IntPtr obj, IntPtr from);
-    /// <summary>
-    /// size is the byte count of buf. The int result comes straight from the native side and is not
-    /// checked here.
-    /// </summary>
-    [DllImport("libproto", CallingConvention=CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_parse_from_buf")]
-    public static extern int Parse(IntPtr obj, IntPtr buf, int size);
-    [DllImport("libproto", CallingConvention=CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_serialize_to_buf")]
-    public static extern int Serialize(IntPtr obj, IntPtr buf, int size);
+    public static readonly int MAX_TIME = (MAX_DAY * MAX_TIME_PER_DAY);
 
-	[DllImport("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_has_begin_time")]
-    private static extern int _has_begin_time(IntPtr obj);
-    /// <summary>
-    /// Only an exact 1 counts as set; 0 and any other value read as false.
-    /// </summary>
-    public static bool has_begin_time(IntPtr obj) {
-        return _has_begin_time(obj) == 1;
+    public int BeforeToday
+    {
+        get { return beforeToday_; }
+    }
+    public int UsedToday
+    {
+        get { return usedToday_; }
+    }
+    public int Today
+    {
+        get { return today_; }
     }
 
-    /// <summary>
-    /// begin_time is the only unsigned field here, so values above Int32.MaxValue survive only
-    /// while kept as uint.
-    /// </summary>
-    [DllImport("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_set_begin_time")]
-    public static extern void set_begin_time(IntPtr obj, uint val);
-
-    [DllImport("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_get_begin_time")]
-    public static extern uint get_begin_time(IntPtr obj);
-
-
-	[DllImport("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_has_today")]
-    private static extern int _has_today(IntPtr obj);
-    public static bool has_today(IntPtr obj) {
-        return _has_today(obj) == 1;
+    public static string FormatTime(int seconds, bool useMinuts)
+    {
+        int remain;
+        // Hours are truncated; leftover seconds below a minute are dropped, e.g. 3725 seconds
+        // shows as 1 hour 2 minutes.
+        int hours = System.Math.DivRem(seconds, OfflineData.SECONDS_OF_1_HOUR, out remain);
+        if (useMinuts)
+        {
+            int minuts = remain / OfflineData.SECONDS_OF_1_MINUTS;
+            return string.Format("{0}小时{1}分", hours, minuts);
+        }
+        else
+        {
+            return string.Format("{0}小时", hours);
+        }
+    } // end FormatTime
+    
+    public int AvailHours
+    {
+        // Whole hours only; 5399 seconds available counts as 1 hour.
+        get { return (beforeToday_ + today_ - usedToday_) / SECONDS_OF_1_HOUR; }
     }
 
-    [DllImport("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_set_today")]
-    public static extern void set_today(IntPtr obj, Int32 val);
-
-    [DllImport("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_get_today")]
-    public static extern Int32 get_today(IntPtr obj);
-
-
-	[DllImport("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_has_used_today")]
-    private static extern int _has_used_today(IntPtr obj);
-    public static bool has_used_today(IntPtr obj) {
-        return _has_used_today(obj) == 1;
+    public int AvailSeconds
+    {
+        // Seconds saved before today plus today's seconds, minus what was already used today.
+        get { return beforeToday_ + today_ - usedToday_; }
     }
 
-    [DllImport("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_set_used_today")]
-    public static extern void set_used_today(IntPtr obj, Int32 val);
-
-    [DllImport("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_get_used_today")]
-    public static extern Int32 get_used_today(IntPtr obj);
-
-
-	[DllImport("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_has_before_today")]
-    private static extern int _has_before_today(IntPtr obj);
-    public static bool has_before_today(IntPtr obj) {
-        return _has_before_today(obj) == 1;
+    public void ReadFromProto(System.IntPtr obj)
+    {
+        beginTime_ = Proto.OfflineData.get_begin_time(obj);
+        today_ = Proto.OfflineData.get_today(obj);
+        usedToday_ = Proto.OfflineData.get_used_today(obj);
+        beforeToday_ = Proto.OfflineData.get_before_today(obj);
     }
 
-    [DllImport("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_set_before_today")]
-    public static extern void set_before_today(IntPtr obj, Int32 val);
-
-    [DllImport("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="Proto_OfflineData_get_before_today")]
-    public static extern Int32 get_before_today(IntPtr obj);
-};
+    private uint beginTime_;
+    private int today_;
+    private int usedToday_;
+    private int beforeToday_;
 }
