@@ -66,9 +66,9 @@ static class GameLogin
 	/// </summary>
 	static GameLogin()
 	{
-		NetworkManager.RegisterProtocol(1, OnLogin);
-		NetworkManager.RegisterProtocol(203, OnPlayerList);
-		NetworkManager.RegisterProtocol(201, OnDBPlayer);
+		NetworkManager.RegisterProtocol((int)Command.Login, OnLogin);
+		NetworkManager.RegisterProtocol((int)Command.DBPlayerList, OnPlayerList);
+		NetworkManager.RegisterProtocol((int)Command.DBPlayer, OnDBPlayer);
 	}
 
 	/// <summary>

@@ -276,19 +276,19 @@ internal partial class MainPlayer : ClientRole
     private MainPlayer() :
         base(0)
     {
-        NetworkManager.RegisterProtocol(10, new Action<IntPtr>(OnStorehouse));
-        NetworkManager.RegisterProtocol(33, new Action<IntPtr>(ProcessOnItemMain));
-        NetworkManager.RegisterProtocol(15, new Action<IntPtr>(ProcessEquip));
-        NetworkManager.RegisterProtocol(23, new Action<IntPtr>(ProcessStars));
+        NetworkManager.RegisterProtocol((int)Command.StoreHouse, new Action<IntPtr>(OnStorehouse));
+        NetworkManager.RegisterProtocol((int)Command.Item, new Action<IntPtr>(ProcessOnItemMain));
+        NetworkManager.RegisterProtocol((int)Command.Equip, new Action<IntPtr>(ProcessEquip));
+        NetworkManager.RegisterProtocol((int)Command.Stars, new Action<IntPtr>(ProcessStars));
 
-        NetworkManager.RegisterProtocol(34, new Action<IntPtr>(ProcessRelation));
-        NetworkManager.RegisterProtocol(12, new Action<IntPtr>(OnStore));
+        NetworkManager.RegisterProtocol((int)Command.Relation, new Action<IntPtr>(ProcessRelation));
+        NetworkManager.RegisterProtocol((int)Command.Store, new Action<IntPtr>(OnStore));
 
-        NetworkManager.RegisterProtocol(14, new Action<IntPtr>(OnTeam));
-        NetworkManager.RegisterProtocol(51, new Action<IntPtr>(OnGroup));
-        NetworkManager.RegisterProtocol(19, new Action<IntPtr>(OnGroupSync));
-        NetworkManager.RegisterProtocol(52, new Action<IntPtr>(OnSkyBook));
-        NetworkManager.RegisterProtocol(16, new Action<IntPtr>(NpcQuestUI.OnNPCChat));
+        NetworkManager.RegisterProtocol((int)Command.Team, new Action<IntPtr>(OnTeam));
+        NetworkManager.RegisterProtocol((int)Command.Group, new Action<IntPtr>(OnGroup));
+        NetworkManager.RegisterProtocol((int)Command.GroupSync, new Action<IntPtr>(OnGroupSync));
+        NetworkManager.RegisterProtocol((int)Command.SkyBook, new Action<IntPtr>(OnSkyBook));
+        NetworkManager.RegisterProtocol((int)Command.NPCChat, new Action<IntPtr>(NpcQuestUI.OnNPCChat));
     }
     /// <summary>
     /// 处理充值七档次进度
