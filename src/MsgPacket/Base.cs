@@ -100,7 +100,7 @@ namespace MsgPacket
 		protected IntPtr subPtr_;
 
 		public MiscBase()
-			: base(21)
+			: base((int)Command.Misc)
 		{
 		}
 	}

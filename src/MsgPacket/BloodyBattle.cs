@@ -11,7 +11,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public BloodyBattle()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			subPtr_ = C2SActivity.get_bloody_battle( Ptr );
 		}

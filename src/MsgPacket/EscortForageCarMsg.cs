@@ -10,7 +10,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr;
 		public EscortForageCarMsg()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{ 
 			// Every method below opens its request inside this same escort part.
 			subPtr=C2SActivity.get_provender(Ptr);

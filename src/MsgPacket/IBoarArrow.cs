@@ -11,7 +11,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public BorrowArrow()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			subPtr_ = C2SActivity.get_boat_arrow( Ptr );
 		}

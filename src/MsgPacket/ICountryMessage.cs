@@ -10,7 +10,7 @@ namespace MsgPacket
 	class CountryMessage:Base
 	{ 
 		public CountryMessage()
-			:base(44)
+			:base((int)Command.Country)
 		{ 
 			
 		}

@@ -14,7 +14,7 @@ namespace MsgPacket
 		/// </summary>
 		IntPtr groupFetePtr;
 		public GroupGodFeteMsg()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			groupFetePtr = C2SActivity.get_group_fete( Ptr );
 		}
@@ -42,7 +42,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public GroupPrayMsg()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			subPtr_ = C2SActivity.get_group_pray( Ptr );
 		}
@@ -66,7 +66,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public GroupTreeMsg()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			subPtr_ = C2SActivity.get_group_tree( Ptr );
 		}

@@ -10,7 +10,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public HorseMessage()
-			: base( 54 )
+			: base( (int)Command.Horse )
 		{ }
 
 	}

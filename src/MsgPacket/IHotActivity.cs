@@ -9,7 +9,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr;
 		public ShakeMoneyTree()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			subPtr = C2SActivity.get_money_tree( Ptr );
 		}
@@ -27,7 +27,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr;
 		public HotActivityTGift()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			// Only selects the limited-time gift part; nothing else is set.
 			subPtr = C2SActivity.get_limit_time_gift( Ptr );
@@ -40,7 +40,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr;
 		public TLevelUpGiftMsg()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			subPtr = C2SActivity.get_limit_time_levelup( Ptr );
 		}
@@ -56,7 +56,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr;
 		public TRankGiftMsg()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			// Only selects the fight-value ranking gift part.
 			subPtr = C2SActivity.get_limit_time_fightval( Ptr );

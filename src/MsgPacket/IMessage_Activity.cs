@@ -8,7 +8,7 @@ namespace MsgPacket
 	{
 		private IntPtr subPtr_;
 		public DungeonTurnCard ()
-			: base( 8 )
+			: base( (int)Command.World )
 		{
 			// The sub-message handle is kept so SetIsVip can write into the same turn-card part
 			// later.
@@ -22,7 +22,7 @@ namespace MsgPacket
 	class DungeonGetCostBox : Base
 	{
 		public DungeonGetCostBox()
-			:base( 8 )
+			:base( (int)Command.World )
 		{
 			// Calling the getter alone is the whole request; nothing else is set on this message.
 			World.get_open_reward_box( Ptr );
@@ -31,7 +31,7 @@ namespace MsgPacket
 	class ExitDungeon : Base
 	{
 		public ExitDungeon ()
-			: base( 8 )
+			: base( (int)Command.World )
 		{ 
 			// No fields follow, so calling the getter is the whole exit request.
 			World.get_exit_dungeon( Ptr );
@@ -41,7 +41,7 @@ namespace MsgPacket
 	class BattleFieldMatch : Base
 	{
 		public BattleFieldMatch ()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			// Every C2SActivity builder here passes 48 to Base; the getter call chooses which
 			// activity request this message carries.
@@ -52,7 +52,7 @@ namespace MsgPacket
 	class BattleFieldMatchCancel : Base
 	{
 		public BattleFieldMatchCancel()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{ 
 			// No fields are set; calling the getter is the whole cancel request.
 			C2SActivity.get_online_arena_cancel_match( Ptr );
@@ -61,7 +61,7 @@ namespace MsgPacket
 	class OfflineArenaInfo:Base
 	{
 		public OfflineArenaInfo()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			// Two levels deep: first the offline-arena part, then the info request inside it.
 			IntPtr subPtr=C2SActivity.get_offline_arena( Ptr );
@@ -71,7 +71,7 @@ namespace MsgPacket
 	class OfflineArenaRank:Base
 	{
 		public OfflineArenaRank()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			IntPtr subptr = C2SActivity.get_offline_arena( Ptr );
 			C2SActivity.OfflineArenaMsg.get_request_top_rank( subptr );
@@ -81,7 +81,7 @@ namespace MsgPacket
 	{
 		IntPtr subPtr_;
 		public OfflineArenaFight()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			IntPtr subptr = C2SActivity.get_offline_arena( Ptr );
 			// Only the fight request handle is kept, because SetTargetSn and setTargetRank write
@@ -101,7 +101,7 @@ namespace MsgPacket
 	class OfflineArenaGetAward:Base
 	{
 		public OfflineArenaGetAward()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			IntPtr subptr = C2SActivity.get_offline_arena( Ptr );
 			C2SActivity.OfflineArenaMsg.get_request_reward( subptr );
@@ -111,7 +111,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public BuyAndUseItemInKingDefence()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			// subPtr_ is reused: it first holds the king-defence part, then is replaced by the
 			// use-item part inside it, which SetItemIndex writes to.
@@ -134,7 +134,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public WorldBoss()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			subPtr_ = C2SActivity.get_world_boss( Ptr );
 		}
@@ -155,7 +155,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public MazeFindGemMsgPack()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			subPtr_ = C2SActivity.get_mazefindgem( Ptr );
 		}
@@ -172,7 +172,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public PalaceTreasureMsg()
-			:base(48)
+			:base((int)Command.Activity)
 		{
 			subPtr_ = C2SActivity.get_palace_treasure( Ptr );
 		}
@@ -194,7 +194,7 @@ namespace MsgPacket
 	class GroupDungeon:Base
 	{
 		public GroupDungeon()
-			:base(48)
+			:base((int)Command.Activity)
 		{
 			IntPtr subPtr=C2SActivity.get_group_dungeon( Ptr );
 			C2SActivity.GroupDungeon.get_enter( subPtr );
@@ -209,7 +209,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public RidingAlone()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			subPtr_ = C2SActivity.get_riding_alone( Ptr );
 			
@@ -249,7 +249,7 @@ namespace MsgPacket
 	class OnlineHook : Base
 	{
 		public OnlineHook()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			C2SActivity.get_online_hook( Ptr );
 		}
@@ -264,7 +264,7 @@ namespace MsgPacket
 	{
 		protected IntPtr Subptr;
 		public GroupTerritory ()
-			: base(  48 )
+			: base(  (int)Command.Activity )
 		{
 			Subptr = C2SActivity.get_group_territory( Ptr );
 		}

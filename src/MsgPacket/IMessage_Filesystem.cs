@@ -11,7 +11,7 @@ namespace MsgPacket
 	class MailBase : Base
 	{
 		public MailBase()
-			:base(36)
+			:base((int)Command.Mail)
 		{
 
 		}

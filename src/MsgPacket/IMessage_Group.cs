@@ -12,7 +12,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public GroupMessage()
-			:base(51)
+			:base((int)Command.Group)
 		{ 
 			
 		}

@@ -12,7 +12,7 @@ namespace MsgPacket
 	class TurnSoul : Base
 	{
 		public TurnSoul()
-			: base( 21 )
+			: base( (int)Command.Misc )
 		{
 			IntPtr subPtr = Misc.get_soul_operation( Ptr );
 			// No index or ref is set for this action; the request is the action alone.
@@ -23,7 +23,7 @@ namespace MsgPacket
 	{
 		IntPtr subPtr;
 		public UpgradeSoul()
-			: base( 21 )
+			: base( (int)Command.Misc )
 		{
 			subPtr = Misc.get_soul_operation( Ptr );
 			Misc.SoulOperation.set_action( subPtr, Misc.SoulOperation.Action.Upgrade );
@@ -41,7 +41,7 @@ namespace MsgPacket
 	{
 		IntPtr subPtr;
 		public RiseSoul()
-			: base( 21 )
+			: base( (int)Command.Misc )
 		{
 			subPtr = Misc.get_soul_operation( Ptr );
 			Misc.SoulOperation.set_action( subPtr, Misc.SoulOperation.Action.Rise );
@@ -56,7 +56,7 @@ namespace MsgPacket
 	{
 		IntPtr subPtr;
 		public SealSoul()
-			: base( 21 )
+			: base( (int)Command.Misc )
 		{
 			subPtr = Misc.get_soul_operation( Ptr );
 			Misc.SoulOperation.set_action( subPtr, Misc.SoulOperation.Action.Seal );
@@ -70,7 +70,7 @@ namespace MsgPacket
 	{
 		IntPtr subPtr;
 		public ObtainSoul()
-			: base( 21 )
+			: base( (int)Command.Misc )
 		{
 			subPtr = Misc.get_soul_operation( Ptr );
 			Misc.SoulOperation.set_action( subPtr, Misc.SoulOperation.Action.Obtain );
@@ -187,7 +187,7 @@ namespace MsgPacket
 	class OfflineExpBase : Base
 	{
 		public OfflineExpBase()
-			:base( 41 )
+			:base( (int)Command.OfflineExp )
 		{ 
 			
 		}
@@ -210,7 +210,7 @@ namespace MsgPacket
 	class NPCChat : Base
 	{
 		public NPCChat()
-			: base( 16 )
+			: base( (int)Command.NPCChat )
 		{
 
 		}

@@ -11,7 +11,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public ProductMessage()
-			:base(24)
+			:base((int)Command.Product)
 		{ 
 			
 		}

@@ -11,7 +11,7 @@ namespace MsgPacket
         IntPtr subPtr;
 
         public RequestCompensateBase()
-            : base(21)
+            : base((int)Command.Misc)
         {
             // The sub-id is set by hand to 63 here, unlike the MiscBase builders.
             Misc.set_subid(Ptr, 63);

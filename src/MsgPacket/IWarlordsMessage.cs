@@ -11,7 +11,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr;
 		public Warlords()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			subPtr = C2SActivity.get_warlords( Ptr );
 		}

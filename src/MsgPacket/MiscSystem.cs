@@ -18,7 +18,7 @@ namespace MsgPacket
     class TLevelRankMsg : Base
     {
         public TLevelRankMsg()
-            : base(48)
+            : base((int)Command.Activity)
         {
             // The returned pointer is not kept; requesting the sub-message is all this message
             // needs, and it has no setters.
@@ -62,7 +62,7 @@ namespace MsgPacket
 		IntPtr indexPtr;
 		
         public ChargeAwardMsg()
-            : base(48)
+            : base((int)Command.Activity)
         {
 			indexPtr = Proto.C2SActivity.get_pay_amount(Ptr);
         }
@@ -78,7 +78,7 @@ namespace MsgPacket
 		IntPtr indexPtr;
 		
         public FirstPayMsg()
-            : base(48)
+            : base((int)Command.Activity)
         {
 			indexPtr = Proto.C2SActivity.get_first_pay(Ptr);
         }
@@ -88,7 +88,7 @@ namespace MsgPacket
     {
 		IntPtr tlVipLvUpAwardPtr;
 		public VipTLAward()
-            : base(48)
+            : base((int)Command.Activity)
         {
 			tlVipLvUpAwardPtr = Proto.C2SActivity.get_tl_vip_lvup(Ptr);
         }
@@ -107,7 +107,7 @@ namespace MsgPacket
 		IntPtr indexPtr;
 		
         public ConsumeAwardMsg()
-            : base(48)
+            : base((int)Command.Activity)
         {
 			indexPtr = Proto.C2SActivity.get_cost_amount(Ptr);
 			// indexPtr is reassigned to the nested award message, so SetIndex writes there and not
@@ -126,7 +126,7 @@ namespace MsgPacket
 		IntPtr indexPtr;
 		
         public ConsumeIngotAwardMsg()
-            : base(48)
+            : base((int)Command.Activity)
         {
 			indexPtr = Proto.C2SActivity.get_tl_pay_amount(Ptr);
 			// As in ConsumeAwardMsg, indexPtr ends up pointing at the nested award message, which
@@ -145,7 +145,7 @@ namespace MsgPacket
 		IntPtr indexPtr;
 		
         public LuckyPackageMsg()
-            : base(48)
+            : base((int)Command.Activity)
         {
 			indexPtr = Proto.C2SActivity.get_lucklybag(Ptr);
         }
@@ -155,7 +155,7 @@ namespace MsgPacket
 	{
 		IntPtr indexPtr;
         public OnlineGiftAwardMsg(int index)
-            : base(48)
+            : base((int)Command.Activity)
         {
 			indexPtr = Proto.C2SActivity.get_online_gift(Ptr);
 			// The index is fixed at construction; this message has no setter to change it later.
@@ -166,7 +166,7 @@ namespace MsgPacket
 	{
 		IntPtr indexPtr;
         public SoulLevelUpAwardMsg()
-            : base(48)
+            : base((int)Command.Activity)
         {
 			indexPtr = Proto.C2SActivity.get_soul_levelup(Ptr);
 			Proto.C2SActivity.SoulLevelUp.get_get_award(indexPtr);

@@ -10,7 +10,7 @@ namespace MsgPacket
 	{
 		IntPtr OpenServerGiftPtr;
 		public OpenServerGiftMsg()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			// Only selects the open-server gift part; the handle is kept but nothing writes to it.
 			OpenServerGiftPtr = C2SActivity.get_open_server_gift( Ptr );

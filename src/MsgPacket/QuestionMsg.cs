@@ -12,7 +12,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public QuestionMsg()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			subPtr_ = C2SActivity.get_question( Ptr );
 		}

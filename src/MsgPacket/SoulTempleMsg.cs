@@ -10,7 +10,7 @@ namespace MsgPacket
 	{
 		IntPtr SoulTemplePtr;
 		public SoulTempleMsg()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			SoulTemplePtr = C2SActivity.get_soul_temple( Ptr );
 		}
