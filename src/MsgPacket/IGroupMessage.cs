@@ -74,15 +74,15 @@ namespace MsgPacket
 		{
 			// The tree action is chosen by sub-id: 2 for watering, 3 for harvest, 4 for the bulk
 			// harvest.
-			C2SActivity.GroupTree.set_subid( subPtr_, 2 );
+			C2SActivity.GroupTree.set_subid( subPtr_, C2SActivity.GroupTree.water_tree );
 		}
 		public void Harvest()
 		{
-			C2SActivity.GroupTree.set_subid( subPtr_, 3 );
+			C2SActivity.GroupTree.set_subid( subPtr_, C2SActivity.GroupTree.get_award );
 		}
 		public void AmountHarvest()
 		{
-			C2SActivity.GroupTree.set_subid( subPtr_, 4 ); 
+			C2SActivity.GroupTree.set_subid( subPtr_, C2SActivity.GroupTree.get_amount_award ); 
 		}
 	}
 	#endregion

@@ -14,7 +14,7 @@ namespace MsgPacket
             : base((int)Command.Misc)
         {
             // The sub-id is set by hand to 63 here, unlike the MiscBase builders.
-            Misc.set_subid(Ptr, 63);
+            Misc.set_subid(Ptr, Misc.request_compensate);
             subPtr = Misc.get_request_compensate(Ptr);
         }
 
