@@ -76,7 +76,7 @@ public class EliteDungeonData
 		int subid = TeamDungeon.get_subid(ptr);
 		switch(subid)
 		{
-		case 2:
+		case TeamDungeon.room_member:
 		{
 			// 查看队伍信息
 			IntPtr info = TeamDungeon.get_room_member(ptr);
@@ -111,7 +111,7 @@ public class EliteDungeonData
 				OnMemberList(dungeonRef);
 		}
 			break;
-		case 3:
+		case TeamDungeon.member_exit:
 		{
 			// 有人退出队伍
 			IntPtr prt = TeamDungeon.get_member_exit(ptr);
@@ -131,7 +131,7 @@ public class EliteDungeonData
 				OnMemberExit(sn);
 		}
 			break;
-		case 9:
+		case TeamDungeon.invite:
 		{
 			// 有人邀请你入队
 			IntPtr inviteP = TeamDungeon.get_invite(ptr);

@@ -125,11 +125,11 @@ static class GameLogin
 		// unexpected reply never raises an event.
 		switch (subid)
 		{
-		case 8: OnLoginResult(Proto.Login.get_login_result(ptr)); break;
-		case 9: OnCreateResult(Proto.Login.get_create_result(ptr)); break;
-		case 10: OnRemoveResult(Proto.Login.get_remove_result(ptr)); break;
-		case 7: break;
-		case 11: OnLoginKey(Proto.Login.get_login_key(ptr)); break;
+		case Proto.Login.login_result: OnLoginResult(Proto.Login.get_login_result(ptr)); break;
+		case Proto.Login.create_result: OnCreateResult(Proto.Login.get_create_result(ptr)); break;
+		case Proto.Login.remove_result: OnRemoveResult(Proto.Login.get_remove_result(ptr)); break;
+		case Proto.Login.queue: break;
+		case Proto.Login.login_key: OnLoginKey(Proto.Login.get_login_key(ptr)); break;
 		default:
 			LOG.Output("Unknown subid, OnLogin(IntPtr) subid = {0}", subid);
 			break;

@@ -1484,7 +1484,7 @@ partial class MainPlayer : ClientRole
                     }
                 }
                 break;
-            case 4://0x04：清除领取信息
+            case C2SActivity.CostAmount.clear_flag://0x04：清除领取信息
                 rcvdConsumeAwardFlag.Reset();
                 break;
             default:
