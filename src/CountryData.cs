@@ -248,31 +248,31 @@ public class CountryData
         int subid = Proto.C2SCountry.get_subid(ptr);
         switch (subid)
         {
-            case 3:
+            case Proto.C2SCountry.vote_resp:
                 OnVoteList(ptr);
                 break;
-            case 5:
+            case Proto.C2SCountry.player_vote_resp:
                 OnVoteSingle(ptr);
                 break;
-            case 21:
+            case Proto.C2SCountry.get_ops_resp:
                 OnCountryOfficialData(ptr);
                 break;
-            case 7:
+            case Proto.C2SCountry.voters_resp:
                 OnVoterData(ptr);
                 break;
-            case 23:
+            case Proto.C2SCountry.get_all_ops_resp:
                 OnAllOfficials(ptr);
                 break;
-            case 11:
+            case Proto.C2SCountry.set_op_resp:
                 OnOrderOfficial(ptr);
                 break;
-            case 13:
+            case Proto.C2SCountry.remove_op_resp:
                 OnRemoveOfficial(ptr);
                 break;
-            case 9:
+            case Proto.C2SCountry.king_find_voter_resp:
                 OnFindedVoter(ptr);
                 break;
-            case 16:
+            case Proto.C2SCountry.set_notice_resp:
                 OnCountryNotice(ptr);
                 break;
         }
