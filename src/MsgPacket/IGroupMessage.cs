@@ -14,7 +14,7 @@ namespace MsgPacket
 		/// </summary>
 		IntPtr groupFetePtr;
 		public GroupGodFeteMsg()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			groupFetePtr = C2SActivity.get_group_fete( Ptr );
 		}
@@ -42,7 +42,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public GroupPrayMsg()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			subPtr_ = C2SActivity.get_group_pray( Ptr );
 		}
@@ -66,7 +66,7 @@ namespace MsgPacket
 	{
 		protected IntPtr subPtr_;
 		public GroupTreeMsg()
-			: base( 48 )
+			: base( (int)Command.Activity )
 		{
 			subPtr_ = C2SActivity.get_group_tree( Ptr );
 		}
@@ -74,15 +74,15 @@ namespace MsgPacket
 		{
 			// The tree action is chosen by sub-id: 2 for watering, 3 for harvest, 4 for the bulk
 			// harvest.
-			C2SActivity.GroupTree.set_subid( subPtr_, 2 );
+			C2SActivity.GroupTree.set_subid( subPtr_, C2SActivity.GroupTree.water_tree );
 		}
 		public void Harvest()
 		{
-			C2SActivity.GroupTree.set_subid( subPtr_, 3 );
+			C2SActivity.GroupTree.set_subid( subPtr_, C2SActivity.GroupTree.get_award );
 		}
 		public void AmountHarvest()
 		{
-			C2SActivity.GroupTree.set_subid( subPtr_, 4 ); 
+			C2SActivity.GroupTree.set_subid( subPtr_, C2SActivity.GroupTree.get_amount_award ); 
 		}
 	}
 	#endregion
