@@ -24,6 +24,6 @@ public class AstrologyUI : MonoBehaviour
 			return;
 		}
 		
-        WindowControl.ShowWindowWithCheckCoExist(97, true, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ASTROLOGY_UI, true, true, true);
 	}
 }

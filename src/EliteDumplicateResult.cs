@@ -171,7 +171,7 @@ public class EliteDumplicateResult : MonoBehaviour, IUIEntry
 
     private static void OpenEliteResult()
     {
-        WindowControl.ShowWindowWithCheckCoExist(25, true, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ELIT_DUNGEON_RESULT, true, true, true);
     }
 
     /// <summary>

@@ -158,7 +158,7 @@ public class EquipEnchanceMainUI : MonoBehaviour
 	{
         if (MainPlayer.Instance.HasEquipBodyOrBag())
         {
-            return WindowControl.ShowWindowWithCheckCoExist(12, true, true, true);
+            return WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.EQUIP_ENCHANGE_MAIN, true, true, true);
         }
         else
         {
@@ -759,7 +759,7 @@ public class EquipEnchanceMainUI : MonoBehaviour
         {
             // Picks tab 1, the combine tab, before ShowWindow, so OnEnable opens on it.
             defaultTab = TAB3;
-            return WindowControl.ShowWindowWithCheckCoExist(12, true, true, true);
+            return WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.EQUIP_ENCHANGE_MAIN, true, true, true);
         }
         else
         {

@@ -52,7 +52,7 @@ public class EscortForageUI : MonoBehaviour, IUIEntry
     }
 
     public static GameObject ShowUI() {
-        return WindowControl.ShowWindowWithCheckCoExist(74, true, true, true);
+        return WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ESCORT_FORAGE_UI, true, true, true);
     }
 
     private void Awake()

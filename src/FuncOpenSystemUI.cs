@@ -32,7 +32,7 @@ public class FuncOpenSystemUI : MonoBehaviour
         {
             // When no instance exists, the window is created through WindowControl, and its Awake
             // sets instance_.
-            WindowControl.ShowWindowWithCheckCoExist(78, false);
+            WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.FUNCOPENSYSTEM, false);
         }
         else
         {

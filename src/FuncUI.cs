@@ -154,7 +154,7 @@ public class FuncUI : MonoBehaviour,IUIEntry {
         // With no instance, window 1 is requested; instance_ is only set once that window's Awake
         // runs, so the return value may still be null here.
         if (!instance_) {
-            WindowControl.ShowWindowWithCheckCoExist(1, false, false, true);
+            WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.FUNC_UI, false, false, true);
         } else {
             if (!instance_.gameObject.activeInHierarchy) {
                 instance_.gameObject.SetActive(GameManager.isInGame);
@@ -522,11 +522,11 @@ public class FuncUI : MonoBehaviour,IUIEntry {
 
 	void OpenStar()
 	{
-        WindowControl.ShowWindowWithCheckCoExistDelay(97, true, true, true);
+        WindowControl.ShowWindowWithCheckCoExistDelay(GameUIDefine.ASTROLOGY_UI, true, true, true);
 	}
 	void OpenSkyBook()
 	{
-        WindowControl.ShowWindowWithCheckCoExistDelay(98, true, true, true);
+        WindowControl.ShowWindowWithCheckCoExistDelay(GameUIDefine.SKY_BOOK_UI, true, true, true);
 	}
     #endregion
 }

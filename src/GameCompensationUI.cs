@@ -233,6 +233,6 @@ public class GameCompensationUI : MonoBehaviour {
 
     public static void ShowUI()
     {
-        WindowControl.ShowWindowWithCheckCoExist(80, true, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.GAME_COMPENSATION, true, true, true);
     }
 }

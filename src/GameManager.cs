@@ -395,7 +395,7 @@ public class GameManager : MonoBehaviour
             {
 				if (Input.GetKey(KeyCode.F1) && LogManager.Enable)
                 {
-                    WindowControl.ShowWindowWithCheckCoExistDelay(52, true, true, true);
+                    WindowControl.ShowWindowWithCheckCoExistDelay(GameUIDefine.LOG_WINDOW, true, true, true);
                 }
             }
 		}

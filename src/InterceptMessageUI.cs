@@ -58,6 +58,6 @@ public class InterceptMessageUI : MonoBehaviour
 
     public static void ShowUI()
     {
-        WindowControl.ShowWindowWithCheckCoExist(75, true, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ESCORT_INTERCEP_MSG_UI, true, true, true);
     }
 }

@@ -205,7 +205,7 @@ public class LogWindow : MonoBehaviour
 
 	public static void ShowUI()
 	{
-        WindowControl.ShowWindowWithCheckCoExistDelay(52, true, true, true);
+        WindowControl.ShowWindowWithCheckCoExistDelay(GameUIDefine.LOG_WINDOW, true, true, true);
 	}
 }
 /// <summary>

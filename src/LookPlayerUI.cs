@@ -90,7 +90,7 @@ public class LookPlayerUI : MonoBehaviour, IUIEntry
     public static void ShowUI(QueryPlayer qp)
     {
 
-        WindowControl.ShowWindowWithCheckCoExist(27, true, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.LOOK_PLAYER_PROPERTY, true, true, true);
 
     }
 }

@@ -28,7 +28,7 @@ public class ModalDlg1UI : MonoBehaviour
     }
 	public static void ShowDialog()
 	{
-        WindowControl.ShowWindowWithCheckCoExist(22, false, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.MODAL_DLG_1, false, true, true);
 	}
 	
 	//Are any adialog showing?

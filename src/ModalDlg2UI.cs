@@ -31,7 +31,7 @@ public class ModalDlg2UI : MonoBehaviour
     }
 	public static void ShowDialog()
 	{
-        WindowControl.ShowWindowWithCheckCoExist(23, false, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.MODAL_DLG_2, false, true, true);
 	}
 
     //Are any adialog showing?

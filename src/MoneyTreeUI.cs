@@ -205,7 +205,7 @@ public class MoneyTreeUI : MonoBehaviour
 
     public static void ShowUI()
     {
-        WindowControl.ShowWindowWithCheckCoExist(68, true, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.MONEY_TREE, true, true, true);
     }
 
 }

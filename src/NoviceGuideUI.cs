@@ -138,7 +138,7 @@ public partial class NoviceGuideUI : MonoBehaviour
 
     public static void OpenNoviceGuideUI()
     {
-        WindowControl.ShowWindowWithCheckCoExist(44, false, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.NOVICEGUIDE_UI, false, true, true);
     }
 
     void Awake()

@@ -73,6 +73,6 @@ public class OfflineExpUI : MonoBehaviour
 
     public static void ShowUI()
     {
-        WindowControl.ShowWindowWithCheckCoExist(69, false, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.OFF_LINE_EXP, false, true, true);
     }
 }

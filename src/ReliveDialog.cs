@@ -31,7 +31,7 @@ public class ReliveDialog : MonoBehaviour
     public static void openReliveDialog(DeadType type)
     {
         // If no instance exists after the show call, the type is dropped and no countdown starts.
-        WindowControl.ShowWindowWithCheckCoExist(30);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.RELIVE_DIALOG_TYPE);
 		if (instance_ != null)
         {
             instance_.currentType = type;

@@ -47,7 +47,7 @@ public class RidingAlone : MonoBehaviour, IUIEntry
 
     static GameObject OpenRidingAlone()
     {
-        return WindowControl.ShowWindowWithCheckCoExist(26);
+        return WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.RIDING_ALONE);
     }
     // Use this for initialization
     void Awake () 

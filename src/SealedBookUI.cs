@@ -614,6 +614,6 @@ public class SealedBookUI : MonoBehaviour
             GameMessgeUI.ShowPrompt(text);
             return;
         }
-        WindowControl.ShowWindowWithCheckCoExist(98, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.SKY_BOOK_UI, true, true);
     }
 }

@@ -11,7 +11,7 @@ public class SelectCampUI : MonoBehaviour
    public static void OpenSelectCampUI()
    {
         WindowControl.ShowWindowWithCheckCoExist(
-            24,
+            GameUIDefine.CAMP,
             true
         );
    }

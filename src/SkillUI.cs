@@ -106,7 +106,7 @@ public class SkillUI : MonoBehaviour
 
     public static GameObject OpenSkillMianFace()
     {
-        GameObject go = WindowControl.ShowWindowWithCheckCoExist(4);
+        GameObject go = WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.SKILL);
         return go;
     }
 

@@ -469,7 +469,7 @@ public class SlideBottleUI : MonoBehaviour
 
     public static void OpenSlideBottleUI()
     {
-        WindowControl.ShowWindowWithCheckCoExist(63, true, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.SLIDE_GEM_BOTTLE, true, true, true);
     }
 
     public static void AddRewardItem(SelectData itemRef)

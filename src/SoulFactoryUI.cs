@@ -45,7 +45,7 @@ public class SoulFactoryUI : MonoBehaviour
     public static GameObject OpenSoulFactoryUI()
     {
         MainPlayer.Instance.RequestPlayerMsg();
-        return WindowControl.ShowWindowWithCheckCoExist(71, true, true, true);
+        return WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.SOUL_FACTORY_UI, true, true, true);
     }
     private void Close()
     {

@@ -37,7 +37,7 @@ public class TerritoryResult : MonoBehaviour, IUIEntry
 
     private static void OpenTerritoryResult(int type)
     {
-        bool bResult = WindowControl.ShowWindowWithCheckCoExist(82, true, true, true);
+        bool bResult = WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.GROUP_TERRITORY_RESULT, true, true, true);
     }
 
     void Awake()

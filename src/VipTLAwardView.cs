@@ -149,6 +149,6 @@ public class VipTLAwardView : MonoBehaviour
 
     public static void OpenUI()
     {
-        WindowControl.ShowWindowWithCheckCoExist(110, true, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.VIP_UP_TL_AWARD_UI, true, true, true);
     }
 }

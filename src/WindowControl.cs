@@ -126,12 +126,12 @@ public static partial class WindowControl
 
         // The login rewards window (32) stays beside the page of its tab.
         int[] listSign = new int[]{
-                    32,
+                    GameUIDefine.ACTIVITYSIGN,
                 };
 
-        WindowCoExist.Add(100, listSign);
-        WindowCoExist.Add(101, listSign);
-        WindowCoExist.Add(69, listSign);
+        WindowCoExist.Add(GameUIDefine.ACTIVITY_SIGN_IN, listSign);
+        WindowCoExist.Add(GameUIDefine.ACTIVITY_LEVEL_GIFT, listSign);
+        WindowCoExist.Add(GameUIDefine.OFF_LINE_EXP, listSign);
 
     }
 
