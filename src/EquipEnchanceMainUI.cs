@@ -122,7 +122,7 @@ public class EquipEnchanceMainUI : MonoBehaviour
 		case "Btn2":
 			currentTab = TAB3;
             // A null quest means the feature has no unlock quest, and the tab stays open.
-            QuestReference StrongtQuest = FuncOpenDefine.GetOpenQuest(102);
+            QuestReference StrongtQuest = FuncOpenDefine.GetOpenQuest(FuncOpenDefine.Tab_EquipConbine);
             if (StrongtQuest != null && MainPlayer.Instance.GetQuestCompleteCount(StrongtQuest) <= 0)
             {
                 GameMessgeUI.ShowPrompt(String.Format(ErrorCodes.GetText(ErrorCodes.EEUIP_COMBINE_QUEST_PROMPT), StrongtQuest.Name), false, 0, 40);
@@ -130,7 +130,7 @@ public class EquipEnchanceMainUI : MonoBehaviour
             }
 			break;
 		case "Btn3":
-            QuestReference QualityQuest = FuncOpenDefine.GetOpenQuest(101);
+            QuestReference QualityQuest = FuncOpenDefine.GetOpenQuest(FuncOpenDefine.Tab_EquipForge);
             if (QualityQuest != null && MainPlayer.Instance.GetQuestCompleteCount(QualityQuest) <= 0)
             {
                 GameMessgeUI.ShowPrompt(String.Format(ErrorCodes.GetText(ErrorCodes.QUALITY_LEVEL_QUEST_PROMPT), QualityQuest.Name), false, 0, 40);

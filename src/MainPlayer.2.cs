@@ -527,7 +527,7 @@ partial class MainPlayer : ClientRole
         }
 
         //灵魂通牒，需要功能开启了才能使用
-        if (ci.reference.isSoulToken && !FuncOpenDefine.IsOpen(104))
+        if (ci.reference.isSoulToken && !FuncOpenDefine.IsOpen(FuncOpenDefine.Func_Soul))
         {
             return ErrorCodes.ITEM_USE_UNUSABLE_SOUL_TOKEN;
         }

@@ -541,7 +541,7 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
 
     public void NoviceGuideEquipStars()
     {
-        if (FuncOpenDefine.IsOpen(123)
+        if (FuncOpenDefine.IsOpen(FuncOpenDefine.Tab_Stars_1)
             && !MainPlayer.Instance.IsGuideFlagSet(15)
             && World.IsCity()
             && MainPlayer.Instance.Level >= 34
@@ -560,7 +560,7 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
 
     public void NoviceGuideERSkyBook()
     {
-        if (FuncOpenDefine.IsOpen(118)
+        if (FuncOpenDefine.IsOpen(FuncOpenDefine.Tab_ERSkyBook)
             && !MainPlayer.Instance.IsGuideFlagSet(16)
             && World.IsCity()
             && MainPlayer.Instance.Level >= 40
@@ -579,7 +579,7 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
 
     public void NoviceGuideEquipStrengthen()
     {
-        if (FuncOpenDefine.IsOpen(100)
+        if (FuncOpenDefine.IsOpen(FuncOpenDefine.Func_Equip)
             && !MainPlayer.Instance.IsGuideFlagSet(8)
             && World.IsCity()
             && !NoviceGuideUI.IsDoNoviceGuideOrFuncOpen()
@@ -598,7 +598,7 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
 
     public void NoviceGuideEquipRandomP()
     {
-        if (FuncOpenDefine.IsOpen(103)
+        if (FuncOpenDefine.IsOpen(FuncOpenDefine.Tab_EquipRandom)
             && !MainPlayer.Instance.IsGuideFlagSet(22)
             && World.IsCity()
             && !NoviceGuideUI.IsDoNoviceGuideOrFuncOpen()
@@ -630,7 +630,7 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
 
     public void NoviceGuideEquipForge()
     {
-        if (FuncOpenDefine.IsOpen(101)
+        if (FuncOpenDefine.IsOpen(FuncOpenDefine.Tab_EquipForge)
             && !MainPlayer.Instance.IsGuideFlagSet(11)
             && World.IsCity()
             && !NoviceGuideUI.IsDoNoviceGuideOrFuncOpen()
@@ -649,7 +649,7 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
 
     public void NoviceGuideEquipCombine()
     {
-        if (FuncOpenDefine.IsOpen(102)
+        if (FuncOpenDefine.IsOpen(FuncOpenDefine.Tab_EquipConbine)
             && !MainPlayer.Instance.IsGuideFlagSet(13)
             && World.IsCity()
             && !NoviceGuideUI.IsDoNoviceGuideOrFuncOpen()
@@ -668,7 +668,7 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
 
     public void NoviceGuideSoul()
     {
-        if (FuncOpenDefine.IsOpen(104)
+        if (FuncOpenDefine.IsOpen(FuncOpenDefine.Func_Soul)
             && !MainPlayer.Instance.IsGuideFlagSet(9)
             && World.IsCity()
             && !NoviceGuideUI.IsDoNoviceGuideOrFuncOpen()
@@ -687,7 +687,7 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
 
     public void NoviceGuideSoulUp()
     {
-        if (FuncOpenDefine.IsOpen(105)
+        if (FuncOpenDefine.IsOpen(FuncOpenDefine.Tab_SoulUp)
             && MainPlayer.Instance.MainSoul != null
             && !MainPlayer.Instance.IsGuideFlagSet(21)
             && World.IsCity()
@@ -712,7 +712,7 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
 
     void NoviceGuideSoulDeploy()
     {
-        if (FuncOpenDefine.IsOpen(106)
+        if (FuncOpenDefine.IsOpen(FuncOpenDefine.Tab_SoulDeploy_QL)
             && World.IsCity()
             && MainPlayer.Instance.GetSoulCount() >= 2
             && !NoviceGuideUI.IsDoNoviceGuideOrFuncOpen()
@@ -747,7 +747,7 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
 
     void NoviceFirstSoulTemple()
     {
-        if (FuncOpenDefine.IsOpen(136)
+        if (FuncOpenDefine.IsOpen(FuncOpenDefine.MianFace_SoulTemple)
             && World.IsCity()
             && !NoviceGuideUI.IsDoNoviceGuideOrFuncOpen()
             && !MainPlayer.Instance.IsGuideFlagSet(20))

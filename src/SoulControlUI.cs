@@ -43,7 +43,7 @@ public class SoulControlUI : MonoBehaviour
         // The short delay lets the new scene settle before the guide conditions are evaluated.
         yield return new WaitForSeconds( 0.3f );
         //新手指引 -- 战魂变身
-        if (FuncOpenDefine.IsOpen( 104 ) && MainPlayer.Instance.MainSoul != null && MainPlayer.Instance.IsSoulMode() == false && 
+        if (FuncOpenDefine.IsOpen( FuncOpenDefine.Func_Soul ) && MainPlayer.Instance.MainSoul != null && MainPlayer.Instance.IsSoulMode() == false && 
             MainPlayer.Instance.CDGetSoul().remain == 0 && World.IsCity() == false && NoviceGuideUI.IsDoNoviceGuideOrFuncOpen() == false && 
             MainPlayer.Instance.IsGuideFlagSet(10) == false)
         {
@@ -55,7 +55,7 @@ public class SoulControlUI : MonoBehaviour
     {
         // The button is visible only with a main soul, outside the city, and when function 104 is
         // open. When it is hidden, Update does not run.
-        gameObject.SetActive( MainPlayer.Instance.MainSoul != null && World.IsCity() == false && FuncOpenDefine.IsOpen(104) == true );
+        gameObject.SetActive( MainPlayer.Instance.MainSoul != null && World.IsCity() == false && FuncOpenDefine.IsOpen(FuncOpenDefine.Func_Soul) == true );
         if (gameObject.activeInHierarchy)
         {
             OnEnterSoul( true );

@@ -34,7 +34,7 @@ public class SoulTempleIcon : MonoBehaviour, IUIEntry
 
     public static void Initialize()
     {
-        FuncOpenDefine.RegBaseFuncOpenEvent(FuncOpen, new int[] { 136 });
+        FuncOpenDefine.RegBaseFuncOpenEvent(FuncOpen, new int[] { FuncOpenDefine.MianFace_SoulTemple });
     }
 
     void OnDisable()
@@ -47,7 +47,7 @@ public class SoulTempleIcon : MonoBehaviour, IUIEntry
     {
         // Shown only in normal world state and only after feature 136 has been opened; the grid is
         // then re-laid out to close or fill the gap.
-        gameObject.SetActive(World.IsNormal() && FuncOpenDefine.IsOpen(136));
+        gameObject.SetActive(World.IsNormal() && FuncOpenDefine.IsOpen(FuncOpenDefine.MianFace_SoulTemple));
         grid.Reposition();
     }
 
