@@ -126,20 +126,20 @@ public partial class RoleObject : BaseObject
 			if (this.cr.RoleRef != null)
 			{
 				// apprscale is a percentage: 150 gives 1.5. Values under 0.001, such as 0, mean 1.
-				float num = (float)this.cr.RoleRef.apprscale / 100f;
-				if (num < 0.001f)
+				float scale = (float)this.cr.RoleRef.apprscale / 100f;
+				if (scale < 0.001f)
 				{
-					num = 1f;
+					scale = 1f;
 				}
 
-				base.Transform.localScale *= num;
+				base.Transform.localScale *= scale;
 				// The box collider is scaled too, so selection and title height stay in step with
 				// the model.
-				base.BoxcolliderSize = base.BoxcolliderSize * num;
+				base.BoxcolliderSize = base.BoxcolliderSize * scale;
 			}
 
-			Vector3 zero = Vector3.zero;
-			Vector3 zero2 = Vector3.zero;
+			Vector3 oldPosition = Vector3.zero;
+			Vector3 oldForward = Vector3.zero;
 			// A RoleObject already registered for this role is read for its position and facing
 			// before it is destroyed, so a rebuilt role appears where the old one stood.
 			// Destroying it before Add keeps the Sn key unique. It also runs before
@@ -147,11 +147,11 @@ public partial class RoleObject : BaseObject
 			RoleObject roleObject = RoleObjectDict.FindByClientRole(cr);
 			if ((bool)roleObject && (bool)roleObject.Transform)
 			{
-				zero = roleObject.Transform.position;
-				zero2 = roleObject.Transform.forward;
+				oldPosition = roleObject.Transform.position;
+				oldForward = roleObject.Transform.forward;
 			}
 
-			SetRoleObjectTransform(cr, this, zero, zero2);
+			SetRoleObjectTransform(cr, this, oldPosition, oldForward);
 			DestroyByClientRole(cr);
 			RoleObjectDict.Add(this);
 			Name = cr.GameObjectName;
@@ -357,17 +357,17 @@ public partial class RoleObject : BaseObject
 			return;
 		}
 
-		string empty = string.Empty;
+		string effectAssetPath = string.Empty;
 		// Quality is 1-based: quality 3 uses Effects[2]. Missing entries show no effect.
-		int num = cr.Equip[9].quality - 1;
-		if (weapon.ModelInfo.Effects.Length <= num || weapon.ModelInfo.Effects[num] == null)
+		int effectIndex = cr.Equip[9].quality - 1;
+		if (weapon.ModelInfo.Effects.Length <= effectIndex || weapon.ModelInfo.Effects[effectIndex] == null)
 		{
 			return;
 		}
 
-		G9ZModel.EffectConfig effectConfig = weapon.ModelInfo.Effects[num];
-		empty = effectConfig.EffectAssetPath;
-		XYSingleAssetLoader.AsyncLoad(empty, ItemQualityEffectLoad, new CB_DATA(effectConfig, weapon), false);
+		G9ZModel.EffectConfig effectConfig = weapon.ModelInfo.Effects[effectIndex];
+		effectAssetPath = effectConfig.EffectAssetPath;
+		XYSingleAssetLoader.AsyncLoad(effectAssetPath, ItemQualityEffectLoad, new CB_DATA(effectConfig, weapon), false);
 	}
 
 	/// <summary>
@@ -389,8 +389,8 @@ public partial class RoleObject : BaseObject
 			return;
 		}
 
-		CB_DATA cB_DATA = context as CB_DATA;
-		if (cB_DATA.weapon_ == null || cB_DATA.weapon_.IsDelete || cB_DATA.weapon_.ModelCfg == null || !cB_DATA.weapon_.GameObject)
+		CB_DATA data = context as CB_DATA;
+		if (data.weapon_ == null || data.weapon_.IsDelete || data.weapon_.ModelCfg == null || !data.weapon_.GameObject)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 			gameObject = null;
@@ -399,31 +399,31 @@ public partial class RoleObject : BaseObject
 
 		// Only Mask 1 and 2 are stored, as left and right. Any other value leaves the effect
 		// parented but untracked by this object.
-		if (cB_DATA.weapon_.ModelCfg.Mask == 1)
+		if (data.weapon_.ModelCfg.Mask == 1)
 		{
 			LeftQualityeffect_ = gameObject;
 		}
-		else if (cB_DATA.weapon_.ModelCfg.Mask == 2)
+		else if (data.weapon_.ModelCfg.Mask == 2)
 		{
 			RightQualityeffect_ = gameObject;
 		}
 
-		Transform transform = cB_DATA.weapon_.Transform;
-		string bindBone = cB_DATA.EffectConfig_.BindBone;
+		Transform transform = data.weapon_.Transform;
+		string bindBone = data.EffectConfig_.BindBone;
 		if (!string.IsNullOrEmpty(bindBone))
 		{
 			transform = FindBonesWithName(bindBone);
 		}
 
 		gameObject.transform.parent = transform;
-		gameObject.transform.localScale = cB_DATA.EffectConfig_.Scale;
-		gameObject.transform.localPosition = cB_DATA.EffectConfig_.Position;
-		gameObject.transform.localEulerAngles = cB_DATA.EffectConfig_.Rotation;
+		gameObject.transform.localScale = data.EffectConfig_.Scale;
+		gameObject.transform.localPosition = data.EffectConfig_.Position;
+		gameObject.transform.localEulerAngles = data.EffectConfig_.Rotation;
 		// Culled roles get the effect hidden, matching EnableRenderer.
 		gameObject.SetActive(!optimized);
-		if ((bool)cB_DATA.weapon_.GameObject)
+		if ((bool)data.weapon_.GameObject)
 		{
-			XYClientCommon.ChangeLayer(gameObject, cB_DATA.weapon_.GameObject.layer, true);
+			XYClientCommon.ChangeLayer(gameObject, data.weapon_.GameObject.layer, true);
 		}
 	}
 
@@ -556,7 +556,7 @@ public partial class RoleObject : BaseObject
 	/// </summary>
 	public static int RemoveOptimizedRole(ClientRole cr, List<RoleObject> optimizes, int count)
 	{
-		bool flag = false;
+		bool wasVisible = false;
 		for (int i = 0; i < optimizes.Count; i++)
 		{
 			if (!optimizes[i])
@@ -569,7 +569,7 @@ public partial class RoleObject : BaseObject
 				if (!optimizes[i].optimized)
 				{
 					count--;
-					flag = true;
+					wasVisible = true;
 				}
 
 				optimizes.RemoveAt(i);
@@ -577,7 +577,7 @@ public partial class RoleObject : BaseObject
 			}
 		}
 
-		if (flag)
+		if (wasVisible)
 		{
 			for (int j = 0; j < optimizes.Count; j++)
 			{
@@ -627,7 +627,7 @@ public partial class RoleObject : BaseObject
 	/// </summary>
 	private static int UpdateOptimizedCount(List<RoleObject> optimizes, int maxcount)
 	{
-		int num = 0;
+		int shownCount = 0;
 		for (int i = 0; i < optimizes.Count; i++)
 		{
 			if (!optimizes[i])
@@ -637,7 +637,7 @@ public partial class RoleObject : BaseObject
 			}
 			else if (i < maxcount)
 			{
-				num++;
+				shownCount++;
 				if (optimizes[i].optimized)
 				{
 					optimizes[i].optimized = false;
@@ -651,7 +651,7 @@ public partial class RoleObject : BaseObject
 			}
 		}
 
-		return num;
+		return shownCount;
 	}
 
 	/// <summary>
@@ -848,14 +848,14 @@ public partial class RoleObject : BaseObject
 			return;
 		}
 
-		UnityEngine.Object @object = null;
+		UnityEngine.Object asset = null;
 		Dictionary<int, G9ZModel.Equip.ModelConfig> dictionary = new Dictionary<int, G9ZModel.Equip.ModelConfig>();
 		for (int i = 0; i < BaseRoleConfig.BaseLook.Length; i++)
 		{
-			@object = ResourceManager.Get(BaseRoleConfig.BaseLook[i]);
-			if ((bool)@object)
+			asset = ResourceManager.Get(BaseRoleConfig.BaseLook[i]);
+			if ((bool)asset)
 			{
-				AddModelConfig(@object as G9ZModel.Equip, ref dictionary);
+				AddModelConfig(asset as G9ZModel.Equip, ref dictionary);
 			}
 		}
 
@@ -865,10 +865,10 @@ public partial class RoleObject : BaseObject
 			{
 				if (cr.Equip[j] != null && !string.IsNullOrEmpty(cr.Equip[j].reference.Resource))
 				{
-					@object = ResourceManager.Get(cr.Equip[j].reference.Resource);
-					if ((bool)@object)
+					asset = ResourceManager.Get(cr.Equip[j].reference.Resource);
+					if ((bool)asset)
 					{
-						AddModelConfig(@object as G9ZModel.Equip, ref dictionary);
+						AddModelConfig(asset as G9ZModel.Equip, ref dictionary);
 					}
 				}
 			}
@@ -950,13 +950,13 @@ public partial class RoleObject : BaseObject
 		else
 		{
 			Vector3 pPosition = new Vector3(cr.X, 0f, cr.Z);
-			bool flag = false;
+			bool onNavMesh = false;
 			if (cr.IsMainPlayer())
 			{
-				flag = XYClientCommon.AdjustToMeshGround(ref pPosition, 1f, 2f);
+				onNavMesh = XYClientCommon.AdjustToMeshGround(ref pPosition, 1f, 2f);
 			}
 
-			if (!flag)
+			if (!onNavMesh)
 			{
 				XYClientCommon.AdjustToGround(ref pPosition, true);
 			}
@@ -972,9 +972,9 @@ public partial class RoleObject : BaseObject
 		}
 
 		// A zero facing vector keeps the current forward instead of normalising a zero vector.
-		float num = cr.frontage_x;
-		float num2 = cr.frontage_z;
-		if (num != 0f || num2 != 0f)
+		float frontageX = cr.frontage_x;
+		float frontageZ = cr.frontage_z;
+		if (frontageX != 0f || frontageZ != 0f)
 		{
 			gameObj_.Transform.forward = new Vector3(cr.frontage_x, 0f, cr.frontage_z).normalized;
 		}
@@ -1135,10 +1135,10 @@ public partial class RoleObject : BaseObject
 			ClientItem clientItem = cr.Equip[i];
 			if (clientItem != null && clientItem.reference != null && !string.IsNullOrEmpty(clientItem.reference.Resource))
 			{
-				UnityEngine.Object @object = ResourceManager.Get(clientItem.reference.Resource);
-				if ((bool)@object)
+				UnityEngine.Object asset = ResourceManager.Get(clientItem.reference.Resource);
+				if ((bool)asset)
 				{
-					G9ZModel.Equip equip = @object as G9ZModel.Equip;
+					G9ZModel.Equip equip = asset as G9ZModel.Equip;
 					for (int j = 0; j < equip.Models.Length; j++)
 					{
 						if (!GameObjectAndModelInfoList.ContainsKey(equip.Models[j]))
@@ -1294,20 +1294,20 @@ public partial class RoleObject : BaseObject
 	{
 		if (GameManager.isInGame)
 		{
-			float num = 0f;
-			float num2 = 0f;
+			float moveX = 0f;
+			float moveZ = 0f;
 			if (IsMainPlayer() && (bool)xycontroll_)
 			{
-				num = xycontroll_.MoveX;
-				num2 = xycontroll_.MoveZ;
+				moveX = xycontroll_.MoveX;
+				moveZ = xycontroll_.MoveZ;
 			}
 			else if ((bool)MonsterController_)
 			{
-				num = MonsterController_.MoveX;
-				num2 = MonsterController_.MoveZ;
+				moveX = MonsterController_.MoveX;
+				moveZ = MonsterController_.MoveZ;
 			}
 
-			if (num != 0f || num2 != 0f)
+			if (moveX != 0f || moveZ != 0f)
 			{
 				return true;
 			}
@@ -1363,14 +1363,14 @@ public partial class RoleObject : BaseObject
 	{
 		if (horzMagnitude > 0f)
 		{
-			bool flag = cr.IsMonster;
-			float num = 1f / horzMagnitude;
+			bool isMonster = cr.IsMonster;
+			float inverseMagnitude = 1f / horzMagnitude;
 			Vector3 position = Transform.position;
 			float y = position.y;
 			position.x += movement.x;
 			position.z += movement.z;
 			// If the ray misses, position keeps its old height, so the rise counts as zero.
-			if (XYClientCommon.RaycastDown(position, flag, out RaycastHit hitInfo))
+			if (XYClientCommon.RaycastDown(position, isMonster, out RaycastHit hitInfo))
 			{
 				position.y = hitInfo.point.y;
 				normalGround = hitInfo.normal;
@@ -1380,22 +1380,22 @@ public partial class RoleObject : BaseObject
 				normalGround = Vector3.up;
 			}
 
-			Vector3 position2 = position;
-			position2.x += movement.x * num * radius;
-			position2.z += movement.z * num * radius;
-			if (XYClientCommon.RaycastDown(position2, flag, out RaycastHit hitInfo2))
+			Vector3 probe = position;
+			probe.x += movement.x * inverseMagnitude * radius;
+			probe.z += movement.z * inverseMagnitude * radius;
+			if (XYClientCommon.RaycastDown(probe, isMonster, out RaycastHit probeHitInfo))
 			{
-				position2.y = hitInfo2.point.y;
+				probe.y = probeHitInfo.point.y;
 			}
 
-			float num2 = position.y - y;
-			if (num2 * num <= slopeLimit)
+			float rise = position.y - y;
+			if (rise * inverseMagnitude <= slopeLimit)
 			{
 				Transform.position = position;
 				return true;
 			}
 
-			if (num2 <= StepOffset && position2.y - y <= StepOffset)
+			if (rise <= StepOffset && probe.y - y <= StepOffset)
 			{
 				Transform.position = position;
 				return true;
@@ -1403,10 +1403,10 @@ public partial class RoleObject : BaseObject
 
 			// Monsters that fail both tests still move horizontally at their current height and
 			// never get stuck.
-			if (flag)
+			if (isMonster)
 			{
-				float y2 = Transform.position.y;
-				position.y = y2;
+				float currentY = Transform.position.y;
+				position.y = currentY;
 				Transform.position = position;
 				return true;
 			}
