@@ -157,8 +157,8 @@ internal class QuestRequestConditionItem : QuestRequestCondition
 
 	public override AcceptQuestResult Check(MainPlayer player)
 	{
-		int num = player.FindItem(ItemTypeId);
-		return (num >= RequireCount) ? AcceptQuestResult.Ok : AcceptQuestResult.IncorrectItem;
+		int itemCount = player.FindItem(ItemTypeId);
+		return (itemCount >= RequireCount) ? AcceptQuestResult.Ok : AcceptQuestResult.IncorrectItem;
 	}
 }
 internal class QuestRequestConditionBeforeQuest : QuestRequestCondition
@@ -348,9 +348,9 @@ internal class QuestRequestConditionList : IEnumerable, IEnumerable<QuestRequest
 		{
 			// Only one condition of each concrete type is kept. A second one of the same type is
 			// rejected and false is returned.
-			foreach (QuestRequestCondition item2 in this)
+			foreach (QuestRequestCondition existing in this)
 			{
-				if ((object)item2.GetType() == item.GetType())
+				if ((object)existing.GetType() == item.GetType())
 				{
 					return false;
 				}
@@ -359,12 +359,12 @@ internal class QuestRequestConditionList : IEnumerable, IEnumerable<QuestRequest
 			// index or the complement of the insertion point, so the list stays sorted. Among
 			// equal priorities, the insertion position is not guaranteed to follow insertion
 			// order.
-			int num = list_.BinarySearch(item, QuestRequestConditionComparer.Instance);
-			if (num < 0)
+			int index = list_.BinarySearch(item, QuestRequestConditionComparer.Instance);
+			if (index < 0)
 			{
-				num = ~num;
+				index = ~index;
 			}
-			list_.Insert(num, item);
+			list_.Insert(index, item);
 			return true;
 		}
 		return false;
@@ -464,8 +464,8 @@ internal class PlayerCurrentQuest : IComparable<PlayerCurrentQuest>
 		{
 			// Timeout is widened through uint so a stored value above int.MaxValue stays positive.
 			// The difference is the time left in ticks, and zero or less means expired.
-			long num = (long)(uint)pcq.Timeout - Global.TimeTick;
-			if (num <= 0)
+			long remainSeconds = (long)(uint)pcq.Timeout - Global.TimeTick;
+			if (remainSeconds <= 0)
 			{
 				remainMinutes_ = 0L;
 				return true;
@@ -481,14 +481,14 @@ internal class PlayerCurrentQuest : IComparable<PlayerCurrentQuest>
 			{
 				// Rounds up to whole minutes, capped at the quest's Time. For example, 61 left
 				// gives (61 + 59) / 60 = 2, and 60 gives 1.
-				long num2 = Math.Min((num + 59) / 60, (long)pcq.Reference.Time);
+				long remainMinutes = Math.Min((remainSeconds + 59) / 60, (long)pcq.Reference.Time);
 				// A prompt is shown only when the minute value changes, not on every call.
-				if (num2 != remainMinutes_)
+				if (remainMinutes != remainMinutes_)
 				{
-					remainMinutes_ = num2;
-					if (num2 > 0)
+					remainMinutes_ = remainMinutes;
+					if (remainMinutes > 0)
 					{
-						GameMessgeUI.ShowPrompt(string.Format(ErrorCodes.GetText(ErrorCodes.TASK_REST_SOME_TIMES), pcq.QuestName, num2), false, 0, 40, 1.5f);
+						GameMessgeUI.ShowPrompt(string.Format(ErrorCodes.GetText(ErrorCodes.TASK_REST_SOME_TIMES), pcq.QuestName, remainMinutes), false, 0, 40, 1.5f);
 					}
 				}
 			}
@@ -608,10 +608,10 @@ internal class PlayerCurrentQuest : IComparable<PlayerCurrentQuest>
 		{
 			throw new EPlayerCurrentQuestReader(questId_, "Quest Not Found");
 		}
-		short num = (short)Proto.Quest.get_holiday_type(obj);
+		short holidayType = (short)Proto.Quest.get_holiday_type(obj);
 		// The holiday type read from the stream must match the reference, otherwise the quest is
 		// rejected.
-		if (Ref.HolidayType != num)
+		if (Ref.HolidayType != holidayType)
 		{
 			throw new EPlayerCurrentQuestReader(questId_, "HolidayType Not Equal");
 		}
@@ -624,11 +624,11 @@ internal class PlayerCurrentQuest : IComparable<PlayerCurrentQuest>
 		completeConditionList_ = new QuestCompleteCondition.List(obj, Ref);
 		AwardExp = Proto.Quest.get_exp(obj);
 		AwardReputation = Proto.Quest.get_reputation(obj);
-		int num2 = Proto.Quest.itemcount_size(obj);
-		if (num2 > 0)
+		int awardCount = Proto.Quest.itemcount_size(obj);
+		if (awardCount > 0)
 		{
-			awardList_ = new ItemList(num2);
-			for (int i = 0; i < num2; i++)
+			awardList_ = new ItemList(awardCount);
+			for (int i = 0; i < awardCount; i++)
 			{
 				int ItemRefId = Proto.Quest.get_itemref(obj, i);
 				int itemCount = Proto.Quest.get_itemcount(obj, i);
@@ -638,7 +638,7 @@ internal class PlayerCurrentQuest : IComparable<PlayerCurrentQuest>
 		// Holiday type 3 adds a question condition and resets the status to Unknown. This makes
 		// completion depend on re-evaluating the conditions rather than on the status the server
 		// sent.
-		if (num == 3)
+		if (holidayType == 3)
 		{
 			completeConditionList_.Add(new QuestCompleteCondition.Question());
 			status_ = Quest.Status.Unknown;
@@ -663,14 +663,14 @@ internal class PlayerCurrentQuest : IComparable<PlayerCurrentQuest>
 	{
 		// Completed quests sort before incomplete ones, and ties are ordered by ascending
 		// QuestGroup.
-		int value = WasCompleted ? 0 : 1;
-		int value2 = other.WasCompleted ? 0 : 1;
-		int num = value - value2;
-		if (num == 0)
+		int rank = WasCompleted ? 0 : 1;
+		int otherRank = other.WasCompleted ? 0 : 1;
+		int result = rank - otherRank;
+		if (result == 0)
 		{
-			num = Ref.QuestGroup - other.Ref.QuestGroup;
+			result = Ref.QuestGroup - other.Ref.QuestGroup;
 		}
-		return num;
+		return result;
 	}
 
 	public static void GetAwardFromQuestReference(QuestReference qr, ItemList itemList, out int money, out int exp)
@@ -883,14 +883,14 @@ internal class PlayerCompletedQuestList
 
 		public void ReadFromProto(IntPtr obj)
 		{
-			int num = 0;
-			// Unmanaged buffer for the native call, which writes num bytes. Bytes past num are
-			// zeroed below so stale bits from an earlier read cannot survive.
-			IntPtr intPtr = Marshal.AllocHGlobal(list_.Length);
-			Proto.QuestData.get_mask(obj, intPtr, ref num);
-			Marshal.Copy(intPtr, list_, 0, num);
-			Marshal.FreeHGlobal(intPtr);
-			for (int i = num; i < list_.Length; i++)
+			int maskLength = 0;
+			// Unmanaged buffer for the native call, which writes maskLength bytes. Bytes past
+			// maskLength are zeroed below so stale bits from an earlier read cannot survive.
+			IntPtr maskBuffer = Marshal.AllocHGlobal(list_.Length);
+			Proto.QuestData.get_mask(obj, maskBuffer, ref maskLength);
+			Marshal.Copy(maskBuffer, list_, 0, maskLength);
+			Marshal.FreeHGlobal(maskBuffer);
+			for (int i = maskLength; i < list_.Length; i++)
 			{
 				list_[i] = 0;
 			}
@@ -989,17 +989,17 @@ internal class PlayerCompletedQuestList
 			{
 				return;
 			}
-			int value;
-			if (dict_.TryGetValue(questId, out value))
+			int count;
+			if (dict_.TryGetValue(questId, out count))
 			{
-				int num = value + delta;
-				if (num <= 0)
+				int total = count + delta;
+				if (total <= 0)
 				{
 					dict_.Remove(questId);
 				}
 				else
 				{
-					dict_[questId] = num;
+					dict_[questId] = total;
 				}
 			}
 			else if (delta > 0)
@@ -1010,25 +1010,25 @@ internal class PlayerCompletedQuestList
 
 		public int GetCompleteCount(int questId)
 		{
-			int value;
-			return (!dict_.TryGetValue(questId, out value)) ? 0 : value;
+			int count;
+			return (!dict_.TryGetValue(questId, out count)) ? 0 : count;
 		}
 
 		public void ReadFromProto(IntPtr obj)
 		{
 			dict_.Clear();
-			int num = Proto.QuestData.complete_questid_size(obj);
-			for (int i = 0; i < num; i++)
+			int questCount = Proto.QuestData.complete_questid_size(obj);
+			for (int i = 0; i < questCount; i++)
 			{
-				int value = Proto.QuestData.get_complete_questid(obj, i);
+				int questId = Proto.QuestData.get_complete_questid(obj, i);
 				// Entries with a non-positive id or repeat count are skipped. A later duplicate id
 				// overwrites the earlier one.
-				if (value > 0)
+				if (questId > 0)
 				{
-					int value2 = Proto.QuestData.get_quest_repeat_count(obj, i);
-					if (value2 > 0)
+					int repeatCount = Proto.QuestData.get_quest_repeat_count(obj, i);
+					if (repeatCount > 0)
 					{
-						dict_[value] = value2;
+						dict_[questId] = repeatCount;
 					}
 				}
 			}
