@@ -107,9 +107,9 @@ public class LogWindow : MonoBehaviour
 	{
 		int count = itemList.Count;
 		bool enable;
-		int num = 0;
+		int shownCount = 0;
 		LogItem logItem = null;
-		// num counts only matching records, so the visible rows stay contiguous from index zero.
+		// shownCount counts only matching records, so the visible rows stay contiguous from index zero.
 		foreach (LogRecord recordLog in LogManager.GetEnumerator())
 		{
 			if (all)
@@ -122,18 +122,18 @@ public class LogWindow : MonoBehaviour
 
 			if (enable)
 			{
-				if (num < count)
-					logItem = itemList[num];
+				if (shownCount < count)
+					logItem = itemList[shownCount];
 				else
 					logItem = createItem();
 				logItem.SetLog(recordLog);
 				logItem.gameObject.SetActive(true);
-				num ++;
+				shownCount ++;
 			}
 		}
 
 		// 隐藏多余的frame.
-		for (int i = num; i < count; i ++)
+		for (int i = shownCount; i < count; i ++)
 		{
 			logItem = itemList[i];
 			logItem.gameObject.SetActive(false);

@@ -1116,15 +1116,15 @@ partial class MainPlayer : ClientRole
     /// </summary>
     public int FindItem(int itemTypeId)
     {
-        int num = 0;
+        int totalCount = 0;
         foreach (ClientItem clientObj in Bag)
         {
             if (clientObj != null && clientObj.refid == itemTypeId)
             {
-                num += clientObj.count;
+                totalCount += clientObj.count;
             }
         }
-        return num;
+        return totalCount;
     }
 
     /// <summary>
@@ -1431,8 +1431,8 @@ partial class MainPlayer : ClientRole
         for (int i = 0; i < CompensateList.compensates_size(ptr); ++i)
         {
             Debug.Log("MainPlayer.OnNotifyCompensate No. " + i + " : ");
-            IntPtr ptr2 = CompensateList.get_compensates(ptr, i);
-            CompensateData _cdata = new CompensateData(ptr2);
+            IntPtr compensatePtr = CompensateList.get_compensates(ptr, i);
+            CompensateData _cdata = new CompensateData(compensatePtr);
             instance_.CompensateCache_.Add(_cdata);
         }
     }

@@ -903,10 +903,10 @@ internal partial class MainPlayer : ClientRole
     /// </summary>
     public int GetProvenderEnterCount(int id)
     {
-        int num = 0;
-        if (this.ProvenderCount_.TryGetValue(id, out num))
+        int enterCount = 0;
+        if (this.ProvenderCount_.TryGetValue(id, out enterCount))
         {
-            return num;
+            return enterCount;
         }
 
         return 0;

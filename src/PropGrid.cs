@@ -43,7 +43,7 @@ public class PropGrid : MonoBehaviour {
     {
         float x = 0;
         float y = 0;
-        int num = 0;
+        int placedCount = 0;
         if (arrangement == Arrangement.Horizontal)
         {
             for (int i = 0; i < gameObject.transform.childCount; i++)
@@ -68,8 +68,8 @@ public class PropGrid : MonoBehaviour {
                     {
                         // Items fill columns top to bottom. Example: with maxPerLine 3, item 4
                         // goes to column 1, row 1, at x=200 and y=200.
-                        x = num / maxPerLine * cellWidth;
-                        y = (num % maxPerLine) * (cellHeight);
+                        x = placedCount / maxPerLine * cellWidth;
+                        y = (placedCount % maxPerLine) * (cellHeight);
                     }
                     else
                     {
@@ -79,7 +79,7 @@ public class PropGrid : MonoBehaviour {
                     }
                     
                     t.transform.localPosition = new Vector3(startX + x, startY - y, t.localPosition.z);
-                    num++;
+                    placedCount++;
                 }
             }
             if (backGroundBoxCollider)
@@ -88,7 +88,7 @@ public class PropGrid : MonoBehaviour {
                 // The collider is one cell wider than the items. With maxPerLine 0 the items sit
                 // in a single column. Example: 7 items, 3 per line, cell width 200 gives 7*200/3+200,
                 // about 666.7.
-                size.x = (maxPerLine > 0 ? num * cellWidth / maxPerLine : (num > 0 ? cellWidth : 0f)) + cellWidth;
+                size.x = (maxPerLine > 0 ? placedCount * cellWidth / maxPerLine : (placedCount > 0 ? cellWidth : 0f)) + cellWidth;
                 Vector3 center = backGroundBoxCollider.center;
                 // Centred at half its width, so the collider starts at x=0.
                 center.x = size.x / 2;                

@@ -145,16 +145,16 @@ public class SoulBaseUI : MonoBehaviour
     /// </summary>
     public virtual int GetSoulCount() 
     {
-        int num = 0;
+        int soulCount = 0;
         for (int i = 0; i < 5; i++) 
         {
             Soul m_soul = QueryPlayer.GetInstance().GetSoul(i);
             if (m_soul != null) 
             {
-                num++;
+                soulCount++;
             }
         }
-        return num;
+        return soulCount;
     }
 
 	protected void OnDragSoulFacemodel(Vector2 delta)
