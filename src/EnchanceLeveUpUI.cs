@@ -266,16 +266,16 @@ public class EnchanceLeveUpUI : MonoBehaviour
         limitLabel.SetActive(false);
 
         //需要材料
-        int refid, num;
+        int refid, costCount;
         // If no cost entry exists, the labels keep whatever text they held for the previous item.
-        if(!ItemReference.GetMiscReferenceForEquipLeveUpCost(cur_item, out refid, out num))
+        if(!ItemReference.GetMiscReferenceForEquipLeveUpCost(cur_item, out refid, out costCount))
         {
             return;
         }
 
         int count = MainPlayer.Instance.BagGetItemCountsByRef(refid);
-        NeedItem.text = Global.item_mgr.GetReference(refid).Name + "x" + num + "(" + count + ")";
-        NeedItem.color = num <= count ? Color.green : Color.red;
+        NeedItem.text = Global.item_mgr.GetReference(refid).Name + "x" + costCount + "(" + count + ")";
+        NeedItem.color = costCount <= count ? Color.green : Color.red;
         int needyin = ItemReference.GetEquipEnchanceMoneyCost(cur_item);
         //需要银币
         NeedYin.text = needyin.ToString() + "(" + MainPlayer.Instance.Money + ")";
@@ -334,16 +334,16 @@ public class EnchanceLeveUpUI : MonoBehaviour
             return;
         }
 
-        int refid, num;
-        if(!ItemReference.GetMiscReferenceForEquipLeveUpCost(cur_item, out refid, out num))
+        int refid, costCount;
+        if(!ItemReference.GetMiscReferenceForEquipLeveUpCost(cur_item, out refid, out costCount))
         {
             return;
         }
 
         int[] itemindexs;
-        // The send needs the bag slot indexes that hold num units of the material, not only a
-        // count; if they can't be gathered, nothing is sent.
-        if(!MainPlayer.Instance.BagGetIndexsByRefid(refid, num, out itemindexs))
+        // The send needs the bag slot indexes that hold costCount units of the material, not only
+        // a count; if they can't be gathered, nothing is sent.
+        if(!MainPlayer.Instance.BagGetIndexsByRefid(refid, costCount, out itemindexs))
         {
             ItemReference ItemRef = Global.item_mgr.GetReference(refid);
             if(ItemRef == null)

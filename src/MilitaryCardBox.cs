@@ -36,12 +36,12 @@ public class MilitaryCardBox : MonoBehaviour
 		if(boxType == 0)
 		{
 			_refId = 505;
-			int num = MainPlayer.Instance.BagGetAvailableCount(_refId);
-			string numStr = num > 0 ? "[00FF00]" : "[FF0000]";
-			numStr += num+"[-]";
+			int availableCount = MainPlayer.Instance.BagGetAvailableCount(_refId);
+			string numStr = availableCount > 0 ? "[00FF00]" : "[FF0000]";
+			numStr += availableCount+"[-]";
 			numLabel.text = string.Format(ErrorCodes.GetText(ErrorCodes.VIP_BAG_COUNT), numStr);
 			DisAbleButtonWithBKChange disbutton = button.GetComponent<DisAbleButtonWithBKChange>();
-			disbutton.SetEnabled((num > 0), "btn1_unable");
+			disbutton.SetEnabled((availableCount > 0), "btn1_unable");
 		}
 		else
 		{
@@ -49,10 +49,10 @@ public class MilitaryCardBox : MonoBehaviour
 			priceLabel.text = price.ToString();
 			if(MainPlayer.Instance.IsVip())
 			{
-				int num = MainPlayer.Instance.military_orders_buy_count;
+				int boughtCount = MainPlayer.Instance.military_orders_buy_count;
 				int maxBuy = Global.config.military_order_config.DayMaxBuy + MainPlayer.Instance.getMilitrayOrdersExtBuy();
 				// Purchases left today are shown as 0 rather than a negative number.
-				int count = maxBuy - num;
+				int count = maxBuy - boughtCount;
 				if(count < 0) count = 0;
 				string numStr = count > 0 ? "[00FF00]" : "[FF0000]";
 				numStr += count+"[-]";

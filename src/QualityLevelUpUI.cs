@@ -318,10 +318,10 @@ public class QualityLevelUpUI : MonoBehaviour
         //少材料时红色显示
         NeedItem.color = qualityLevelUpCost.ItemCostCount <= i ? Color.green : Color.red;
 
-        int num = qualityLevelUpCost.MoneyCost;
-        NeedYin.text = num.ToString() + "(" + MainPlayer.Instance.Money + ")";
+        int moneyCost = qualityLevelUpCost.MoneyCost;
+        NeedYin.text = moneyCost.ToString() + "(" + MainPlayer.Instance.Money + ")";
         //少钱的话显示红色
-        NeedYin.color = num <= MainPlayer.Instance.Money ? Color.green : Color.red;
+        NeedYin.color = moneyCost <= MainPlayer.Instance.Money ? Color.green : Color.red;
     }
 
 

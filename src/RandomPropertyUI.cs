@@ -221,7 +221,7 @@ public class RandomPropertyUI : MonoBehaviour
         qualityEffect.SetQuality(quality);
 
         // CanRandom reads cur_item, so it must run after cur_item is assigned above.
-        bool b = CanRandom();
+        bool canRandom = CanRandom();
         //是否有强化属性
         bool hasProperty = false;
         // Each packed attribute is nonzero when present. A zero in all three slots hides the whole
@@ -234,7 +234,7 @@ public class RandomPropertyUI : MonoBehaviour
                 break;
             }
         }
-        if (!b)
+        if (!canRandom)
         {
             if (Property.activeSelf)
                 Property.SetActive(false);
@@ -287,11 +287,11 @@ public class RandomPropertyUI : MonoBehaviour
     {
         EquipRandomPropertyCostConfig conf = Global.config.equip_random_cost;
 
-        int num = MainPlayer.Instance.BagGetItemCountsByRef(conf.ItemCostID);
-        NeedItem.text = Global.item_mgr.GetReference(conf.ItemCostID).Name + "x" + conf.ItemCostCount + "(" + num + ")";
+        int ownedCount = MainPlayer.Instance.BagGetItemCountsByRef(conf.ItemCostID);
+        NeedItem.text = Global.item_mgr.GetReference(conf.ItemCostID).Name + "x" + conf.ItemCostCount + "(" + ownedCount + ")";
         Debug.Log("NeedItem.text=" + NeedItem.text);
         //少材料 红色显示
-        NeedItem.color = conf.ItemCostCount <= num ? Color.green : Color.red;
+        NeedItem.color = conf.ItemCostCount <= ownedCount ? Color.green : Color.red;
 
         int money = conf.MoneyCost;
         NeedYin.text = money.ToString() + "(" + MainPlayer.Instance.Money + ")";
@@ -538,10 +538,10 @@ public class RandomPropertyUI : MonoBehaviour
     bool CanRandom()
     {
         //等级不足时不能洗练。目前是需要紫色装备以上
-        bool b = cur_item.reference.ItemLevel >= (int)ItemQualityType.purple;
-        NameProperty.gameObject.SetActive(b);
-        NameNewProperty.gameObject.SetActive(b);
-        return b;
+        bool canRandom = cur_item.reference.ItemLevel >= (int)ItemQualityType.purple;
+        NameProperty.gameObject.SetActive(canRandom);
+        NameNewProperty.gameObject.SetActive(canRandom);
+        return canRandom;
     }
 
     /// <summary>

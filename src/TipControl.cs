@@ -99,30 +99,30 @@ public class TipControl : MonoBehaviour {
         if ((int)BottomPos.y < (0))
         {
             Vector3 bottom = uiCamera.ScreenToWorldPoint(new Vector3(0, 0, 0));
-            // BottomRight.y − TopLeft.y is negative, so num lies one tip height above the screen's
-            // bottom edge.
-            float num = bottom.y - (BottomRight.transform.position.y - TopLeft.transform.position.y);
-            tmp = new Vector3(tmp.x, num, tmp.z);
+            // BottomRight.y − TopLeft.y is negative, so clampedY lies one tip height above the
+            // screen's bottom edge.
+            float clampedY = bottom.y - (BottomRight.transform.position.y - TopLeft.transform.position.y);
+            tmp = new Vector3(tmp.x, clampedY, tmp.z);
         }
         else if ((int)TopPos.y > Screen.height)
         {
             Vector3 bottom = uiCamera.ScreenToWorldPoint(new Vector3(0, Screen.height, 0));
-            float num = bottom.y;
-            tmp = new Vector3(tmp.x, num, tmp.z);
+            float clampedY = bottom.y;
+            tmp = new Vector3(tmp.x, clampedY, tmp.z);
         }
 
         // The horizontal clamp is independent of the vertical one, so both may apply.
         if ((int)TopPos.x < (0))
         {
             Vector3 bottom = uiCamera.ScreenToWorldPoint(new Vector3(0, 0, 0));
-            float num = bottom.x;
-            tmp = new Vector3(num, tmp.y, tmp.z);
+            float clampedX = bottom.x;
+            tmp = new Vector3(clampedX, tmp.y, tmp.z);
         }
         else if ((int)BottomPos.x > Screen.width)
         {
             Vector3 bottom = uiCamera.ScreenToWorldPoint(new Vector3(Screen.width, 0, 0));
-            float num = bottom.x - (BottomRight.transform.position.x - TopLeft.transform.position.x);
-            tmp = new Vector3(num, tmp.y, tmp.z);
+            float clampedX = bottom.x - (BottomRight.transform.position.x - TopLeft.transform.position.x);
+            tmp = new Vector3(clampedX, tmp.y, tmp.z);
         }
 
         TipPanel.transform.position  = tmp;
