@@ -137,7 +137,7 @@ public class BuyPropTip : MonoBehaviour {
 
 
 
-    private void inputNum(int num)
+    private void inputNum(int digit)
     {
         if (isClearInput)
         {
@@ -149,7 +149,7 @@ public class BuyPropTip : MonoBehaviour {
         // MaxInput. Update clamps any overshoot on the next frame.
         if ( input.text.Length < MAX_INPUT_LENGTH || int.Parse(input.text) < MaxInput)
         {
-            input.text += num.ToString();
+            input.text += digit.ToString();
         }
         else
         {

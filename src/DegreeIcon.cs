@@ -55,10 +55,10 @@ public class DegreeIcon : MonoBehaviour, IUIEntry  {
 		ActivityDegreeUI.ShowUI();
 	}
 	
-	public void	Show( int num )
+	public void	Show( int count )
 	{
-		if( num > 0 ){
-			countLabel.text = num.ToString();
+		if( count > 0 ){
+			countLabel.text = count.ToString();
 			
 			ShowNimbus();
 		}
@@ -66,7 +66,7 @@ public class DegreeIcon : MonoBehaviour, IUIEntry  {
 			HideNimbus();
 		}
 		
-		countContainer.SetActive(num>0);
+		countContainer.SetActive(count>0);
 		if( null != iconGrid ) { iconGrid.repositionNow = true; }	
 	}
 

@@ -63,9 +63,9 @@ public class LevelGiftIcon : MonoBehaviour,IUIEntry
         SignOrLevelGiftUI.ShowUI();
     }
 
-	public void Show(int num)
+	public void Show(int count)
     {
-        countLabel.text = num.ToString();
+        countLabel.text = count.ToString();
         countContainer.SetActive(true);
         
         ShowNimbus();
