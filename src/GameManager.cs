@@ -345,10 +345,10 @@ public class GameManager : MonoBehaviour
 		{
 			// FindObjectsOfTypeAll also returns inactive cameras, while allCameras covers the
 			// enabled ones. Both are disabled.
-			UnityEngine.Object[] obj0 = Resources.FindObjectsOfTypeAll(typeof(Camera));
-			if (obj0 != null)
+			UnityEngine.Object[] allCameraObjects = Resources.FindObjectsOfTypeAll(typeof(Camera));
+			if (allCameraObjects != null)
 			{
-				foreach (Camera cam in obj0)
+				foreach (Camera cam in allCameraObjects)
 				{
 					cam.enabled = false;
 				}

@@ -838,8 +838,8 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
         {
             // Then from unaccepted quests the player's level already allows, if fewer than 3 are
             // accepted.
-            QuestListGroupByMap qlgbm = new QuestListGroupByMap(QuestListGroupByMap.Kind.Unaccepted, false);
-            System.Collections.Generic.IEnumerable<QuestListGroupByMap.Info> en = qlgbm.GetInfoList();
+            QuestListGroupByMap unaccepted = new QuestListGroupByMap(QuestListGroupByMap.Kind.Unaccepted, false);
+            System.Collections.Generic.IEnumerable<QuestListGroupByMap.Info> en = unaccepted.GetInfoList();
             if ((object)en != null)
             {
                 foreach (QuestListGroupByMap.Info q in en)

@@ -989,15 +989,15 @@ public class SoulUI : SoulBaseUI
 
         UpdateSoulPreviewNeedItem();
         SoulSkillConfig[] sd = soulrefs[index].Skill;
-        int i2 = 0;
+        int shownSkillCount = 0;
         for (var i = 1; i < sd.Length; i++)
         {
             SkillReference skill = Global.sr_mgr.GetReference(sd[i].skill_ref);
             if (string.IsNullOrEmpty(skill.IconFile)) continue;
-            soulPreviewkills[i2].setSprite(skill.IconFile, skill, sd[i].level);
-            i2++;
+            soulPreviewkills[shownSkillCount].setSprite(skill.IconFile, skill, sd[i].level);
+            shownSkillCount++;
         }
-        for (var i = i2; i < soulPreviewkills.Length; i++)
+        for (var i = shownSkillCount; i < soulPreviewkills.Length; i++)
         {
             soulPreviewkills[i].setSprite(string.Empty, null, -1);
         }
