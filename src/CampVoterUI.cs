@@ -184,7 +184,6 @@ public class CampVoterUI : MonoBehaviour
     {
         // Posts run from 0 to MAX_CARD-1 and wrap around at both ends. The player's own post is
         // skipped once.
-        int XXXX = MAX_CARD;
         nowDegreeType--;
         if (MainPlayer.Instance.official_position == nowDegreeType)
         {
@@ -193,19 +192,18 @@ public class CampVoterUI : MonoBehaviour
         // The wrap check comes after the skip, so skipping below 0 still wraps to MAX_CARD-1.
         if (nowDegreeType < 0)
         {
-            nowDegreeType = XXXX - 1;
+            nowDegreeType = MAX_CARD - 1;
         }
         UpdateCard(null);
     }
 
     public void RightShift()
     {
-        int XXXX = MAX_CARD;
         // Modulo keeps the index in 0..MAX_CARD-1. For example, 7 goes to 0.
-        nowDegreeType = (nowDegreeType + 1) % XXXX;
+        nowDegreeType = (nowDegreeType + 1) % MAX_CARD;
         if (MainPlayer.Instance.official_position == nowDegreeType)
         {
-            nowDegreeType = (nowDegreeType + 1) % XXXX;
+            nowDegreeType = (nowDegreeType + 1) % MAX_CARD;
         }
         UpdateCard(null);
     }
