@@ -39,7 +39,7 @@ public class DialogBoxSkyBook : MonoBehaviour
     /// </summary>
     public void Show(int swallowType = SWALLOW_NORMAL)
     {
-        bool flag = false;
+        bool needConfirm = false;
         _dialogType = swallowType;
         if (_dialogType == SWALLOW_NORMAL)
         {
@@ -81,7 +81,7 @@ public class DialogBoxSkyBook : MonoBehaviour
                     targetBook = drapSkybookWithIndex.skybook;
                     // A confirmation appears only when the book giving experience is above white.
                     // Otherwise OnSure runs with no dialog.
-                    flag = dropSkybookWithIndex.skybook.Prop.Quality > (int)SkyBookQuality.SB_WHITE;
+                    needConfirm = dropSkybookWithIndex.skybook.Prop.Quality > (int)SkyBookQuality.SB_WHITE;
                 }
                 //向低品级吞噬
                 else if (drapSkybookWithIndex.skybook.Prop.Quality < dropSkybookWithIndex.skybook.Prop.Quality)
@@ -90,7 +90,7 @@ public class DialogBoxSkyBook : MonoBehaviour
                     targetBookName = colorDrapSkyBook + drapSkybookWithIndex.skybook.Prop.Name + "Lv" + drapSkybookWithIndex.skybook.level;
                     expOut = drapSkybookWithIndex.skybook.GetExpOut();
                     targetBook = dropSkybookWithIndex.skybook;
-                    flag = drapSkybookWithIndex.skybook.Prop.Quality > (int)SkyBookQuality.SB_WHITE;
+                    needConfirm = drapSkybookWithIndex.skybook.Prop.Quality > (int)SkyBookQuality.SB_WHITE;
                 }
                 //品级相同 向左边吞噬
                 else
@@ -99,7 +99,7 @@ public class DialogBoxSkyBook : MonoBehaviour
                     targetBookName = colorDrapSkyBook + drapSkybookWithIndex.skybook.Prop.Name + "Lv" + drapSkybookWithIndex.skybook.level;
                     expOut = drapSkybookWithIndex.skybook.GetExpOut();
                     targetBook = dropSkybookWithIndex.skybook;
-                    flag = drapSkybookWithIndex.skybook.Prop.Quality > (int)SkyBookQuality.SB_WHITE;
+                    needConfirm = drapSkybookWithIndex.skybook.Prop.Quality > (int)SkyBookQuality.SB_WHITE;
                 }
 
                 // A target already at max level is refused before anything is cached.
@@ -117,9 +117,9 @@ public class DialogBoxSkyBook : MonoBehaviour
                 //向创建数据
                 str = string.Format(ErrorCodes.GetText(ErrorCodes.SKY_BOOK_SWALLOW), sourceBookName, targetBookName, expOut);
                 desValueLabel.text = str;
-                if (flag == true)
+                if (needConfirm == true)
                 {
-                    gameObject.SetActive(flag);
+                    gameObject.SetActive(needConfirm);
                 }
                 //没有弹出框直接执行OnSure方法
                 else

@@ -32,15 +32,15 @@ public class LookEquipItemUI : MonoBehaviour
 			return;
 
 		//装备Tip
-		ClientItem item2 = MainPlayer.Instance.GetEquipByIK3FromEquips(ik3);
+		ClientItem equipped = MainPlayer.Instance.GetEquipByIK3FromEquips(ik3);
 		GameObject go;
-		if (item2 != null)
+		if (equipped != null)
 		{
 			//对比Tip
 			go = MianFaceUI.ShowCompareEquipTip();
 			CompareEquipTipUI cetu = go.GetComponent<CompareEquipTipUI>();
-			cetu.UpdateEquipsInfoLookPlayer(item, item2, ik3, QueryPlayer.GetInstance().Equip, "UseInChat");
-			cetu.UpdateEquipsInfo(item, item2, ik3, "UseInChat");
+			cetu.UpdateEquipsInfoLookPlayer(item, equipped, ik3, QueryPlayer.GetInstance().Equip, "UseInChat");
+			cetu.UpdateEquipsInfo(item, equipped, ik3, "UseInChat");
 		}
 		else
 		{

@@ -586,9 +586,9 @@ static class MapWarpPointTable
                         bool existed = false;
                         // Visited check is a linear scan, so each step costs O(n) in the number of
                         // maps already seen.
-                        foreach (var item2 in closeList)
+                        foreach (var visited in closeList)
                         {
-                            if (item2.MapId == mapId)
+                            if (visited.MapId == mapId)
                             {
                                 existed = true;
                                 break;

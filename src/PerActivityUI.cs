@@ -233,9 +233,9 @@ public class PerActivityUI : MonoBehaviour
 			Vector3 offset = panel_list_.transform.localPosition;
 	       	Vector4 offset_Ragion = panel_list_.clipRange;
 
-			float y2 = (roll-NE_SHOW)*ACT_ITEM_H;
-			// y2 is never negative here, so the clip region always moves down by y2.
-			offset_Ragion.y = -202.0f + (y2 < 1e-07f ? y2 : (-y2));
+			float scrollY = (roll-NE_SHOW)*ACT_ITEM_H;
+			// scrollY is never negative here, so the clip region always moves down by scrollY.
+			offset_Ragion.y = -202.0f + (scrollY < 1e-07f ? scrollY : (-scrollY));
 			offset.y = Mathf.Abs(offset_Ragion.y) - 42.0f;
 			
 			panel_list_.transform.localPosition = offset;

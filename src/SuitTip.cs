@@ -46,8 +46,8 @@ public class SuitTip : MonoBehaviour
         // Unused pooled rows are hidden so stale bonuses from an earlier opening do not linger.
         for (int j = shownCount; j < this.suitItems.Count; j++)
         {
-            SuitTipItem item2 = this.suitItems[j];
-            item2.gameObject.SetActive(false);
+            SuitTipItem suitItem = this.suitItems[j];
+            suitItem.gameObject.SetActive(false);
         }
         // The 15 units are padding below the last row, e.g. rows of 80 and 95 give a background
         // 190 tall.

@@ -54,10 +54,10 @@ public class VipTLAwardView : MonoBehaviour
         // A max of 0 gives an empty bar instead of dividing by zero.
         SliderProgress.sliderValue = max > 0 ? (float)value / (float)max : 0f;
 
-        bool b = MainPlayer.Instance.HasNextVipLevel(MainPlayer.Instance.vipLevel);
-        LackGoldLabel.gameObject.SetActive(b);
-        lblProgress.gameObject.SetActive(b);
-        if (b)
+        bool hasNextLevel = MainPlayer.Instance.HasNextVipLevel(MainPlayer.Instance.vipLevel);
+        LackGoldLabel.gameObject.SetActive(hasNextLevel);
+        lblProgress.gameObject.SetActive(hasNextLevel);
+        if (hasNextLevel)
         {
             // Shows the gold still needed, max - value, to reach the next level.
             LackGoldLabel.text = string.Format(ErrorCodes.GetText(ErrorCodes.VIP_LEVELUP_LACK_GOLD), 
