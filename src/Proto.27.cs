@@ -78,11 +78,11 @@ public partial class Proto {
 				int len = 0;
 				// The native call fills len with the byte count of the returned text. Exactly len
 				// bytes are copied, so the text does not need a terminating null.
-				System.IntPtr intPtr = _get_name(obj, ref len);
+				System.IntPtr ptr = _get_name(obj, ref len);
 				byte[] buffer = new byte[len];
 				// Copying into a managed array right away means the returned string does not
 				// depend on the native buffer after this method returns.
-				Marshal.Copy(intPtr, buffer, 0, len);
+				Marshal.Copy(ptr, buffer, 0, len);
 				// The bytes are decoded as UTF-8, and an empty buffer decodes to an empty string.
 				return System.Text.Encoding.UTF8.GetString(buffer);
 			}
@@ -246,9 +246,9 @@ public partial class Proto {
 		}
 		public static  string get_sender_name(System.IntPtr obj) {
 			int len = 0;
-			System.IntPtr intPtr = _get_sender_name(obj, ref len);
+			System.IntPtr ptr = _get_sender_name(obj, ref len);
 			byte[] buffer = new byte[len];
-			Marshal.Copy(intPtr, buffer, 0, len);
+			Marshal.Copy(ptr, buffer, 0, len);
 			return System.Text.Encoding.UTF8.GetString(buffer);
 		}
 
@@ -268,9 +268,9 @@ public partial class Proto {
 		}
 		public static  string get_content(System.IntPtr obj) {
 			int len = 0;
-			System.IntPtr intPtr = _get_content(obj, ref len);
+			System.IntPtr ptr = _get_content(obj, ref len);
 			byte[] buffer = new byte[len];
-			Marshal.Copy(intPtr, buffer, 0, len);
+			Marshal.Copy(ptr, buffer, 0, len);
 			return System.Text.Encoding.UTF8.GetString(buffer);
 		}
 
@@ -387,9 +387,9 @@ public partial class Proto {
 			}
 			public static  string get_title(System.IntPtr obj) {
 				int len = 0;
-				System.IntPtr intPtr = _get_title(obj, ref len);
+				System.IntPtr ptr = _get_title(obj, ref len);
 				byte[] buffer = new byte[len];
-				Marshal.Copy(intPtr, buffer, 0, len);
+				Marshal.Copy(ptr, buffer, 0, len);
 				return System.Text.Encoding.UTF8.GetString(buffer);
 			}
 
@@ -409,9 +409,9 @@ public partial class Proto {
 			}
 			public static  string get_sender(System.IntPtr obj) {
 				int len = 0;
-				System.IntPtr intPtr = _get_sender(obj, ref len);
+				System.IntPtr ptr = _get_sender(obj, ref len);
 				byte[] buffer = new byte[len];
-				Marshal.Copy(intPtr, buffer, 0, len);
+				Marshal.Copy(ptr, buffer, 0, len);
 				return System.Text.Encoding.UTF8.GetString(buffer);
 			}
 

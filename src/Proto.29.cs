@@ -92,8 +92,8 @@ public partial class Proto {
 		/// nonzero ones, reads as false. The same rule holds for has_bind and get_bind.
 		/// </summary>
 		public static bool has_name(IntPtr obj) {
-			int a = _has_name(obj);
-			return a == 1 ? true : false;
+			int result = _has_name(obj);
+			return result == 1 ? true : false;
 		}
 		
 		/// <summary>
@@ -103,17 +103,17 @@ public partial class Proto {
 		/// </summary>
 		public static string get_name(IntPtr obj) {
 			int size = 0;
-			IntPtr b = _get_name(obj, ref size);
+			IntPtr ptr = _get_name(obj, ref size);
 			// The length reported by the native side sizes the buffer exactly, so the text needs
 			// no terminating zero; a size of 0 yields an empty string.
 			byte[] buffer = new byte[size];
-			Marshal.Copy(b, buffer, 0, size);
+			Marshal.Copy(ptr, buffer, 0, size);
 			return Encoding.UTF8.GetString(buffer);
 		}
 
 		public static bool has_bind(IntPtr obj) {
-			int a = _has_bind(obj);
-			return a == 1 ? true : false;
+			int result = _has_bind(obj);
+			return result == 1 ? true : false;
 		}
 		
 		/// <summary>
@@ -124,8 +124,8 @@ public partial class Proto {
 		}
 		
 		public static bool get_bind(IntPtr obj) {
-			int a= _get_bind(obj);
-			return a == 1 ? true : false;
+			int result= _get_bind(obj);
+			return result == 1 ? true : false;
 		}
 	}
 }
