@@ -732,12 +732,12 @@ partial class MainPlayer : ClientRole
 		}
 		public List<Mail.Digest> GetMailList()
 		{
-			List<Mail.Digest> array = new List<Mail.Digest>();
+			List<Mail.Digest> mails = new List<Mail.Digest>();
 			foreach(long key in mailBoxCache_.Keys)
 			{
-				array.Add(mailBoxCache_[key]);
+				mails.Add(mailBoxCache_[key]);
 			}
-			return array;
+			return mails;
 		}
 		public void Clear()
 		{

@@ -849,13 +849,13 @@ public partial class RoleObject : BaseObject
 		}
 
 		UnityEngine.Object asset = null;
-		Dictionary<int, G9ZModel.Equip.ModelConfig> dictionary = new Dictionary<int, G9ZModel.Equip.ModelConfig>();
+		Dictionary<int, G9ZModel.Equip.ModelConfig> models = new Dictionary<int, G9ZModel.Equip.ModelConfig>();
 		for (int i = 0; i < BaseRoleConfig.BaseLook.Length; i++)
 		{
 			asset = ResourceManager.Get(BaseRoleConfig.BaseLook[i]);
 			if ((bool)asset)
 			{
-				AddModelConfig(asset as G9ZModel.Equip, ref dictionary);
+				AddModelConfig(asset as G9ZModel.Equip, ref models);
 			}
 		}
 
@@ -868,13 +868,13 @@ public partial class RoleObject : BaseObject
 					asset = ResourceManager.Get(cr.Equip[j].reference.Resource);
 					if ((bool)asset)
 					{
-						AddModelConfig(asset as G9ZModel.Equip, ref dictionary);
+						AddModelConfig(asset as G9ZModel.Equip, ref models);
 					}
 				}
 			}
 		}
 
-		InitModelListAndLoad(dictionary);
+		InitModelListAndLoad(models);
 	}
 
 	/// <summary>
