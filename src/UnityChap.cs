@@ -902,8 +902,7 @@ internal class PlayerCompletedQuestList
 			uint mask;
 			if (GetIndexAndMask(questId, out index, out mask))
 			{
-				byte[] array = list_;
-				array[index] |= (byte)mask;
+				list_[index] |= (byte)mask;
 			}
 		}
 
@@ -921,8 +920,7 @@ internal class PlayerCompletedQuestList
 			uint mask;
 			if (GetIndexAndMask(questId, out index, out mask))
 			{
-				byte[] array = list_;
-				array[index] &= (byte)(~mask);
+				list_[index] &= (byte)(~mask);
 			}
 		}
 
