@@ -51,78 +51,78 @@ public static partial class WindowControl
     private static Dictionary<int, bool> All2CoExist = new Dictionary<int, bool>();
     static WindowControl()
     {
-        All2CoExist.Add(0, true);
-        All2CoExist.Add(1, true);
-        All2CoExist.Add(44, true);
-        All2CoExist.Add(8, true);
-        All2CoExist.Add(77, true);
+        All2CoExist.Add(GameUIDefine.MAIN_FACE, true);
+        All2CoExist.Add(GameUIDefine.FUNC_UI, true);
+        All2CoExist.Add(GameUIDefine.NOVICEGUIDE_UI, true);
+        All2CoExist.Add(GameUIDefine.GAME_MESSAGE, true);
+        All2CoExist.Add(GameUIDefine.UICURSOR, true);
      
         // 这些叠加，不关闭其他界面
-        CoExist2All.Add(14, true);
-        CoExist2All.Add(18, true);
-        CoExist2All.Add(19, true);
-        CoExist2All.Add(20, true);
-        CoExist2All.Add(21, true);
-        CoExist2All.Add(22, true);
-        CoExist2All.Add(23, true);
-        CoExist2All.Add(8, true);
-        CoExist2All.Add(44, true);
-        CoExist2All.Add(77, true);
-        All2CoExist.Add(79, true);
+        CoExist2All.Add(GameUIDefine.COMMON_MSG_BOX, true);
+        CoExist2All.Add(GameUIDefine.ITEM_TIP, true);
+        CoExist2All.Add(GameUIDefine.EQUIP_TIP, true);
+        CoExist2All.Add(GameUIDefine.COMPARE_EQUIP_TIP, true);
+        CoExist2All.Add(GameUIDefine.SKILL_TIP, true);
+        CoExist2All.Add(GameUIDefine.MODAL_DLG_1, true);
+        CoExist2All.Add(GameUIDefine.MODAL_DLG_2, true);
+        CoExist2All.Add(GameUIDefine.GAME_MESSAGE, true);
+        CoExist2All.Add(GameUIDefine.NOVICEGUIDE_UI, true);
+        CoExist2All.Add(GameUIDefine.UICURSOR, true);
+        All2CoExist.Add(GameUIDefine.MAIN_FACE_CHAT, true);
 
         int[] listLibrary = new int[]{
-                0,
+                GameUIDefine.MAIN_FACE,
             };
 
-        WindowCoExist.Add(1, listLibrary );
+        WindowCoExist.Add(GameUIDefine.FUNC_UI, listLibrary );
 
         int[] listBattle = new int[]{
-                    25,
+                    GameUIDefine.ELIT_DUNGEON_RESULT,
                 };
 
-        WindowCoExist.Add(43, listBattle);
+        WindowCoExist.Add(GameUIDefine.WORLD_BOSS_CHARTS_UI, listBattle);
 
         int[] listCityPage = new int[]{
-                    48,
+                    GameUIDefine.GROUP_VIEW,
                 };
 
-        WindowCoExist.Add(50, listCityPage);
-        WindowCoExist.Add(51, listCityPage);
-        WindowCoExist.Add(107, listCityPage);
+        WindowCoExist.Add(GameUIDefine.GROUP_CONTRIOBUTION, listCityPage);
+        WindowCoExist.Add(GameUIDefine.GROUP_OPERATE_MEMBER, listCityPage);
+        WindowCoExist.Add(GameUIDefine.GROUP_TERRITORY_RULE_UI, listCityPage);
 
         int[] listShiLianZhi = new int[]{
-                    53,
+                    GameUIDefine.CAMP_OPERATOR_UI,
                 };
 
-        WindowCoExist.Add(56, listShiLianZhi);
-        WindowCoExist.Add(55, listShiLianZhi);
+        WindowCoExist.Add(GameUIDefine.CAMP_INTRODUCE_UI, listShiLianZhi);
+        WindowCoExist.Add(GameUIDefine.CAMP_VOTER_UI, listShiLianZhi);
 
 
         int[] listMarket = new int[]
         {
-            72,
+            GameUIDefine.HOT_ACTIVITY,
         };
 
-        WindowCoExist.Add(83, listMarket);
-        WindowCoExist.Add(84, listMarket);
-        WindowCoExist.Add(85, listMarket);
-        WindowCoExist.Add(86, listMarket);
-        WindowCoExist.Add(87, listMarket);
-        WindowCoExist.Add(88, listMarket);
-        WindowCoExist.Add(89, listMarket);
-        WindowCoExist.Add(90, listMarket);
-        WindowCoExist.Add(91, listMarket);
-        WindowCoExist.Add(92, listMarket);
-        WindowCoExist.Add(93, listMarket);
-        WindowCoExist.Add(94, listMarket);
-        WindowCoExist.Add(95, listMarket);
-        WindowCoExist.Add(106, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_TLGIFT_UI, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_TLMUTIPLY_UI, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_TLUPLEVEL40_UI, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_TLUPLEVEL60_UI, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_TLFIGHTVALUE_UI, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_TLIBDISCOUNT_UI, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_TLIBLIMITED_UI, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_TLLEVELRANK_UI, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_TLFOLLOWUS_UI, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_TLFEEDBACK_UI, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_DAILYAMOUNT_UI, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_TLDISCUSS_UI, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_TLNBGROUP_UI, listMarket);
+        WindowCoExist.Add(GameUIDefine.HOT_SOUL_LEVELUP_UI, listMarket);
 
         int[] listRecharge = new int[]{
-                    5,
+                    GameUIDefine.INTER_ACTIVE,
                 };
 
-        WindowCoExist.Add(27, listRecharge);
+        WindowCoExist.Add(GameUIDefine.LOOK_PLAYER_PROPERTY, listRecharge);
 
         // The login rewards window (32) stays beside the page of its tab.
         int[] listSign = new int[]{
