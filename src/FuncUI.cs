@@ -51,9 +51,9 @@ public class FuncUI : MonoBehaviour,IUIEntry {
     /// same list, so adding an id here covers registration and the initial state.
     /// </summary>
     static int[] FuncOpenDefines = {
-        100, 104, 110,
-        116, 117,
-        118, 123
+        FuncOpenDefine.Func_Equip, FuncOpenDefine.Func_Soul, FuncOpenDefine.Func_Pet,
+        FuncOpenDefine.Func_Group, FuncOpenDefine.Func_Camp,
+        FuncOpenDefine.Tab_ERSkyBook, FuncOpenDefine.Tab_Stars_1
     };
 
     GameObject EffectObj = null;
