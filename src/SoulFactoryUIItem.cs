@@ -41,7 +41,7 @@ public class SoulFactoryUIItem : MonoBehaviour {
         rotate_ = tr_.to;
         scale_ = tw_.from;
         price.text = Global.config.soul_temple.Btn[index].CostAmount.ToString();
-        FreeCount = Global.config.soul_temple.Btn[index].FreeCount;
+        FreeCount = Global.config.soul_temple.Btn[index].FreeCount + MainPlayer.Instance.GetSoulTempleExtTimes(index);
         // Filled in right away from the current count, so the label is correct before the first
         // event arrives.
         SoulTempleEnterCount(index, MainPlayer.Instance.GetSoulTempleCount(index));

@@ -194,6 +194,38 @@ public class GrowthTests
     }
 
     [Fact]
+    public void A_vip_extra_free_draw_in_the_soul_temple_is_drawn_without_payment()
+    {
+        const string Win = "UIRoot/SoulFactoryUI";
+        using (var run = EnterWithSouls())
+        {
+            // A VIP table whose level 1 gives the first slot one extra free draw (p8); the VIP 1 player, without
+            // ingots, has used the slot's one configured free draw (the server's enter count of type 3).
+            MiscConfig[] vip = Global.misc_mgr.GetMiscReference(6).misc_conf;
+            MiscConfig[] saved = (MiscConfig[])vip.Clone();
+            try
+            {
+                for (int i = 0; i < vip.Length; i++) if (vip[i].p1 == 1) vip[i].p8 = 1;
+                MainPlayer.Instance.vipLevel = 1;
+                IntPtr count = Proto.EnterCount.Create();
+                Proto.EnterCount.set_type(count, 3);
+                Proto.EnterCount.set_id(count, 0);
+                Proto.EnterCount.set_count(count, 1);
+                MainPlayer.Instance.OnSetEnterCount(count);
+                Proto.EnterCount.Free(count);
+                Assert.True(SoulFactoryUI.HaveCanFreeExtractSoul());
+                run.Click("UIRoot/Mianface/SoulFactoryBtn");
+                Assert.True(run.RunUntil(() => Shown(Win + "/Item0")), run.Screen);
+                run.RunFor(0.2);
+                Assert.False(Shown(Win + "/Item0/Money"), run.Screen);
+                run.Click(Win + "/Item0");
+                Assert.True(run.RunUntil(() => run.ServerLog.Contains("soul_temple: {obtain_req")), run.Screen + run.ServerLog);
+            }
+            finally { Array.Copy(saved, vip, vip.Length); }
+        }
+    }
+
+    [Fact]
     public void A_clicked_sky_book_shows_its_tip_whose_buttons_unequip_and_sell_it()
     {
         const string Win = "UIRoot/SkyBook";
