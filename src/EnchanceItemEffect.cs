@@ -101,8 +101,8 @@ public class EnchanceItemEffect : MonoBehaviour
                 case PROMPT_COMPOSE_SUCCESS:
                     Debug.Log("合成成功");
                     clone.transform.localScale = new Vector3(18f, 18f, 1f);
-                    newLabel.color = new Color(1.0f, 0f, 0f);
-                    newLabel.text = ErrorCodes.GetText(ErrorCodes.ENCH_ENCH_EQUIP_FAILED);
+                    newLabel.color = new Color(0f, 1f, 0f);
+                    newLabel.text = ErrorCodes.GetText(ErrorCodes.EQUIP_CONVERT_SUCCESS);
                     break;
                 default:
                     {

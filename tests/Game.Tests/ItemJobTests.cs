@@ -116,6 +116,18 @@ public class ItemJobTests
     }
 
     [Fact]
+    public void The_compose_effects_prompt_shows_the_compose_success_in_green()
+    {
+        using (GameRun run = OpenForge("Btn4", 1001))
+        {
+            // No line of the game calls the effect's own prompt; it is given its compose-success code (1110).
+            EquipEnchanceMainUI.instance_.itemConverEffect.Prompt(1110);
+            Assert.Contains("ConverEffect/Prompt(Clone): 装备进阶成功", run.Screen);
+            Assert.Equal(new Color(0f, 1f, 0f), GameObject.Find(Forge + "/ConverEffect/Prompt(Clone)").GetComponent<UILabel>().color);
+        }
+    }
+
+    [Fact]
     public void The_recast_page_asks_first_and_then_recasts_the_enhanced_sword()
     {
         using (GameRun run = OpenForge("Btn1", 1001))
