@@ -16,11 +16,15 @@ public class MoneyTreeIcon : MonoBehaviour,IUIEntry {
     void Awake()
     {
         instance_ = this;
+        MainPlayer.OnEvent_ActiveEnterCount += OnEventActiveEnterCount;
+        MainPlayer.Instance.RegBasePropertyHandler(OnBasePropertyChanged, BaseDefine.MoneyTreeAwardAvailableCount);
     }
 
     void OnDestroy()
     {
         instance_ = null;
+        MainPlayer.OnEvent_ActiveEnterCount -= OnEventActiveEnterCount;
+        MainPlayer.Instance.UnregBasePropertyHandler(OnBasePropertyChanged, BaseDefine.MoneyTreeAwardAvailableCount);
     }
 
     public int GetDefineID()
@@ -46,18 +50,9 @@ public class MoneyTreeIcon : MonoBehaviour,IUIEntry {
 
     void OnEnable()
     {
-        MainPlayer.OnEvent_ActiveEnterCount += OnEventActiveEnterCount;
-        // Handlers are added on enable and removed on disable, so counts are read again in
-        // OnEnable to catch changes made while disabled.
-        MainPlayer.Instance.RegBasePropertyHandler(OnBasePropertyChanged, BaseDefine.MoneyTreeAwardAvailableCount);
-
+        // Handlers live from Awake to OnDestroy, so a count change while this icon is hidden (by
+        // itself or with the reward panel) still shows it again; the counts are read again here too.
         OnTreeCountChanged();
-    }
-
-    void OnDisable()
-    {
-        MainPlayer.OnEvent_ActiveEnterCount -= OnEventActiveEnterCount;
-        MainPlayer.Instance.UnregBasePropertyHandler(OnBasePropertyChanged, BaseDefine.MoneyTreeAwardAvailableCount);
     }
 
     void OnEventActiveEnterCount(int activityType, int enterCount)

@@ -97,6 +97,31 @@ public class RewardTests
     }
 
     [Fact]
+    public void The_money_tree_icon_hidden_when_the_shakes_run_out_shows_again_when_the_count_is_renewed()
+    {
+        using (var run = new GameRun(scenario: "reward.json"))
+        {
+            run.EnterWorld();
+            Assert.True(run.RunUntil(() => FuncOpenDefine.IsOpen(FuncOpenDefine.MoneyTreeIcon)), run.ServerLog);
+            run.Click(Icons + "TotalClientReWardIcon");
+            Assert.True(run.RunUntil(() => Shown(Icons + "TotalClientReWardIcon/Child/MoneyTreeIcon")), run.Screen);
+            // The server's Misc enter_count for the money tree (activity 28), as DataHandler hands it on.
+            Action<int> enterCount = count =>
+            {
+                IntPtr ec = Proto.EnterCount.Create();
+                Proto.EnterCount.set_type(ec, 2); Proto.EnterCount.set_id(ec, 28); Proto.EnterCount.set_count(ec, count);
+                MainPlayer.Instance.OnSetEnterCount(ec);
+                Proto.EnterCount.Free(ec);
+            };
+            enterCount(3);   // all 3 shakes of the day used: the icon hides itself
+            Assert.True(run.RunUntil(() => !Shown(Icons + "TotalClientReWardIcon/Child/MoneyTreeIcon")), run.Screen);
+            enterCount(0);   // a new day's count
+            Assert.True(run.RunUntil(() => Shown(Icons + "TotalClientReWardIcon/Child/MoneyTreeIcon"), 3), run.Screen);
+            Assert.Contains("MoneyTreeIcon/Times: 3", run.Screen);
+        }
+    }
+
+    [Fact]
     public void The_level_gift_icon_opens_the_gifts_of_the_levels_and_a_reached_one_is_taken()
     {
         using (var run = new GameRun(scenario: "reward.json"))
