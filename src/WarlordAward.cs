@@ -46,19 +46,25 @@ public class WarlordAward : MonoBehaviour,IUIEntry
     void OnEnable()
     {
         Color color;
-        // The player's own camp icon is dimmed to half alpha; any camp other than 1 is treated as
-        // camp 0.
+        // The player's own camp icon is dimmed to half alpha and the other one set back to full
+        // alpha, as the window is kept between battles; any camp other than 1 is treated as camp 0.
         if (ActivityData.Instance.WarlordCamp == 1)
         {
             color = ZhuHouIcon.color;
             color.a = 0.5f;
             ZhuHouIcon.color = color;
+            color = DongZhuoIcon.color;
+            color.a = 1f;
+            DongZhuoIcon.color = color;
         }
         else
         {
             color = DongZhuoIcon.color;
             color.a = 0.5f;
             DongZhuoIcon.color = color;
+            color = ZhuHouIcon.color;
+            color.a = 1f;
+            ZhuHouIcon.color = color;
         }
 
         DongZhuoScoreLabel.text = ActivityData.Instance.ScroeOfDongZhuo.ToString();

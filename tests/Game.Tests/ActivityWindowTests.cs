@@ -85,6 +85,25 @@ public class ActivityWindowTests
     }
 
     [Fact]
+    public void The_kept_warlords_result_reopened_for_the_other_camp_dims_only_that_camps_icon()
+    {
+        using (var run = Go("群雄逐鹿", 21, 5))
+        {
+            Assert.True(run.RunUntil(() => run.Screen.Contains("HeroFight/Field2/MapName:")), run.Screen + run.ServerLog);
+            run.Click("UIRoot/HeroFight/Field2");        // camp 1: the ZhuHou icon is dimmed
+            Assert.True(run.RunUntil(() => run.Screen.Contains("WarlordAward/Award/Exp: +1200")), run.Screen + run.ServerLog);
+            run.Click("UIRoot/WarlordAward/Rank");
+            Assert.True(run.RunUntil(() => run.Screen.Contains("WarlordRank/Items/ItemTemplate(Clone)#2/Name:")), run.Screen + run.ServerLog);
+            ActivityData.Instance.WarlordCamp = 0;      // as a later battle's enter_resp puts the player in the other camp
+            run.Click("UIRoot/WarlordRank/Close");      // the kept result window opens again
+            Assert.True(run.RunUntil(() => run.Screen.Contains("WarlordAward/Award/Exp:")), run.Screen);
+            WarlordAward award = UnityEngine.Object.FindObjectOfType<WarlordAward>();
+            Assert.Equal(0.5f, award.DongZhuoIcon.color.a);
+            Assert.Equal(1f, award.ZhuHouIcon.color.a);
+        }
+    }
+
+    [Fact]
     public void The_activity_degree_window_shows_the_active_value_and_claims_its_award()
     {
         using (var run = new GameRun(scenario: "activities.json"))
