@@ -211,7 +211,7 @@ public class CountryData
         DateTime nextBeginTime;
         if (DateTime.TryParse(nextBegin, out nextBeginTime))
         {
-            DateTime nextEndTime = nextBeginTime + new TimeSpan(0, duration, 0);
+            DateTime nextEndTime = nextBeginTime + new TimeSpan(duration, 0, 0);
             return XYTime.StandardFullString(nextEndTime);
         }
         // else 不考虑，如果这里出现非法时间字符串，配置文件就要改了
