@@ -127,6 +127,15 @@ sealed class GameRun : IDisposable
         return go != null && go.activeInHierarchy;
     }
 
+    /// <summary>The server's Misc enter_count (type, id, count), handed to the player as DataHandler does.</summary>
+    public static void GiveEnterCount(int type, int id, int count)
+    {
+        IntPtr ec = Proto.EnterCount.Create();
+        Proto.EnterCount.set_type(ec, type); Proto.EnterCount.set_id(ec, id); Proto.EnterCount.set_count(ec, count);
+        MainPlayer.Instance.OnSetEnterCount(ec);
+        Proto.EnterCount.Free(ec);
+    }
+
     /// <summary>
     /// From the first scene to the server list: the platform sign-in runs by itself at the first login of the
     /// process; at a later one the player presses the start button of the first page.

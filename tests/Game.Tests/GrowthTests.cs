@@ -207,12 +207,7 @@ public class GrowthTests
             {
                 for (int i = 0; i < vip.Length; i++) if (vip[i].p1 == 1) vip[i].p8 = 1;
                 MainPlayer.Instance.vipLevel = 1;
-                IntPtr count = Proto.EnterCount.Create();
-                Proto.EnterCount.set_type(count, 3);
-                Proto.EnterCount.set_id(count, 0);
-                Proto.EnterCount.set_count(count, 1);
-                MainPlayer.Instance.OnSetEnterCount(count);
-                Proto.EnterCount.Free(count);
+                GameRun.GiveEnterCount(3, 0, 1);
                 Assert.True(SoulFactoryUI.HaveCanFreeExtractSoul());
                 run.Click("UIRoot/Mianface/SoulFactoryBtn");
                 Assert.True(run.RunUntil(() => Shown(Win + "/Item0")), run.Screen);

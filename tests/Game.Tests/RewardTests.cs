@@ -105,17 +105,10 @@ public class RewardTests
             Assert.True(run.RunUntil(() => FuncOpenDefine.IsOpen(FuncOpenDefine.MoneyTreeIcon)), run.ServerLog);
             run.Click(Icons + "TotalClientReWardIcon");
             Assert.True(run.RunUntil(() => Shown(Icons + "TotalClientReWardIcon/Child/MoneyTreeIcon")), run.Screen);
-            // The server's Misc enter_count for the money tree (activity 28), as DataHandler hands it on.
-            Action<int> enterCount = count =>
-            {
-                IntPtr ec = Proto.EnterCount.Create();
-                Proto.EnterCount.set_type(ec, 2); Proto.EnterCount.set_id(ec, 28); Proto.EnterCount.set_count(ec, count);
-                MainPlayer.Instance.OnSetEnterCount(ec);
-                Proto.EnterCount.Free(ec);
-            };
-            enterCount(3);   // all 3 shakes of the day used: the icon hides itself
+            // The server's enter_count for the money tree (activity 28): all 3 shakes of the day used, the icon hides itself.
+            GameRun.GiveEnterCount(2, 28, 3);
             Assert.True(run.RunUntil(() => !Shown(Icons + "TotalClientReWardIcon/Child/MoneyTreeIcon")), run.Screen);
-            enterCount(0);   // a new day's count
+            GameRun.GiveEnterCount(2, 28, 0);   // a new day's count
             Assert.True(run.RunUntil(() => Shown(Icons + "TotalClientReWardIcon/Child/MoneyTreeIcon"), 3), run.Screen);
             Assert.Contains("MoneyTreeIcon/Times: 3", run.Screen);
         }
